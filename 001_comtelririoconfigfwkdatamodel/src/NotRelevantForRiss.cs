@@ -1,0 +1,9 @@
+using System;
+
+namespace com.telririo.configfwk.datamodel
+{
+    /// <summary>
+    /// Marker attribute with no data. Its presence on a member is the whole signal.
+    /// </summary>
+    public class NotRelevantForRiss : Attribute {}
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace com.telririo.configfwk.datamodel
+{
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public class ParentTargetType : Attribute
+    {
+        /// <summary>
+        /// Remains null when the parameterless constructor is used and the property is never set.
+        /// </summary>
+        private string elementTypeName = null;
+
+        public ParentTargetType()
+        {
+        }
+
+        public ParentTargetType(string elementTypeName)
+        {
+            ElementTypeName = elementTypeName;
+        }
+        
+        public string ElementTypeName
+        {
+            get { return elementTypeName; }
+            set { elementTypeName = value; }
+        }
+    }
+
+}

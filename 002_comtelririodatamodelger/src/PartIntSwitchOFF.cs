@@ -1,0 +1,22 @@
+#pragma warning disable 1591
+
+namespace com.telririo.datamodel.ger
+{
+	/// <remarks/>
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://telririo.com/datamodel/ger")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://telririo.com/datamodel/ger", IsNullable=false)]
+	public enum PartIntSwitchOFF {
+		/// <summary>
+		/// Stored by name. Zero means no deactivation, which is what an unset value reads as.
+		/// </summary>
+		NO_DEACTIVATION_0 = 0,
+		DEACTIVATION_1 = 1,
+		/// <summary>
+		/// Same 9999 catch-all value as the other lists here.
+		/// </summary>
+		UNKNOWN_9999 = 9999,
+	}
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,16 @@
+using com.telririo.configfwk.datamodel;
+using Telririo.Common.NLS;
+
+namespace com.telririo.datamodel.ger
+{
+    public partial class VorbelegungenSchaltuhr
+    {
+        /// <summary>
+        /// The UI shows the object by its Name.
+        /// </summary>
+        public override string GetGuiIdentifier()
+        {
+            return Name;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using GeoJSON.Net.Geometry;
+using Telririo.Evvotix.Export.SimConfig.Geometry.Output;
+
+namespace Telririo.Evvotix.Export.SimConfig.Geometry.Default
+{
+    /// <summary>
+    /// Fixed lane feature for the default layout; Positions form its line string.
+    /// </summary>
+    public class DefaultLane
+    {
+        public string Id { get; set; }
+        public LaneProperties LaneProperties { get; set; }
+        public List<IPosition> Positions { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Telririo.Evvotix.Export.SimConfig.Interfaces
+{
+    /// <summary>
+    /// Converter that produces its target through TryConvert.
+    /// </summary>
+    public interface ISimConverter<out TTarget>
+    {
+        TTarget TryConvert();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telririo.Evvotix.Shared.Model
+{
+    /// <summary>
+    /// Ausfahrt
+    /// </summary>
+    public class Egress : Link
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telririo.Evvotix.Shared.Model
+{
+    /// <summary>
+    /// Zufahrt
+    /// </summary>
+    public class Ingress : Link
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telririo.Evvotix.Shared.Model
+{
+    /// <summary>
+    /// Reduzierte Richtung
+    /// </summary>
+    public class OevRichtung : BaseObject
+    {
+    }
+}

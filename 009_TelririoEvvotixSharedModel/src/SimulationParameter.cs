@@ -1,0 +1,9 @@
+namespace Telririo.Evvotix.Shared.Model
+{
+    /// <summary>
+    /// Carries only the BaseObject identity fields.
+    /// </summary>
+    public class SimulationParameter : BaseObject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+using Telririo.Evvotix.Comm.SimAdapter.Interfaces;
+using System.Windows.Forms;
+
+namespace Telririo.Evvotix.Comm.TASimAdapter
+{
+}
