@@ -272,10 +272,7 @@ namespace Telririo.Common.Logging
         public void CriticalErrorFormat(Exception exception, string format, params object[] args)
         {
             var message = string.Format(format, args);
-            // CriticalError(message, exception) adds the symbols again, so this entry carries the
-            // "[[...]]" prefix twice.
-            var messageWithSymbols = AppendExceptionDebugSymbols(exception, message);
-            CriticalError(messageWithSymbols, exception);
+            CriticalError(message, exception);
         }
 
         /// <seealso cref="ILog.Error(object)"/>

@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Telririo.Common.Logging;
+using Xunit;
+
+namespace Telririo.Tests.Common
+{
+    /// <summary>log4net is configured per process, so every test that configures it runs in this collection, alone.</summary>
+    [CollectionDefinition("log4net", DisableParallelization = true)]
+    public class Log4NetCollection { }
+
+    [Collection("log4net")]
+    public class LoggingTests : IDisposable
+    {
+        private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "logtest." + Guid.NewGuid().ToString("N"))).FullName;
+
+        /// <summary>Configures log4net from a config file with one appender of the given type writing to log.txt.</summary>
+        private string Configure(string appenderType)
+        {
+            string logFile = Path.Combine(_dir, "log.txt");
+            string config = Path.Combine(_dir, "app.config");
+            File.WriteAllText(config, $@"<configuration><configSections><section name=""log4net"" type=""log4net.Config.Log4NetConfigurationSectionHandler, log4net""/></configSections>
+<log4net><appender name=""file"" type=""{appenderType}""><file value=""{logFile}""/><appendToFile value=""true""/>
+<layout type=""log4net.Layout.PatternLayout""><conversionPattern value=""%-5level %logger [%property{{instanceId}}] - %message%newline""/></layout></appender>
+<root><level value=""DEBUG""/><appender-ref ref=""file""/></root></log4net></configuration>");
+            LogService.Configure("1.0", "7", Path.Combine(_dir, "app"));
+            return logFile;
+        }
+
+        private static string ReadShared(string file)
+        {
+            using (var stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = new StreamReader(stream))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
+        [Fact]
+        public void ConfiguredFromConfigFile_WritesLogLineWithInstanceId()
+        {
+            string logFile = Configure("log4net.Appender.FileAppender");
+            var log = new LogService(typeof(LoggingTests));
+            log.Info("hello");
+            log.Debug("detail");
+
+            Assert.Equal(logFile, log.GetLogFilename());
+            LogService.Shutdown();
+            string text = ReadShared(logFile);
+            Assert.Contains($"INFO  LoggingTests [{System.Diagnostics.Process.GetCurrentProcess().Id}_7] - hello", text);
+            Assert.Contains("DEBUG LoggingTests", text);
+        }
+
+        [Fact]
+        public void AsynchronousFileAppender_WritesQueuedEventsFromItsThread()
+        {
+            string logFile = Configure("Telririo.Common.Logging.AsynchronousFileAppender, Telririo.Common.Logging");
+            var log = new LogService("async");
+            for (int i = 0; i < 5; i++)
+            {
+                log.WarnFormat("event {0}", i);
+            }
+
+            for (int wait = 0; wait < 200 && !ReadShared(logFile).Contains("event 4"); wait++)
+            {
+                Thread.Sleep(10);
+            }
+            LogService.Shutdown();
+            string[] lines = ReadShared(logFile).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(Enumerable.Range(0, 5).Select(i => $"event {i}"), lines.Select(l => l.Substring(l.IndexOf(" - ") + 3)));
+        }
+
+        [Fact]
+        public void ExceptionEntries_CarryOneSymbolPrefixThatParsesBack()
+        {
+            string logFile = Configure("log4net.Appender.FileAppender");
+            var log = new LogService("symbols");
+            Exception thrown;
+            try
+            {
+                throw new InvalidOperationException("boom");
+            }
+            catch (Exception e)
+            {
+                thrown = e;
+            }
+
+            log.Error("plain", thrown);
+            log.CriticalErrorFormat(thrown, "formatted {0}", 1);
+            LogService.Shutdown();
+
+            string[] entries = ReadShared(logFile).Split('\n').Where(l => l.Contains(" - [[")).ToArray();
+            Assert.Equal(2, entries.Length);
+            foreach (string entry in entries)
+            {
+                string symbols = entry.Substring(entry.IndexOf("[[") + 2, entry.IndexOf("]]") - entry.IndexOf("[[") - 2);
+                var parsed = ExceptionLogSymbols.FromString(symbols);
+                Assert.Equal(thrown.Source, parsed.Assembly);
+                Assert.Equal(1, entry.Split(new[] { "[[" }, StringSplitOptions.None).Length - 1);
+            }
+            Assert.Throws<ArgumentException>(() => ExceptionLogSymbols.FromString("a:b:c"));
+        }
+
+        public void Dispose()
+        {
+            LogService.Shutdown();
+            Directory.Delete(_dir, true);
+        }
+    }
+}

@@ -1,0 +1,177 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Xml.Serialization;
+using Telririo.Base.Serializer;
+using Telririo.Common.ExceptionHandling;
+using Telririo.Common.LockService;
+using Telririo.Framework.InputOutput;
+using Telririo.Translation;
+using Xunit;
+
+[assembly: TranslatedAssembly]
+
+namespace Telririo.Tests.Common
+{
+    public class TranslationTests
+    {
+        [Fact]
+        public void Translate_FindsKeyOfMarkedAssembly_AndAnswersAtKeyForMissingOne()
+        {
+            Assert.Equal("Hallo", TranslationService.Instance.Translate("TestGreeting"));
+            Assert.Equal("Rot", TranslationService.Instance.Translate(typeof(TestColor), TestColor.Red));
+            Assert.Equal("@NoSuchKey", TranslationService.Instance.Translate("NoSuchKey"));
+        }
+
+        public enum TestColor { Red }
+    }
+
+    public class ExceptionHandlerTests
+    {
+        [Fact]
+        public void HandleException_InfoOnlyLogs_ErrorWrapsTheOriginal()
+        {
+            var original = new IOException("disk");
+
+            Assert.False(ExceptionHandler.HandleException(original, ExceptionPolicy.Info, "info", out TelririoException none));
+            Assert.Null(none);
+
+            Assert.True(ExceptionHandler.HandleException(original, ExceptionPolicy.Error, "wrapped", out TelririoCriticalException handled));
+            Assert.Equal("wrapped", handled.Message);
+            Assert.Same(original, handled.InnerException);
+
+            Assert.Throws<ArgumentNullException>(() => ExceptionHandler.HandleException(null, ExceptionPolicy.Error, "x", out TelririoException _));
+        }
+    }
+
+    public class LockTests
+    {
+        private static bool TakenByOtherThread(object obj)
+        {
+            bool taken = false;
+            var thread = new Thread(() =>
+            {
+                taken = Monitor.TryEnter(obj);
+                if (taken)
+                {
+                    Monitor.Exit(obj);
+                }
+            });
+            thread.Start();
+            thread.Join();
+            return !taken;
+        }
+
+        [Fact]
+        public void Lock_HoldsTheObjectUntilDisposed()
+        {
+            var obj = new object();
+            using (new Lock(obj))
+            {
+                Assert.True(TakenByOtherThread(obj));
+            }
+            Assert.False(TakenByOtherThread(obj));
+        }
+
+        [Fact]
+        public void TwoPhaseLock_TakesAllAndReleasesAll()
+        {
+            object a = new object(), b = new object();
+            using (new TwoPhaseLock(a, b, a, null))
+            {
+                Assert.True(TakenByOtherThread(a));
+                Assert.True(TakenByOtherThread(b));
+            }
+            Assert.False(TakenByOtherThread(a));
+            Assert.False(TakenByOtherThread(b));
+
+            using (new TwoPhaseLock(a))
+            {
+                Assert.True(TakenByOtherThread(a));
+            }
+            Assert.False(TakenByOtherThread(a));
+        }
+    }
+
+    [XmlRoot("Sample")]
+    public class Sample
+    {
+        public string Name { get; set; }
+        public int[] Values { get; set; }
+    }
+
+    public class SerializerTests : IDisposable
+    {
+        private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sertest." + Guid.NewGuid().ToString("N"))).FullName;
+
+        [Fact]
+        public void Xml_WriteRead_RoundTrip_AndReadStream()
+        {
+            IBaseXmlSerializer serializer = SerializerFactory.GetXmlSerializer();
+            string path = Path.Combine(_dir, "sample.xml");
+            serializer.Write(new Sample { Name = "Kreuzung", Values = new[] { 1, 2 } }, typeof(Sample), path);
+
+            Sample read = serializer.Read<Sample>(path);
+            Assert.Equal("Kreuzung", read.Name);
+            Assert.Equal(new[] { 1, 2 }, read.Values);
+            Assert.NotEqual(0xEF, File.ReadAllBytes(path)[0]);
+
+            var fromStream = serializer.ReadStream<Sample>(new MemoryStream(serializer.ObjectToByteArray(read, typeof(Sample))));
+            Assert.Equal("Kreuzung", fromStream.Name);
+            Assert.Null(serializer.Read<Sample>(Path.Combine(_dir, "missing.xml")));
+        }
+
+        [Fact]
+        public void Binary_WriteRead_RoundTrip()
+        {
+            IBaseSerializer serializer = SerializerFactory.GetBinarySerializer();
+            string path = Path.Combine(_dir, "sample.bin");
+            serializer.Write(new[] { "a", "b" }, typeof(string[]), path);
+            Assert.Equal(new[] { "a", "b" }, (string[])serializer.Read(typeof(string[]), path));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+    }
+
+    public class FrameworkFileTests : IDisposable
+    {
+        private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fwtest." + Guid.NewGuid().ToString("N"))).FullName;
+
+        [Fact]
+        public void TelririoFile_WritesReadsAndDeletes()
+        {
+            var file = new TelririoFile(Path.Combine(_dir, "a.txt"));
+            file.WriteFile(name => File.WriteAllText(name, "inhalt", Encoding.UTF8), "write failed");
+            Assert.Equal("inhalt", file.ReadFile(File.ReadAllText, "read failed"));
+            file.DeleteFile();
+            Assert.False(File.Exists(Path.Combine(_dir, "a.txt")));
+        }
+
+        [Fact]
+        public void TelririoFile_GivesUpAfterRetriesOnIoErrors()
+        {
+            var file = new TelririoFile(Path.Combine(_dir, "missing", "a.txt"));
+            int calls = 0;
+            Assert.Throws<AggregateException>(() => file.ReadFile<string>(name => { calls++; return File.ReadAllText(name); }, "read failed"));
+            Assert.Equal(11, calls);
+        }
+
+        [Fact]
+        public void PathHelper_GetRelativePath()
+        {
+            string sep = Path.DirectorySeparatorChar.ToString();
+            string a = Path.Combine(_dir, "a", "b");
+            Assert.Equal(".." + sep + "c" + sep + "d.txt", PathHelper.GetRelativePath(a, Path.Combine(_dir, "a", "c", "d.txt")));
+            Assert.Equal("e.txt", PathHelper.GetRelativePath(a, Path.Combine(a, "e.txt")));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+    }
+}
