@@ -59,7 +59,7 @@ namespace com.telririo.configfwk.datamodel
         public void addText(String text)
         {
             CheckResult cr = new CheckResult();
-            cr.Checkseverity = CheckSeverity.INFO_0;
+            cr.Checkseverity = CheckSeverity.INFO;
             cr.Text = text;
             this.Add(cr);
         }
@@ -83,13 +83,13 @@ namespace com.telririo.configfwk.datamodel
             // A field type not listed here leaves the displayed range empty.
             switch (fieldType)
             {
-                case CheckFieldType.Numeric_0:
+                case CheckFieldType.Numeric:
                     validRangeForGui = GetValidRangeForGuiNumeric(validRange);
                     break;
-                case CheckFieldType.String_1:
+                case CheckFieldType.String:
                     validRangeForGui = GetValidRangeForGuiString(validRange);
                     break;
-                case CheckFieldType.Enum_2:
+                case CheckFieldType.Enum:
                     validRangeForGui = GetValidRangeForGuiEnum(validRange);
                     break;
             }

@@ -57,7 +57,7 @@ namespace com.telririo.configfwk.datamodel
         }
 
         /// <summary>
-        /// Returns a new INFO_0 instance on every read. Callers can change it without touching a
+        /// Returns a new INFO instance on every read. Callers can change it without touching a
         /// shared instance, but reference comparisons between two reads always fail.
         /// </summary>
         [XmlIgnore]
@@ -66,7 +66,7 @@ namespace com.telririo.configfwk.datamodel
             get
             {
                 CheckResult ret = new CheckResult();
-                ret.Checkseverity = CheckSeverity.INFO_0;
+                ret.Checkseverity = CheckSeverity.INFO;
                 return ret;
             }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Telririo.Shared.Main;
 
 namespace com.telririo.configfwk.datamodel
 {
@@ -14,12 +13,12 @@ namespace com.telririo.configfwk.datamodel
             get
             {
                 // Worked out only from which side is null; with both sides set the result is
-                // always ObjectValuesNotEqual_3 without looking at the values.
-                if (LeftObject == null && RightObject != null) { return ComparisonResultType.LeftObjectNull_1; }
-                if (LeftObject != null && RightObject == null) { return ComparisonResultType.RightObjectNull_2; }
-                if (LeftObject != null && RightObject != null) { return ComparisonResultType.ObjectValuesNotEqual_3; }
+                // always ObjectValuesNotEqual without looking at the values.
+                if (LeftObject == null && RightObject != null) { return ComparisonResultType.LeftObjectNull; }
+                if (LeftObject != null && RightObject == null) { return ComparisonResultType.RightObjectNull; }
+                if (LeftObject != null && RightObject != null) { return ComparisonResultType.ObjectValuesNotEqual; }
                 // schluckt sonst alle Ergebnisse .. bitte nur nutzen wenn Default-Wert wirklich gesetzt wurde.
-                return ComparisonResultType.Unknown_0;
+                return ComparisonResultType.Unknown;
             }
         }
         [XmlIgnore]

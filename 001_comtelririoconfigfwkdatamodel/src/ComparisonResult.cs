@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Xml.Serialization;
-using com.telririo.configfwk.navigation;
 
 namespace com.telririo.configfwk.datamodel
 {

@@ -1,9 +1,7 @@
 using System;
-using Telririo.Shared.ComponentModel;
 using System.Xml.Serialization;
 using System.Security.Permissions;
 using com.telririo.configfwk.datamodel;
-using Telririo.Shared.Main;
 
 namespace com.telririo.configfwk.datamodel
 {

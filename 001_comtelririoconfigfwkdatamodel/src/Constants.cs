@@ -36,7 +36,18 @@ namespace com.telririo.configfwk.datamodel
         Model,
         GenericValueRanges,
         GenericRangeCheck,
-        Intersection_sxController
+        Intersection_sxController,
+        /// <summary>
+        /// The checks run before the meta model editors synchronize their data.
+        /// </summary>
+        CHECK_BEFORE_SYNCHRONIZE,
+        /// <summary>
+        /// Modes of the immediate check of an edited value: a valid value is accepted (and an
+        /// invalid one corrected), a valid value is still refused, or the result is only recorded.
+        /// </summary>
+        CorrectImmediate,
+        WarnOvverideImmediate,
+        CheckOnly
 
     }
 

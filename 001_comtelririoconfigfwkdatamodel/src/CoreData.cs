@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using com.telririo.configfwk.datamodel.logic.meta;
 using Telririo.Annotations;
 
 namespace com.telririo.configfwk.datamodel

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using com.telririo.configfwk.common;
 using com.telririo.configfwk.datamodel.logic.generic_logic;
 using Telririo.Annotations;
 

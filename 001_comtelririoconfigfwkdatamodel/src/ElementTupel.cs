@@ -1,7 +1,6 @@
 using System;
 using System.Xml.XPath;
 using Telririo.Translation;
-using com.telririo.configfwk.navigation;
 
 namespace com.telririo.configfwk.datamodel
 {

@@ -436,13 +436,13 @@ namespace com.telririo.configfwk.datamodel {
 
             errorMessage = "";
             if ( string.IsNullOrEmpty( filepath ) ) {
-                errorMessage = NlsTranslate( "file_path_invalid" );
+                errorMessage = string.Format( NlsTranslate( "file_path_invalid" ), filepath );
                 return false;
             }
 
             FileInfo fi = new FileInfo( filepath );
             if ( !fi.Exists ) {
-                errorMessage = NlsTranslate( "file_path_not_found" );
+                errorMessage = string.Format( NlsTranslate( "file_path_not_found" ), filepath );
                 return false;
             }
 
@@ -450,7 +450,7 @@ namespace com.telririo.configfwk.datamodel {
             // Uncompressed files must fit the limit as they are. Compressed input is checked after
             // compression instead.
             if ( !compressedData && fi.Length > MAX_ATTACHMENT_SIZE ) {
-                errorMessage = string.Format( NlsTranslate( "max_filesize_exceeded" ), MAX_SIZE_MB );
+                errorMessage = string.Format( NlsTranslate( "max_filesize_exceeded" ), filepath, MAX_SIZE_MB );
                 return false;
             }
 
@@ -465,7 +465,7 @@ namespace com.telririo.configfwk.datamodel {
                 }
 
                 if (fs == null) {
-                    errorMessage = NlsTranslate( "error_reading_file" );
+                    errorMessage = string.Format( NlsTranslate( "error_reading_file" ), filepath, "" );
                     return false;
                 } else {
                     return ReadFileFromStream( ref errorMessage, compressedData, fs, fileCopy, fi );
@@ -473,7 +473,7 @@ namespace com.telririo.configfwk.datamodel {
             }
             catch ( Exception e ) {
 
-                errorMessage = NlsTranslate( "error_reading_file" ) + "\n\n" + e.Message;
+                errorMessage = string.Format( NlsTranslate( "error_reading_file" ), filepath, e.Message );
                 // The temp copy is removed on error. On the success path ReadFileFromStream
                 // deletes it.
                 if (fileCopy != "" && File.Exists(fileCopy)) {
@@ -528,7 +528,7 @@ namespace com.telririo.configfwk.datamodel {
 
 
 
-                    errorMessage = string.Format( NlsTranslate( "max_filesize_exceeded" ), MAX_SIZE_MB );
+                    errorMessage = string.Format( NlsTranslate( "max_filesize_exceeded" ), fi.FullName, MAX_SIZE_MB );
                     return false;
                 }
 
@@ -552,7 +552,7 @@ namespace com.telririo.configfwk.datamodel {
                         attachmentData = Compress( attachmentData );
                     }
                     if ( attachmentData.Length > MAX_ATTACHMENT_SIZE ) {
-                        errorMessage = string.Format( NlsTranslate( "max_filesize_exceeded" ), MAX_SIZE_MB );
+                        errorMessage = string.Format( NlsTranslate( "max_filesize_exceeded" ), fi.FullName, MAX_SIZE_MB );
                         return false;
                     }
                     this.AttachmentData = attachmentData;
@@ -570,7 +570,7 @@ namespace com.telririo.configfwk.datamodel {
                 }
                 else {
 
-                    errorMessage = NlsTranslate( "error_reading_file" );
+                    errorMessage = string.Format( NlsTranslate( "error_reading_file" ), fi.FullName, "" );
                     return false;
                 }
             }

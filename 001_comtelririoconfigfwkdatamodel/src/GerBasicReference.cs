@@ -1,4 +1,3 @@
-using com.telririo.configfwk.datamodel.iwd;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1685,7 +1685,7 @@ namespace com.telririo.configfwk.datamodel {
                 {
                     return CLASS_ATTRIBUTE_TYPE_CACHE[type];
                 }
-                System.Collections.Generic.IEnumerable<string> keyPropertyNames = (from identifier in type.GetCustomAttributes(true).OfType<Identifier>() select identifier.KeyPropertyName);
+                System.Collections.Generic.IEnumerable<string> keyPropertyNames = (from identifier in type.GetCustomAttributes(true).OfType<IdentifierAttribute>() from keyPropertyName in identifier.KeyPropertyNames select keyPropertyName);
                 CLASS_ATTRIBUTE_TYPE_CACHE.Add(type, keyPropertyNames);
                 return keyPropertyNames;
             }

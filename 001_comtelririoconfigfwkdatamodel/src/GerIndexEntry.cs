@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
-using com.telririo.configfwk.datamodel.delivery;
 using com.telririo.configfwk.datamodel.logic.generic_logic;
 
 namespace com.telririo.configfwk.datamodel

@@ -6,14 +6,30 @@ namespace com.telririo.configfwk.datamodel
     /// AllowMultiple lets one class declare several key properties by name.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public class Identifier : Attribute
+    public class IdentifierAttribute : Attribute
     {
-        public Identifier(string keyPropertyName)
+        private string[] keyPropertyNames;
+
+        public IdentifierAttribute(string keyPropertyName)
         {
             KeyPropertyName = keyPropertyName;
         }
 
+        public IdentifierAttribute(string[] keyPropertyNames)
+        {
+            KeyPropertyNames = keyPropertyNames;
+        }
+
         public string KeyPropertyName { get; set; }
+
+        /// <summary>
+        /// The names given as an array, or else the single KeyPropertyName.
+        /// </summary>
+        public string[] KeyPropertyNames
+        {
+            get { return keyPropertyNames ?? new[] { KeyPropertyName }; }
+            set { keyPropertyNames = value; }
+        }
     }
 
 }

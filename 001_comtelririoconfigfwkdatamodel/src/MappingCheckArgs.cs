@@ -24,9 +24,9 @@ namespace com.telririo.configfwk.datamodel
         {
             if (CheckList != null)
             {
-                // Always reports under the Local_SW_1 use case, whatever UseCase is set to; with
+                // Always reports under the Local_SW use case, whatever UseCase is set to; with
                 // no CheckList nothing is recorded.
-                CheckList.addResultOfRangeCheck(CheckUseCase.Local_SW_1, Severity, ParentObject, PropertyName, GuiIdentifier,
+                CheckList.addResultOfRangeCheck(CheckUseCase.Local_SW, Severity, ParentObject, PropertyName, GuiIdentifier,
                                                           guiValueLabel, fieldType, validRange);             
             }
         }

@@ -157,8 +157,8 @@ namespace com.telririo.configfwk.datamodel
         /// </summary>
         public bool DoCheck()
         {
-            return UseCase == CheckUseCase.GenericValueRanges_14 ||
-                   UseCase == CheckUseCase.GenericRangeCheck_15;
+            return UseCase == CheckUseCase.GenericValueRanges ||
+                   UseCase == CheckUseCase.GenericRangeCheck;
         }
 
         public bool SetNumericValue<TValueToCheck>(string propertyName,

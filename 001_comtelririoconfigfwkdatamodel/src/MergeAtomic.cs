@@ -5,5 +5,5 @@ namespace com.telririo.configfwk.datamodel
     /// <summary>
     /// Marker attribute with no data. Its presence on a member is the whole signal.
     /// </summary>
-    public class MergeAtomic : Attribute {}
+    public class MergeAtomicAttribute : Attribute {}
 }

@@ -242,7 +242,7 @@ namespace com.telririo.configfwk.datamodel
                                 List<ModelTransition> newList = new List<ModelTransition>();
                                 newList.AddRange(modelPath);
                                 newList.Add(transition);
-                                ComparisonResult nonExistentLeftObjectResult = new ComparisonResult(true, elementLeft, elementRight, (object)elementLeft, (object)elementRight, newList, ComparisonResultType.LeftObjectNull_1, null, 0);
+                                ComparisonResult nonExistentLeftObjectResult = new ComparisonResult(true, elementLeft, elementRight, (object)elementLeft, (object)elementRight, newList, ComparisonResultType.LeftObjectNull, null, 0);
                                 result.Add(nonExistentLeftObjectResult);
                             }
                         }
@@ -252,7 +252,7 @@ namespace com.telririo.configfwk.datamodel
                             List<ModelTransition> newList = new List<ModelTransition>();
                             newList.AddRange(modelPath);
                             newList.Add(transition);
-                            ComparisonResult nonExistentRightObjectResult = new ComparisonResult(true, elementLeft, elementRight, (object)elementLeft, (object)elementRight, newList, ComparisonResultType.RightObjectNull_2, null, 0);
+                            ComparisonResult nonExistentRightObjectResult = new ComparisonResult(true, elementLeft, elementRight, (object)elementLeft, (object)elementRight, newList, ComparisonResultType.RightObjectNull, null, 0);
                             result.Add(nonExistentRightObjectResult);
                         }
                     }
@@ -339,7 +339,7 @@ namespace com.telririo.configfwk.datamodel
                     List<ModelTransition> newList = new List<ModelTransition>();
                     newList.AddRange(modelPath);
                     newList.Add(transition);
-                    ComparisonResult nonExistentLeftObjectResult = new ComparisonResult(true, leftGerCoreObj, rightGerCoreObj, leftGerCoreObj, rightGerCoreObj, newList, ComparisonResultType.LeftObjectNull_1, null, 0);
+                    ComparisonResult nonExistentLeftObjectResult = new ComparisonResult(true, leftGerCoreObj, rightGerCoreObj, leftGerCoreObj, rightGerCoreObj, newList, ComparisonResultType.LeftObjectNull, null, 0);
                     result.Add(nonExistentLeftObjectResult);
                 }
                 else if (objLeft != null && objRight == null)
@@ -348,7 +348,7 @@ namespace com.telririo.configfwk.datamodel
                     List<ModelTransition> newList = new List<ModelTransition>();
                     newList.AddRange(modelPath);
                     newList.Add(transition);
-                    ComparisonResult nonExistentRightObjectResult = new ComparisonResult(true, leftGerCoreObj, rightGerCoreObj, leftGerCoreObj, rightGerCoreObj, newList, ComparisonResultType.RightObjectNull_2, null, 0);
+                    ComparisonResult nonExistentRightObjectResult = new ComparisonResult(true, leftGerCoreObj, rightGerCoreObj, leftGerCoreObj, rightGerCoreObj, newList, ComparisonResultType.RightObjectNull, null, 0);
                     result.Add(nonExistentRightObjectResult);
                 }
             }
@@ -493,7 +493,7 @@ namespace com.telririo.configfwk.datamodel
                     ComparisonResultType resultType = compareReference(objLeft, objRight, leftContainingElement, rightContainingElement, compareResolvedReferenceObjNrs, compareReferences);
                     // Non-Equal reference outcomes are stored with their specific type: missing
                     // target or key mismatch.
-                    if (resultType.Equals(ComparisonResultType.Equal_7) == false)
+                    if (resultType.Equals(ComparisonResultType.Equal) == false)
                     {
                         retval = false;
                         ComparisonResult resultPropertyNotEqual = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, resultType, null, atomicMergeID);
@@ -503,7 +503,7 @@ namespace com.telririo.configfwk.datamodel
                 else
                 {
                     ComparisonResultType resultType = comparePrimitiveType(objLeft, objRight);
-                    if (resultType.Equals(ComparisonResultType.Equal_7) == false)
+                    if (resultType.Equals(ComparisonResultType.Equal) == false)
                     {
                         retval = false;
                         ComparisonResult resultPropertyNotEqual = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, resultType, null, atomicMergeID);
@@ -519,7 +519,7 @@ namespace com.telririo.configfwk.datamodel
                 if (IsGerBasicReferenceInstance(resolvedRightObject))
                 {
                     ComparisonResultType resultType = compareReference(objLeft, resolvedRightObject.Object, leftContainingElement, rightContainingElement, compareResolvedReferenceObjNrs, compareReferences);
-                    if (resultType.Equals(ComparisonResultType.Equal_7) == false)
+                    if (resultType.Equals(ComparisonResultType.Equal) == false)
                     {
                         retval = false;
                         ComparisonResult resultPropertyNotEqual = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, resultType, null, atomicMergeID);
@@ -531,13 +531,13 @@ namespace com.telririo.configfwk.datamodel
                     // The item exists only on the left but inside a collection. It is reported as
                     // a value difference and carries a new ID for the other side when one applies.
                     retval = false;
-                    ComparisonResult result1 = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, ComparisonResultType.ObjectValuesNotEqual_3, NewID(rightContainingElement, objLeft, idDictionary), atomicMergeID);
+                    ComparisonResult result1 = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, ComparisonResultType.ObjectValuesNotEqual, NewID(rightContainingElement, objLeft, idDictionary), atomicMergeID);
                     result.Add(result1);
                 }
                 else if (!IsCompareIgnoredGerCoreObject(objLeft) && !IsNullOrEmptyString(objLeft))
                 {
                     retval = false;
-                    ComparisonResult result2 = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, ComparisonResultType.RightObjectNull_2, NewID(rightContainingElement, objLeft, idDictionary), atomicMergeID);
+                    ComparisonResult result2 = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, ComparisonResultType.RightObjectNull, NewID(rightContainingElement, objLeft, idDictionary), atomicMergeID);
                     result.Add(result2);
                 }
             }
@@ -546,7 +546,7 @@ namespace com.telririo.configfwk.datamodel
                 if (IsGerBasicReferenceInstance(resolvedLeftObject))
                 {
                     ComparisonResultType resultType = compareReference(resolvedLeftObject.Object, objRight, leftContainingElement, rightContainingElement, compareResolvedReferenceObjNrs, compareReferences);
-                    if (resultType.Equals(ComparisonResultType.Equal_7) == false)
+                    if (resultType.Equals(ComparisonResultType.Equal) == false)
                     {
                         retval = false;
                         ComparisonResult resultPropertyNotEqual = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, resultType, null, atomicMergeID);
@@ -556,13 +556,13 @@ namespace com.telririo.configfwk.datamodel
                 else if (resolvedLeftObject.FoundInCollection)
                 {
                     retval = false;
-                    ComparisonResult result1 = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, ComparisonResultType.ObjectValuesNotEqual_3, NewID(leftContainingElement, objRight, idDictionary), atomicMergeID);
+                    ComparisonResult result1 = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, ComparisonResultType.ObjectValuesNotEqual, NewID(leftContainingElement, objRight, idDictionary), atomicMergeID);
                     result.Add(result1);
                 }
                 else if (!IsCompareIgnoredGerCoreObject(objRight) && !IsNullOrEmptyString(objRight))
                 {
                     retval = false;
-                    ComparisonResult result2 = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, ComparisonResultType.LeftObjectNull_1, NewID(leftContainingElement, objRight, idDictionary), atomicMergeID);
+                    ComparisonResult result2 = new ComparisonResult(true, leftStartObject, rightStartObject, leftParent, rightParent, newModelPath, ComparisonResultType.LeftObjectNull, NewID(leftContainingElement, objRight, idDictionary), atomicMergeID);
                     result.Add(result2);
                 }
             }
@@ -660,7 +660,7 @@ namespace com.telririo.configfwk.datamodel
                 return false;
             foreach (var attribute in newTransition.Property.GetCustomAttributes(true))
             {
-                if (attribute is MergeAtomic)
+                if (attribute is MergeAtomicAttribute)
                 {
                     return true;
                 }
@@ -945,9 +945,9 @@ namespace com.telririo.configfwk.datamodel
 
             if (isEqual == false)
             {
-                return ComparisonResultType.ObjectValuesNotEqual_3;
+                return ComparisonResultType.ObjectValuesNotEqual;
             }
-            return ComparisonResultType.Equal_7;
+            return ComparisonResultType.Equal;
         }
 
 
@@ -988,7 +988,7 @@ namespace com.telririo.configfwk.datamodel
             {
                 // Mixed reference kinds, such as an element reference against an object reference,
                 // are reported as equal.
-                return ComparisonResultType.Equal_7;
+                return ComparisonResultType.Equal;
             }
         }
 
@@ -1009,7 +1009,7 @@ namespace com.telririo.configfwk.datamodel
                         if (identifiersEqual(ce1.Identifiers, ce2.Identifiers))
                         {
                             ComparisonResultType resultCompareKeyProperties = CompareKeyProperties(ce1, ce2);
-                            if (resultCompareKeyProperties != ComparisonResultType.Equal_7)
+                            if (resultCompareKeyProperties != ComparisonResultType.Equal)
                             {
                                 return resultCompareKeyProperties;
                             }
@@ -1018,17 +1018,17 @@ namespace com.telririo.configfwk.datamodel
                         {
                             if (ce1.Nr != ce2.Nr)
                             {
-                                return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual_4;
+                                return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual;
                             }
                         }
                     }
                     else if (ce1 != null && ce2 == null)
                     {
-                        return ComparisonResultType.RightReferencedObjectNull_6;
+                        return ComparisonResultType.RightReferencedObjectNull;
                     }
                     else if (ce1 == null && ce2 != null)
                     {
-                        return ComparisonResultType.LeftReferencedObjectNull_5;
+                        return ComparisonResultType.LeftReferencedObjectNull;
                     }
                 }
                 else
@@ -1038,13 +1038,13 @@ namespace com.telririo.configfwk.datamodel
                     // RightReferencedObjectNull is returned.
                     if (gcer1.Workspace.elementExists(gcer1.ID) == false && gcer2.Workspace.elementExists(gcer2.ID) == false)
                     {
-                        return ComparisonResultType.Equal_7;
+                        return ComparisonResultType.Equal;
                     } else if (gcer1.Workspace.elementExists(gcer2.ID) == false)
                     {
-                        return ComparisonResultType.RightReferencedObjectNull_6;
+                        return ComparisonResultType.RightReferencedObjectNull;
                     } else if (gcer1.Workspace.elementExists(gcer1.ID) == false)
                     {
-                        return ComparisonResultType.LeftReferencedObjectNull_5;
+                        return ComparisonResultType.LeftReferencedObjectNull;
                     }
                 }
             }
@@ -1052,10 +1052,10 @@ namespace com.telririo.configfwk.datamodel
             // compare references
             if (compareReferences && !gcer1.Equals(gcer2))
             {
-                return ComparisonResultType.ObjectValuesNotEqual_3;
+                return ComparisonResultType.ObjectValuesNotEqual;
             }
 
-            return ComparisonResultType.Equal_7;
+            return ComparisonResultType.Equal;
         }
 
         private static ComparisonResultType compareGerConfigObjectReference(GerConfigObjectReference gcor1, GerConfigObjectReference gcor2, bool compareResolvedReferenceObjNrs, bool compareReferences)
@@ -1075,7 +1075,7 @@ namespace com.telririo.configfwk.datamodel
                         if (identifiersEqual(gbo1.Identifiers, gbo2.Identifiers))
                         {
                             ComparisonResultType resultCompareKeyProperties = CompareKeyProperties(gbo1, gbo2);
-                            if (resultCompareKeyProperties != ComparisonResultType.Equal_7)
+                            if (resultCompareKeyProperties != ComparisonResultType.Equal)
                             {
                                 return resultCompareKeyProperties;
                             }
@@ -1095,7 +1095,7 @@ namespace com.telririo.configfwk.datamodel
                                         int indexRight = ((IList)gbo2.DirectParent).IndexOf(gbo2);
                                         if (indexLeft != indexRight)
                                         {
-                                            return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual_4;
+                                            return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual;
                                         }
                                     }
                                     else
@@ -1114,33 +1114,33 @@ namespace com.telririo.configfwk.datamodel
                                 // declared type.
                                 if (((GerConfigObject)gbo1).Nr != ((GerConfigObject)gbo2).Nr)
                                 {
-                                    return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual_4;
+                                    return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual;
                                 }
                             }
                         }
                     }
                     else if (gbo1 != null && gbo2 == null)
                     {
-                        return ComparisonResultType.RightReferencedObjectNull_6;
+                        return ComparisonResultType.RightReferencedObjectNull;
                     }
                     else if (gbo1 == null && gbo2 != null)
                     {
-                        return ComparisonResultType.LeftReferencedObjectNull_5;
+                        return ComparisonResultType.LeftReferencedObjectNull;
                     }
                 }
                 else
                 {
                     if (gcor1.objectExists() == false && gcor2.objectExists() == false)
                     {
-                        return ComparisonResultType.Equal_7;
+                        return ComparisonResultType.Equal;
                     }
                     else if (gcor1.objectExists() == false)
                     {
-                        return ComparisonResultType.LeftReferencedObjectNull_5;
+                        return ComparisonResultType.LeftReferencedObjectNull;
                     }
                     else if (gcor2.objectExists() == false)
                     {
-                        return ComparisonResultType.RightReferencedObjectNull_6;
+                        return ComparisonResultType.RightReferencedObjectNull;
                     }
 
                 }
@@ -1149,10 +1149,10 @@ namespace com.telririo.configfwk.datamodel
             // compare references
             if (compareReferences && !gcor1.Equals(gcor2))
             {
-                return ComparisonResultType.ObjectValuesNotEqual_3;
+                return ComparisonResultType.ObjectValuesNotEqual;
             }
 
-            return ComparisonResultType.Equal_7;
+            return ComparisonResultType.Equal;
         }
 
         /// <summary>
@@ -1174,21 +1174,21 @@ namespace com.telririo.configfwk.datamodel
                 {
                     if (keyValue1 != null && keyValue2 == null)
                     {
-                        return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual_4;
+                        return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual;
                     }
                     else if (keyValue1 == null && keyValue2 != null)
                     {
-                        return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual_4;
+                        return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual;
                     }
 
                     // values should be equal
                     if (propertyInfo1.GetValue(gco1, null).Equals(propertyInfo2.GetValue(gco2, null)) == false)
                     {
-                        return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual_4;
+                        return ComparisonResultType.ReferencedObjectKeyAttributesNotEqual;
                     }
                 }
             }
-            return ComparisonResultType.Equal_7;
+            return ComparisonResultType.Equal;
         }
 
         /**

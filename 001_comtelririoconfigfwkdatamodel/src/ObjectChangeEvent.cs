@@ -422,13 +422,14 @@ namespace com.telririo.configfwk.datamodel
 
                     break;
                 case ListChangeAction.UpdateHashEntry:
+                    // GerHashedList.SetValue reports the key and the new value as a pair, the
+                    // form that ObjectListChangeEvent replays.
                     foreach (int index in itemsChanged.Keys)
                     {
-                        var item = itemsChanged[index] as GerHashedListEntry;
-                        if (item != null)
+                        if (itemsChanged[index] is KeyValuePair<object, object> item)
                         {
-                            var key = item.getKey();
-                            var value = item.getValue();
+                            var key = item.Key;
+                            var value = item.Value;
 
                             SetDirectParent(key, changedObj);
                             // The key serves as the collection key both for itself and for its

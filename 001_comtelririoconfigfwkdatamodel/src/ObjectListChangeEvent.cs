@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using com.telririo.configfwk.datamodel.GerHashedList;
 
 namespace com.telririo.configfwk.datamodel
 {

@@ -2,10 +2,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 
-using Telririo.Shared.Main;
-using Telririo.Shared.Main.ListModel;
 
-using com.telririo.configfwk.datamodel.Associations;
 
 namespace com.telririo.configfwk.datamodel
 {

@@ -3,18 +3,18 @@ using System;
 namespace com.telririo.configfwk.datamodel
 {
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public class ParentTargetType : Attribute
+    public class ParentTargetTypeAttribute : Attribute
     {
         /// <summary>
         /// Remains null when the parameterless constructor is used and the property is never set.
         /// </summary>
         private string elementTypeName = null;
 
-        public ParentTargetType()
+        public ParentTargetTypeAttribute()
         {
         }
 
-        public ParentTargetType(string elementTypeName)
+        public ParentTargetTypeAttribute(string elementTypeName)
         {
             ElementTypeName = elementTypeName;
         }

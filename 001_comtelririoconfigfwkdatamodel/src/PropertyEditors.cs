@@ -11,7 +11,8 @@ namespace com.telririo.configfwk.datamodel
       TextEdit_3 = 3,
       CharEdit_4 = 4,
       ComboBox_5 = 5,
-      OpenImageTextbuttonEdit_6 = 6
+      OpenImageTextbuttonEdit_6 = 6,
+      FileNameBrowserEditorNonSharedUserControl = 7
     }
 
 }

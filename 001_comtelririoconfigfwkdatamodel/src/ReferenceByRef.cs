@@ -1,5 +1,4 @@
 using System;
-using com.telririo.configfwk.navigation;
 using System.Reflection;
 using com.telririo.configfwk.datamodel;
 

@@ -3,7 +3,7 @@ using System;
 namespace com.telririo.configfwk.datamodel
 {
     [AttributeUsage(AttributeTargets.Property, AllowMultiple = true)]
-    public class ReferenceTargetType : Attribute
+    public class ReferenceTargetTypeAttribute : Attribute
     {
         /// <summary>
         /// Both names start as null. The Type and ObjectType getters then pass null to
@@ -12,16 +12,16 @@ namespace com.telririo.configfwk.datamodel
         private string typeName = null;
         private string objectTypeName = null;
 
-        public ReferenceTargetType()
+        public ReferenceTargetTypeAttribute()
         {
         }
 
-        public ReferenceTargetType(string typeName)
+        public ReferenceTargetTypeAttribute(string typeName)
         {
             TypeName = typeName;
         }
 
-        public ReferenceTargetType(string typeName, string objectTypeName)
+        public ReferenceTargetTypeAttribute(string typeName, string objectTypeName)
         {
             TypeName = typeName;
             ObjectTypeName = objectTypeName;

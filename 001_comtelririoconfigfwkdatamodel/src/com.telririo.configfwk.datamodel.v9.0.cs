@@ -8,7 +8,6 @@ using Telririo.Translation;
 using System.Text.RegularExpressions;
 using Telririo.Common.Logging;
 using Telririo.Annotations;
-using Telririo.Common.FastData;
 using System.Runtime.CompilerServices;
 
 namespace com.telririo.configfwk.datamodel
@@ -597,7 +596,7 @@ namespace com.telririo.configfwk.datamodel
             ShortName = (shortenNameToShortName(Name));
             ChangeDate = DateTime.Now;
             CreationDate = DateTime.Now;
-            if (ObjectState == (int)GerConfigObjectState.DummyObject_m1)
+            if (ObjectState == (int)GerConfigObjectState.DummyObject)
             {
                 Name = "dummy-" + Name;
                 ShortName = "dummy-" + ShortName;
@@ -623,16 +622,16 @@ namespace com.telririo.configfwk.datamodel
 		{
 			get
 			{
-                return ObjectState == System.Convert.ToInt32(GerConfigObjectState.DummyObject_m1);
+                return ObjectState == System.Convert.ToInt32(GerConfigObjectState.DummyObject);
 			}
 			set
 			{
 				// Clearing the dummy state does not restore earlier flags. It resets the state to
 				// only-defaults.
 				if (value == true)
-                    ObjectState = System.Convert.ToInt32(GerConfigObjectState.DummyObject_m1);
+                    ObjectState = System.Convert.ToInt32(GerConfigObjectState.DummyObject);
 				else
-                    ObjectState = System.Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues_0);
+                    ObjectState = System.Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues);
 			}
 		}
 
@@ -641,49 +640,49 @@ namespace com.telririo.configfwk.datamodel
 		{
 			get
 			{
-                return ObjectState == System.Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues_0);
+                return ObjectState == System.Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues);
 			}
 			set
 			{
 				// Assigning false does nothing, because there is no single state to fall back to.
 				if (value == true)
-                    ObjectState = System.Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues_0);
+                    ObjectState = System.Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues);
 			}
 		}
 
         [XmlIgnore]
         public virtual bool IsConfigured
         {
-            get { return GetObjectStateFlag(GerConfigObjectState.Configured_1); }
-            set { SetObjectStateFlag(GerConfigObjectState.Configured_1, value); }
+            get { return GetObjectStateFlag(GerConfigObjectState.Configured); }
+            set { SetObjectStateFlag(GerConfigObjectState.Configured, value); }
         }
 
         [XmlIgnore]
         public virtual bool IsProofed
         {
-            get { return GetObjectStateFlag(GerConfigObjectState.Proofed_2); }
-            set { SetObjectStateFlag(GerConfigObjectState.Proofed_2, value); }
+            get { return GetObjectStateFlag(GerConfigObjectState.Proofed); }
+            set { SetObjectStateFlag(GerConfigObjectState.Proofed, value); }
         }
 
         [XmlIgnore]
         public bool IsProofDataIntegrity
         {
-            get { return GetObjectStateFlag(GerConfigObjectState.ProofDataIntegrity_4); }
-            set { SetObjectStateFlag(GerConfigObjectState.ProofDataIntegrity_4, value); }
+            get { return GetObjectStateFlag(GerConfigObjectState.ProofDataIntegrity); }
+            set { SetObjectStateFlag(GerConfigObjectState.ProofDataIntegrity, value); }
         }
 
         [XmlIgnore]
         public bool IsPartialConfigured
         {
-            get { return GetObjectStateFlag(GerConfigObjectState.PartialConfigured_8); }
-            set { SetObjectStateFlag(GerConfigObjectState.PartialConfigured_8, value); }
+            get { return GetObjectStateFlag(GerConfigObjectState.PartialConfigured); }
+            set { SetObjectStateFlag(GerConfigObjectState.PartialConfigured, value); }
         }
 
         [XmlIgnore]
         public bool IsMarkedForSupplyDeleteAction
         {
-            get { return GetObjectStateFlag(GerConfigObjectState.MarkedForSupplyDeleteAction_16); }
-            set { SetObjectStateFlag(GerConfigObjectState.MarkedForSupplyDeleteAction_16, value); }
+            get { return GetObjectStateFlag(GerConfigObjectState.MarkedForSupplyDeleteAction); }
+            set { SetObjectStateFlag(GerConfigObjectState.MarkedForSupplyDeleteAction, value); }
         }
 
         [XmlIgnore]
@@ -713,10 +712,10 @@ namespace com.telririo.configfwk.datamodel
         /// </summary>
         private bool GetObjectStateFlag(GerConfigObjectState state)
 		{
-			if (state == GerConfigObjectState.DummyObject_m1)
+			if (state == GerConfigObjectState.DummyObject)
 				return IsDummyObject;
 
-			if (state == GerConfigObjectState.OnlyDefaultValues_0)
+			if (state == GerConfigObjectState.OnlyDefaultValues)
 				return IsOnlyDefaultValue;
 
 			if (IsDummyObject) //Dummy erlaubt keine anderen Status außer "DummyObject"
@@ -731,10 +730,10 @@ namespace com.telririo.configfwk.datamodel
 		/// </summary>
 		private void SetObjectStateFlag(GerConfigObjectState state, bool value)
 		{
-			if (state == GerConfigObjectState.DummyObject_m1)
-                ObjectState = Convert.ToInt32(GerConfigObjectState.DummyObject_m1);
-			else if (state == GerConfigObjectState.OnlyDefaultValues_0)
-                ObjectState = Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues_0);
+			if (state == GerConfigObjectState.DummyObject)
+                ObjectState = Convert.ToInt32(GerConfigObjectState.DummyObject);
+			else if (state == GerConfigObjectState.OnlyDefaultValues)
+                ObjectState = Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues);
 			else if (value == true)
                 ObjectState = Convert.ToInt32(ObjectState | Convert.ToInt32(state));
 			else

@@ -426,7 +426,7 @@ namespace com.telririo.configfwk.datamodel.extensions
         {
             var copy = list.AddCopy(obj, user);
 
-            return new GerModifiedObjectReference { ID = copy.ConfigID, Type = copy.GetType(), Action = ModifyActionType.newObj };
+            return new GerModifiedObjectReference { ID = copy.ConfigID, Type = copy.GetType(), Action = ModifyActionType.newObj_0 };
         }
 
         public static void MoveRange<T>(this IList<T> list, int targetIndex, int[] itemIndexesToMove) where T : GerConfigObject
@@ -508,14 +508,14 @@ namespace com.telririo.configfwk.datamodel.extensions
                         obj.Nr++;
                         obj.GuiNr++;
 
-                        GerModifiedObjectReference gmor = new GerModifiedObjectReference(obj.CreateGerBasicReference(), ModifyActionType.updateObj);
+                        GerModifiedObjectReference gmor = new GerModifiedObjectReference(obj.CreateGerBasicReference(), ModifyActionType.updateObj_1);
                         retVal.Add(gmor);
                     }
                 }
             }
 
             // mark new object
-            GerModifiedObjectReference gmornew = new GerModifiedObjectReference(newObj.CreateGerBasicReference(), ModifyActionType.newObj);
+            GerModifiedObjectReference gmornew = new GerModifiedObjectReference(newObj.CreateGerBasicReference(), ModifyActionType.newObj_0);
 
             retVal.Add(gmornew);
 
@@ -556,13 +556,13 @@ namespace com.telririo.configfwk.datamodel.extensions
                     obj.Nr--;
                     obj.GuiNr--;
 
-                    GerModifiedObjectReference gmor = new GerModifiedObjectReference(obj.CreateGerBasicReference(), ModifyActionType.updateObj);
+                    GerModifiedObjectReference gmor = new GerModifiedObjectReference(obj.CreateGerBasicReference(), ModifyActionType.updateObj_1);
                     retVal.Add(gmor);
                 }
             }
 
             // mark deleted object
-            GerModifiedObjectReference gmornew = new GerModifiedObjectReference(selectedObj.CreateGerBasicReference(), ModifyActionType.deleteObj);
+            GerModifiedObjectReference gmornew = new GerModifiedObjectReference(selectedObj.CreateGerBasicReference(), ModifyActionType.deleteObj_2);
             retVal.Add(gmornew);
 
             tmpList.Remove(selectedObj);

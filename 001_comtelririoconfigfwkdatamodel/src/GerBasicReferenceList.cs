@@ -1,0 +1,9 @@
+using System;
+
+namespace com.telririo.configfwk.datamodel
+{
+    [Serializable]
+    public class GerBasicReferenceList<T> : CoreList<T> where T : GerBasicReference
+    {
+    }
+}
