@@ -9,10 +9,12 @@ namespace Telririo.Evvotix.Comm.TASimAdapter
 	{
 		static void Main (string[] args)
 		{
-			// A null result means the arguments were rejected; the pause keeps the console open so
+			log4net.Config.XmlConfigurator.Configure();
+
+			// A null result means the user asked for the help screen; the pause keeps the console open so
 			// the message can be read.
 			var ip = CommandLineParser.Parse (args);
-			if ( ip is null ) // if ip null then user gave a wrong set of commando line parameters
+			if ( ip is null ) // if ip null then user asked for help (?)
 			{
 				Session.WaitForEnd ();
 				return;

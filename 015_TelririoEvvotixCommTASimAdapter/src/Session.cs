@@ -190,16 +190,16 @@ namespace Telririo.Evvotix.Comm.TASimAdapter
 
 			intersection.ReadConfig(adapterConfigInfo, startInSignalProgram, new SimAdapterImporter());
 
-			if (simSetupIntersection.Scenario == SimScenario.Default)
+			if (simSetupIntersection.Scenario == SimScenario.Simulation)
 				return new SimulatedController(simId, simSetupIntersection, intersection, evvotixServer, simulationStep, initTime, verbose, new UserInteraction());
 
-			if (simSetupIntersection.Scenario == SimScenario.GetTelririoMessages)
+			if (simSetupIntersection.Scenario == SimScenario.PlayTelririoMessages)
 				return new ScenarioPlayTelririoMessagesToEvvotix(simId, simSetupIntersection, intersection, evvotixServer, simulationStep, initTime, new AutomatedUserInteraction(true));
 
-			if (simSetupIntersection.Scenario == SimScenario.GetDdeMessages)
+			if (simSetupIntersection.Scenario == SimScenario.PlayDdeMessages)
 				return new ScenarioPlayDdeMessagesToController(simId, simSetupIntersection, intersection, evvotixServer, simulationStep, initTime, new AutomatedUserInteraction(true));
 
-			if (simSetupIntersection.Scenario == SimScenario.GetAnMessages)
+			if (simSetupIntersection.Scenario == SimScenario.PlayAnMessages)
 				return new ScenarioPlayAnMessagesToSimController(simId, simSetupIntersection, intersection, evvotixServer, simulationStep, initTime, new AutomatedUserInteraction(true));
 
 			// Throws out of CreateController, which aborts Start through its catch block.

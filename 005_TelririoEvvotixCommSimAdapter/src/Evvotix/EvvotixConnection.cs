@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using Google.Protobuf;
 using log4net;
-using Telririo.Evvotix.Comm.SimAdapter.Wrapper;
 using AlveZa;
 
 namespace Telririo.Evvotix.Comm.SimAdapter.Evvotix;

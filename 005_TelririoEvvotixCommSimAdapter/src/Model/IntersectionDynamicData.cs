@@ -38,7 +38,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Model
             {
                 _txController = value;
                 State = _txController == 0
-                    ? IntersectionState.Stop
+                    ? IntersectionState.Off
                     : IntersectionState.Running;
             }
         }

@@ -48,7 +48,7 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 		{
 			var anMessage = GetNextAnMessage();
 			// Missing message or an EndSimulation message both end this controller's run.
-			if (anMessage == null || anMessage.MsgCase == ANMessage.MsgOneofCase.EndSimulation)
+			if (anMessage == null || anMessage.MsgCase == ANMessage.MsgOneofCase.Ended)
 			{
 				_isRunning = false;
 				return;

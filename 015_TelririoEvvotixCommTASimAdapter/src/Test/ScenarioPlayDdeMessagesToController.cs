@@ -56,7 +56,7 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 
 				switch (msg.MsgType)
 				{
-					case MsgType.InitConnection:
+					case MsgType.Connect:
 						Dde.InitConnection();
 						break;
 

@@ -43,8 +43,9 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Model.SimSetup
                                 argIpPort = argValue;
                                 break;
                             case 2:
+                                // Help only: the caller waits for <Enter> and does not start.
                                 WriteHelpScreen();
-                                break;
+                                return null;
                             case 3:
                                 ipSetup.Verbose = false;
                                 break;
@@ -72,8 +73,8 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Model.SimSetup
             //otherwise (if Evvotix.Live is there), disable io.
             //This has a lot of impact on performance!!!
             var file = Path.Combine(
-                Path.GetDirectoryName(Assembly
-                    .GetAssembly(typeof(CommandLineParser)).CodeBase.Replace("file:///", "")),
+                Path.GetDirectoryName(new Uri(Assembly
+                    .GetAssembly(typeof(CommandLineParser)).CodeBase).LocalPath),
                 "Evvotix.Live");
             // The presence of this marker file next to the assembly overrides the command line and
             // always turns verbose I/O logging off.
@@ -93,13 +94,12 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Model.SimSetup
         public static string GetHelpText()
         {
             StringBuilder help = new StringBuilder();
-            help.AppendLine("TASimAdapter.exe IPaaa.bbb.ccc.ddd PORTxxxxx REDUCEDCOM");
+            help.AppendLine("TASimAdapter.exe IP=aaa.bbb.ccc.ddd PORT=xxxxx REDUCEDCOM");
             help.AppendLine("Usage:");
             help.AppendLine("IP: Ip adress of Evvotix.Next server (default= 127.0.0.1)");
             help.AppendLine("PORT: Port number of Evvotix.Next server (default= 13000)");
             help.AppendLine("REDUCEDCOM: Only send the signal colors to Evvotix ");
             help.AppendLine("");
-            help.AppendLine("Press <Enter> to continue.");
             return help.ToString();
         }
     }

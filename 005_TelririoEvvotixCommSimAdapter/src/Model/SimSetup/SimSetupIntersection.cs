@@ -52,7 +52,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Model.SimSetup
         public string BasePath { get; set; }
 
         [IgnoreDataMember]
-        public bool IsTestMode =>Scenario != SimScenario.Normal;
+        public bool IsTestMode =>Scenario != SimScenario.Simulation;
 
         public string GetFullExeFileName()
         {
@@ -130,7 +130,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Model.SimSetup
         /// With no filename, the first ".simcfg" in the folder is used. A filename that does not
         /// exist as given is retried relative to path.
         /// </summary>
-        public static SimSetupIntersection LoadFromFolder(string path, string filename)
+        public static SimSetupIntersection LoadFromFolder(string path, string filename = null)
         {
             if (String.IsNullOrEmpty(filename))
             {

@@ -39,13 +39,13 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
             foreach (var sg in _intersection.Signalgroups.Values)
             {
                 // At init every signal group starts as Green and Duration is filled with the
-                // Superfluous colour value instead of a real duration.
-                _buffer.WriteTrippel((int)DDEIds.SignalgroupColor, sg.Nr, (int)VissimSignalColor.Green);
+                // undefined colour value instead of a real duration.
+                _buffer.WriteTrippel((int)DDEIds.SignalgroupColor, sg.Nr, (int)VissimSignalColor.BILD_GRUEN);
                 _buffer.WriteTrippel((int)DDEIds.MinGreen, sg.Nr, sg.MinGreen);
                 _buffer.WriteTrippel((int)DDEIds.MinRed, sg.Nr, sg.MinRed);
                 _buffer.WriteTrippel((int)DDEIds.TransTimeRedGreen, sg.Nr, sg.TransTimeRedGreen);
                 _buffer.WriteTrippel((int)DDEIds.TransTimeGreenRed, sg.Nr, sg.TransTimeGreenRed);
-                _buffer.WriteTrippel((int)DDEIds.Duration, sg.Nr, (int)VissimSignalColor.Superfluous);
+                _buffer.WriteTrippel((int)DDEIds.Duration, sg.Nr, (int)VissimSignalColor.BILD_UNDEFINIERT);
             }
 
             foreach (var detector in _intersection.Detectors.Values)
