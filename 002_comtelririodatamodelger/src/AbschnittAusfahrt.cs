@@ -246,7 +246,7 @@ namespace com.telririo.datamodel.ger {
         /// </summary>
         private bool isFsRadSpur(KnotenGv kgv, Fahrstreifen fsAusfahrt)
         {
-            System.Collections.Generic.List<FahrstreifenAbb> l =  kgv.findFSPredecessor(fsAusfahrt);
+            System.Collections.Generic.IList<FahrstreifenAbb> l =  kgv.findFSPredecessor(fsAusfahrt);
             foreach (FahrstreifenAbb f in l )
             {
                 if (f.isRadSpur() && !f.isKfzSpur() && !f.isOevSpur())

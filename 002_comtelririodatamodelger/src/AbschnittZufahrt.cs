@@ -280,7 +280,7 @@ namespace com.telririo.datamodel.ger {
         /// </summary>
         private bool IsFsRadSpur(KnotenGv kgv, FahrstreifenZufahrt fsZufahrt)
         {
-            System.Collections.Generic.List<FahrstreifenAbb> fsAbbList = kgv.findFSSuccessor(fsZufahrt);
+            System.Collections.Generic.IList<FahrstreifenAbb> fsAbbList = kgv.findFSSuccessor(fsZufahrt);
             foreach (FahrstreifenAbb f in fsAbbList)
             {
                 if (f.isRadSpur() && !f.isKfzSpur() && !f.isOevSpur())

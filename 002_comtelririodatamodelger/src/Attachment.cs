@@ -6,7 +6,6 @@ using com.telririo.configfwk.datamodel;
 using System.IO;
 using System.Security.Cryptography;
 using System.Linq;
-using com.telririo.translation;
 
 namespace com.telririo.datamodel.ger {
     #region 'Attachment' : 'GerAttachment'

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Xml;
 using com.telririo.configfwk.datamodel;
 using com.telririo.configfwk.datamodel.extensions;
-using com.telririo.translation;
 
 namespace com.telririo.datamodel.ger {
     #region "Ausfahrt"

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using com.telririo.configfwk.datamodel;
-using com.telririo.translation;
 
 namespace com.telririo.datamodel.ger {
     #region "Ausschaltprogramm"

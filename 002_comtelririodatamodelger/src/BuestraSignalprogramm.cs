@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using com.telririo.configfwk.datamodel;
-using com.telririo.datamodel.ger.Serializer;
 
 namespace com.telririo.datamodel.ger {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://telririo.com/datamodel/ger")]

@@ -1,5 +1,4 @@
 using com.telririo.configfwk.datamodel;
-using com.telririo.common.attribute;
 
 namespace com.telririo.datamodel.ger
 {

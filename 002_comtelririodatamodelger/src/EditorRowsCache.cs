@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using com.telririo.configfwk.datamodel;
-using com.telririo.common.attribute;
 
 namespace com.telririo.datamodel.ger
 {

@@ -5,7 +5,6 @@ namespace com.telririo.datamodel.ger {
     using System;
     using System.Xml;
     using System.ComponentModel;
-    using com.telririo.configfwk.datamodel.util;
     using Telririo.Translation;
     using Telririo.Annotations;
     

@@ -2,7 +2,6 @@ namespace com.telririo.datamodel.ger
 {
     using com.telririo.configfwk.datamodel;
     using com.telririo.configfwk.datamodel.extensions;
-    using com.telririo.configfwk.datamodel.util;
     using System;
     using System.ComponentModel;
     using System.Xml;

@@ -4,7 +4,6 @@ namespace com.telririo.datamodel.ger {
     using System.Xml.Serialization;
     using System;
     using System.Xml;
-    using com.telririo.configfwk.datamodel.util;
     using Telririo.Translation;
     using Telririo.Annotations;
 
@@ -13,16 +12,47 @@ namespace com.telririo.datamodel.ger {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://telririo.com/datamodel/ger")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://telririo.com/datamodel/ger", IsNullable=true)]
     [System.Serializable()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class FahrzeugtypFg: Fahrzeugtyp {
+
+        private GerConfigObjectList<FahrzeugtypFallBase> fallListField;
+        
+        [XmlArray(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [XmlArrayItem(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public GerConfigObjectList<FahrzeugtypFallBase> FallList {
+            get {
+                // Lazy creation means the getter never returns null, but the first read also
+                // raises a change notification with old value null.
+                if ((fallListField == null)) {
+                    fallListField = new GerConfigObjectList<FahrzeugtypFallBase>();
+                    this.change("FallList", null, fallListField);
+                }
+                return fallListField;
+            }
+            set {
+                object oldValue = fallListField;
+                fallListField = value;
+                this.change("FallList", oldValue, value);
+            }
+        }
+
         /// <summary>
-        /// Vehicle type with no fields of its own, so the copy is only the base copy plus the
-        /// reference rule.
+        /// Copies base fields first, then each case through its own FastCopy so the target list
+        /// holds new objects, not shared ones.
         /// </summary>
         public static void FastCopy(FahrzeugtypFg source, 
                                     FahrzeugtypFg target, 
                                     GerConfigElementReference pRef)
         {
             Fahrzeugtyp.FastCopy(source, target, pRef);
+            if (source.FallList != null)
+            {
+                foreach (FahrzeugtypFallBase item in source.FallList)
+                {
+                    target.FallList.Add((FahrzeugtypFallBase)item.FastCopy(pRef));
+                }
+
+            }
 
             if (pRef != null && source.pRef != null) { 
                 target.pRef = (GerConfigElementReference) source.pRef.FastCopy();
@@ -46,11 +76,8 @@ namespace com.telririo.datamodel.ger {
 			return target;
         }
 
-    	/// <summary>
-    	/// Overridden with an empty body, so the base defaults, including FzLaenge_m, are not
-    	/// applied for this type.
-    	/// </summary>
     	public override void setDefaultAttributeValues() {
+			base.setDefaultAttributeValues();
 		}
 
     	/// <summary>

@@ -5,9 +5,6 @@ using Telririo.Annotations;
 using com.telririo.configfwk.datamodel;
 using Telririo.Translation;
 using Telririo.Framework;
-using Com.Telririo.Common.Attribute;
-using Telririo.Base.Serializer.Util;
-using Com.Telririo.Common.Attribute.Attributes;
 
 
 namespace com.telririo.datamodel.ger {

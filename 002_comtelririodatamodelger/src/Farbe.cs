@@ -5,10 +5,6 @@ using Telririo.Annotations;
 using com.telririo.configfwk.datamodel;
 using Telririo.Translation;
 using Telririo.Framework;
-using Com.Telririo.Common.Attribute;
-using Com.Telririo.Common.Attribute;
-using Com.Telririo.Common.Attribute.Attributes;
-using Telririo.Base.Serializer.Util;
 
 
 namespace com.telririo.datamodel.ger {

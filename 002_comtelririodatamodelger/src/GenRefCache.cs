@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.telririo.configfwk.datamodel;
-using com.telririo.common.attribute;
 
 namespace com.telririo.datamodel.ger
 {
@@ -121,7 +120,7 @@ namespace com.telririo.datamodel.ger
                 StgKomponenteType targetStgKomponenteType = varRef.CmpType;
                 // A reference without a component type points into the component of the owning
                 // object.
-                if (targetStgKomponenteType == StgKomponenteType.None)
+                if (targetStgKomponenteType == StgKomponenteType.UNKNOWN_0)
                     targetStgKomponenteType = parentComp.Typ;
 
                 GenRefDef genRef = new GenRefDef(refType, varRef, parentComp.ConfigID, parentObj.Nr, page.Nr, edit.Nr, column);

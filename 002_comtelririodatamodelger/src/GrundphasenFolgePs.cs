@@ -2,7 +2,6 @@ namespace com.telririo.datamodel.ger
 {
     using System;
     using System.ComponentModel;
-    using NLS = Telririo.Translation.Mapping;
     using System.Xml.Serialization;
     using com.telririo.configfwk.datamodel;
     

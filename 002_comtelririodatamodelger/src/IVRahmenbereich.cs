@@ -6,7 +6,6 @@ using System;
 using com.telririo.configfwk.datamodel;
 using System.ComponentModel;
 using System.Xml;
-using com.telririo.datamodel.ger.extensions;
 namespace com.telririo.datamodel.ger
 {
     [GeneratedCode("xsd", "4.6.1055.0")]

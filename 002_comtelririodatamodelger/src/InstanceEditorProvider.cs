@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.telririo.configfwk.datamodel;
-using com.telririo.common.attribute;
 
 namespace com.telririo.datamodel.ger
 {

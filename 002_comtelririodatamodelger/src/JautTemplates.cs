@@ -1,6 +1,5 @@
 using com.telririo.configfwk.datamodel;
 using com.telririo.configfwk.datamodel.extensions;
-using com.telririo.datamodel.ger.extensions;
 using Telririo.Annotations;
 using System;
 using System.CodeDom.Compiler;

@@ -460,7 +460,7 @@ public class Knoten : com.telririo.configfwk.datamodel.GerVersionedElement {
         public KnotenVersion FindFirstKnotenVersionInBestand()
         {
             // The scan only looks at versions whose ID still exists in the workspace. It returns
-            // the first one in list order that is in the state BestandZulaessig, or null when
+            // the first one in list order that is in the state BESTAND_4 (deployable), or null when
             // there is none.
             foreach (var knotenVersionRef in this.Versions)
             {
@@ -468,7 +468,7 @@ public class Knoten : com.telririo.configfwk.datamodel.GerVersionedElement {
                 if(knotenVersionRef.Workspace.elementExists(knotenVersionRef.ID))
                 {
                   var knotenVersion = knotenVersionRef.Workspace.get(knotenVersionRef.ID, knotenVersionRef.Type) as KnotenVersion;
-                  if (knotenVersion != null && knotenVersion.WorkflowState == ItsWorkflowState.BestandZulaessig )
+                  if (knotenVersion != null && knotenVersion.WorkflowState == ItsWorkflowState.BESTAND_4 )
                     return knotenVersion;
                 }
             }

@@ -454,9 +454,9 @@ namespace com.telririo.datamodel.ger
 
 			if (varRef != null)
 			{
-			    // A component type of UNBEKANNT_0 means the reference points into the originating
+			    // A component type of UNKNOWN_0 means the reference points into the originating
 			    // component itself. Otherwise the target is looked up by type and StvNr.
-			    var referencedComponent = (varRef.CmpType == StgKomponenteType.UNBEKANNT_0)
+			    var referencedComponent = (varRef.CmpType == StgKomponenteType.UNKNOWN_0)
 			        ? originComp
 			        : GetComponentByTypesWithFallbackToSim(varRef.CmpType, (StvType) varRef.StvNr);
 
@@ -535,11 +535,11 @@ namespace com.telririo.datamodel.ger
         public void DeleteStgComponents()
         {
             // Iterates backwards because entries are removed during the loop. Only components of
-            // type UNBEKANNT_0 are kept.
+            // type UNKNOWN_0 are kept.
             for (int compIndex = this.ComponentList.Count - 1; 0 <= compIndex; compIndex--)
             {
                 OfficeGenericComponent genComponent = this.ComponentList[compIndex];
-                if (genComponent.Typ != StgKomponenteType.UNBEKANNT_0)
+                if (genComponent.Typ != StgKomponenteType.UNKNOWN_0)
                 {
                     this.ComponentList.Remove(genComponent);
                 }

@@ -2743,7 +2743,7 @@ namespace com.telririo.datamodel.ger
             foreach (OfficeGenericComponent comp in KnotenStg.ComponentList)
             {
                 SteuergeraeteKomponente stgKomp = KomponentenLexikon.FindStgKomponente(comp.ConfigID);
-                if (stgKomp != null && stgKomp.StvType == (int)StvType.HM_RL_VLT_11)
+                if (stgKomp != null && stgKomp.StvType == (int)StvType.VSP_11)
                 {
                     return true;
                 }
@@ -3114,8 +3114,8 @@ namespace com.telririo.datamodel.ger
             switch(this.SteuergeraeteFamilie)
             {
                 case SteuergeraeteFamilie.FAM_OCIT_2:
-                case SteuergeraeteFamilie.FAM_FREMD_6:
-                case SteuergeraeteFamilie.FAM_FREMD_7:
+                case SteuergeraeteFamilie.FAM_Sonstige_6:
+                case SteuergeraeteFamilie.FAM_CANTO_7:
                 case SteuergeraeteFamilie.UNKNOWN_9999:
                     return false;
 
@@ -3232,7 +3232,7 @@ namespace com.telririo.datamodel.ger
             if (SteuergeraeteFamilie.Equals(SteuergeraeteFamilie.FAM_C900_4))
             {
                 KnotenVv kv = this.KnotenVv;
-                GerModifiedObjectReference mor = new GerModifiedObjectReference(kv.CreateGerBasicReference(), ModifyActionType.modify);
+                GerModifiedObjectReference mor = new GerModifiedObjectReference(kv.CreateGerBasicReference(), ModifyActionType.updateObj_1);
                 foreach (Signalprogramm sp in kv.SignalprogrammList)
                 {
                     if (sp.StrukturNummerList.Count > 0)

@@ -1,4 +1,5 @@
 namespace com.telririo.datamodel.ger {
+    using System;
     using System.Xml.Serialization;
     using System.Xml.Schema;
     using System.Runtime.Serialization;

@@ -2,13 +2,9 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Xml;
-using com.telririo.configfwk.metamodel.annotations;
 using System.ComponentModel;
 using Telririo.Annotations;
 using com.telririo.configfwk.datamodel;
-using com.telririo.configfwk.services;
-using com.telririo.datamodel.gercore;
-using com.telririo.configfwk.placeholder;
 using System.Xml.Serialization;
 using Telririo.Common.Logging;
 

@@ -2,7 +2,6 @@ using com.telririo.configfwk.datamodel;
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Telririo.Translation.Utilities;
 using System.Resources;
 using Telririo.Common.Attribute;
 

@@ -1,7 +1,6 @@
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using com.telririo.configfwk.datamodel;
-using com.telririo.common.attribute;
 
 namespace com.telririo.datamodel.ger
 {

@@ -509,7 +509,7 @@ namespace com.telririo.datamodel.ger
                 }
 
                 chList.Add(new GerModifiedObjectReference(gObj.CreateGerBasicReference(),
-                            ModifyActionType.MODIFY));
+                            ModifyActionType.updateObj_1));
             }
 
         }
@@ -575,7 +575,7 @@ namespace com.telririo.datamodel.ger
             _rowsCache.Clear();
             
             modifiedObjectReferences.Add(new GerModifiedObjectReference(_component.CreateGerBasicReference(),
-                    ModifyActionType.MODIFY));
+                    ModifyActionType.updateObj_1));
             return modifiedObjectReferences;
         }
 
@@ -595,7 +595,7 @@ namespace com.telririo.datamodel.ger
                     _component.ObjectList.Add(newObject);
 
                     modifiedObjectReferences.Add(new GerModifiedObjectReference(newObject.CreateGerBasicReference(),
-                            ModifyActionType.CREATE));
+                            ModifyActionType.newObj_0));
                 }
             }
 
@@ -643,7 +643,7 @@ namespace com.telririo.datamodel.ger
                             Component.ObjectList.Remove(modifiedObject);
 
                             modifiedObjectReferences.Add(new GerModifiedObjectReference(deletedRef,
-                                    ModifyActionType.DELETE));
+                                    ModifyActionType.deleteObj_2));
                         }
                     }
                 }

@@ -4,12 +4,10 @@ namespace com.telririo.datamodel.ger
     using System.Xml.Serialization;
     using System;
     using com.telririo.configfwk.datamodel;
-    using com.telririo.translation;
     using Telririo.Annotations;
     using Telririo.Common.Attribute;
     using Telririo.Common.Logging;
     using Telririo.Base.Serializer;
-    using Telririo.Common.FastData;
     
     /// <summary>
     /// Definition in einem Knoten Loop

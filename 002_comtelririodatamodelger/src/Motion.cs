@@ -5,12 +5,10 @@ namespace com.telririo.datamodel.ger
     using System;
     using System.Collections.Generic;
     using com.telririo.configfwk.datamodel;
-    using com.telririo.translation;
     using Telririo.Annotations;
     using Telririo.Common.Attribute;
     using Telririo.Common.Logging;
     using Telririo.Base.Serializer;
-    using Telririo.Common.FastData;
     
     /// <summary>
     /// Belegt den Wert im Datenbankfeld DA_DOMAIN.ID_MOTION_KOMP

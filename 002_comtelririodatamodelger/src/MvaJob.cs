@@ -1,5 +1,4 @@
 using com.telririo.configfwk.datamodel;
-using Telririo.Translation.Utilities;
 using System;
 using System.ComponentModel;
 using System.Resources;

@@ -751,7 +751,7 @@ namespace com.telririo.datamodel.ger
 					string text = InstanceList[i].LoadDataForEditor(oldEditor).ToString();
 					// A constant that becomes a character field is read through the new editor
 					// from the old data instead of the old editor.
-					if (oldEditor.DataStruct.DataType == OfficeMetaDataType.typConst_0 && newEditor.DataStruct.DataType == OfficeMetaDataType.typChar_5)
+					if (oldEditor.DataStruct.DataType == OfficeMetaDataType.typBit1Byte_0 && newEditor.DataStruct.DataType == OfficeMetaDataType.typChar_5)
 					{
 						text = InstanceList[i].LoadDataForEditor(newEditor).ToString();
 					}

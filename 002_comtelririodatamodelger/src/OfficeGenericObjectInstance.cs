@@ -206,8 +206,8 @@ namespace com.telririo.datamodel.ger
         [XmlIgnore]
         public override bool IsOnlyDefaultValue
         {
-            // Counts as default only while the state is Unconfigured.
-            get { return ObjectState == Convert.ToInt32(GerConfigObjectState.Unconfigured); }
+            // Counts as default only while the state is OnlyDefaultValues.
+            get { return ObjectState == Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues); }
             set
             {
                 // Setting false does nothing. Setting true resets the data.
@@ -500,7 +500,7 @@ namespace com.telririo.datamodel.ger
             if (metaVar.MaxInstanzen == 1)
             {
                 // Nur EInzelvariablen (nur Instance 0) können unkonfiguriert sein
-                ObjectState = Convert.ToInt32(GerConfigObjectState.Unconfigured);
+                ObjectState = Convert.ToInt32(GerConfigObjectState.OnlyDefaultValues);
             }
         }
 

@@ -299,8 +299,8 @@ namespace com.telririo.datamodel.ger
                     case OfficeMetaEditorFieldType.FetTLMatrix_9:
                     case OfficeMetaEditorFieldType.FetKonstantenMatrix_11:
                     case OfficeMetaEditorFieldType.FetReferenzMatrix_13:
-                    case OfficeMetaEditorFieldType.FetBitEinfach_19:
-                    case OfficeMetaEditorFieldType.FetBitMehrfach_20:
+                    case OfficeMetaEditorFieldType.FetZZ_19:
+                    case OfficeMetaEditorFieldType.FetVZ_20:
                         return true;
                     default:
                         return false;
@@ -922,7 +922,7 @@ namespace com.telririo.datamodel.ger
             if (!isConstantValid || args.UseCase == CheckUseCase.CheckOnly)
             {
                 List<string> memberLabels = constantGroup.GetMemeberLabeles();
-                args.AddCheckResultForValue(Resources.ResourceManager.GetString(args.ValueLabel), CheckFieldType.ConstantValue, memberLabels);
+                args.AddCheckResultForValue(Resources.ResourceManager.GetString(args.ValueLabel), CheckFieldType.Enum, memberLabels);
             }
             return false;
         }
@@ -956,7 +956,7 @@ namespace com.telririo.datamodel.ger
             {
                 var numericValue = TransformFromDB(aValue, args.SystemTakt).ToString();
                 var rangeLimits = GetValidRangeForNumber(args);
-                args.AddCheckResultForValue(numericValue, CheckFieldType.NumericValue, rangeLimits);
+                args.AddCheckResultForValue(numericValue, CheckFieldType.Numeric, rangeLimits);
             }
 
             return false;
@@ -986,7 +986,7 @@ namespace com.telririo.datamodel.ger
             if (!checkResult || args.UseCase == CheckUseCase.CheckOnly)
             {
                 List<string> validValue = new List<string> {StringProperties.MaxLength.ToString()};
-                args.AddCheckResultForValue(args.ValueToCheck, CheckFieldType.StringLength, validValue);
+                args.AddCheckResultForValue(args.ValueToCheck, CheckFieldType.String, validValue);
 
                 if (args.UseCase == CheckUseCase.CorrectImmediate)
                 {

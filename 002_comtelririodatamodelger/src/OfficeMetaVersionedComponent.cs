@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Schema;
 using System.Xml;
-using Telririo.Translation.Interfaces;
-using Telririo.Language.System;
 using com.telririo.configfwk.datamodel;
 #pragma warning disable 1591
 

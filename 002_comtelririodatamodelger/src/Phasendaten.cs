@@ -4,7 +4,6 @@ using System.Xml.Schema;
 using System.ComponentModel;
 using Telririo.Translation;
 using Telririo.Framework;
-using Telririo.Common.FastData;
 using com.telririo.configfwk.datamodel;
 using com.telririo.datamodel.ger;
 namespace com.telririo.datamodel.ger 

@@ -7,7 +7,6 @@ using System.Collections;
 using System.Xml.Serialization;
 using System.Xml;
 using com.telririo.configfwk.datamodel;
-using com.telririo.common.attributes;
 namespace com.telririo.datamodel.ger {
     /// <summary>
     /// A signal sequence: an ordered list of aspects with durations and fixed flags. Order matters;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Xml;
 using com.telririo.configfwk.datamodel;
-using com.telririo.common.attributes;
 namespace com.telririo.datamodel.ger {
     /// <summary>
     /// One aspect of a signal sequence, with its duration in tenths of a second and a fixed flag.

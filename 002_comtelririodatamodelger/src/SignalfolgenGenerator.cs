@@ -32,8 +32,8 @@ namespace com.telririo.datamodel.ger
             KnotenGv = kv.KnotenGv;
             MetaComp = metaComp;
             ObjIdSignaplan = objIdSignaplan;
-            ObjIDBuestra = objIdFireBrigade;
-            ObjIdFireBrigade = objIdBuestra;
+            ObjIDBuestra = objIdBuestra;
+            ObjIdFireBrigade = objIdFireBrigade;
         }
 
         public void Execute(String user)
@@ -286,12 +286,12 @@ namespace com.telririo.datamodel.ger
                                 // default it goes to the Sperren list.
                                 if (seqState == SignalgruppenZustand.UNKNOWN_9999)
                                 {
-                                    // Under RILSA92 Austria, with no device family set or an M
+                                    // Under RILSA92 Austria, with device family 0 (C800) or an M
                                     // device family, an Austrian group's images 256 and 768 are
                                     // registered as Frei transition colours instead of Sperren
                                     // ones. The continue skips the Sperren registration that
                                     // follows.
-                                    if (KnotenVersion.Richtlinie == Richtlinie.RL_RILSA92AUS_2 && (KnotenVersion.SteuergeraeteFamilie == SteuergeraeteFamilie.NichtFestgelegt_0 || KnotenVersion.SteuergeraeteFamilie == SteuergeraeteFamilie.FAM_MGeraet_1) && sg.isOesiSg() && (elemNew.Signalbild == 256 || elemNew.Signalbild == 768))
+                                    if (KnotenVersion.Richtlinie == Richtlinie.RL_RILSA92AUS_2 && (KnotenVersion.SteuergeraeteFamilie == SteuergeraeteFamilie.FAM_C800_0 || KnotenVersion.SteuergeraeteFamilie == SteuergeraeteFamilie.FAM_MGeraet_1) && sg.isOesiSg() && (elemNew.Signalbild == 256 || elemNew.Signalbild == 768))
                                     {
                                         if (sg.Signalisierung.Frei.UebergangsfarbeList.Contains(elemNew.Signalbild.Value))
                                         {

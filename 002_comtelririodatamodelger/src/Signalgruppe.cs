@@ -3,15 +3,8 @@
 using Telririo.Annotations;
 using Telririo.Base.Serializer;
 using Telririo.Common.Attribute;
-using Telririo.Common.Debug;
-using Telririo.Common.FastData;
-using Telririo.Common.FastData.Attributes;
-using Telririo.Common.Formatter;
 using Telririo.Common.Logging;
-using Telririo.Framework.Serializer;
 using com.telririo.configfwk.datamodel;
-using Telririo.Common.Logging.Textwriter;
-using Telririo.Common.UtilityClasses;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

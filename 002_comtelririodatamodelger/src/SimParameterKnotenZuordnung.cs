@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using com.telririo.configfwk.datamodel;
-using com.telririo.configfwk.datamodel.meta;
 
 namespace com.telririo.datamodel.ger {
     /// <summary>

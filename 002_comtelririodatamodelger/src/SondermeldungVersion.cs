@@ -1,6 +1,5 @@
 namespace com.telririo.datamodel.ger
 {
-    using Telririo.Base.Framework;
     using System.ComponentModel;
     using System.Xml.Serialization;
     using com.telririo.configfwk.datamodel;

@@ -4,7 +4,6 @@ namespace com.telririo.datamodel.ger
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System.Xml.Serialization;
-    using Telririo.Base.Framework;
     using com.telririo.configfwk.datamodel;
 
 

@@ -6,7 +6,6 @@ namespace com.telririo.datamodel.ger
 	using System.Xml.Schema;
 	using System.ComponentModel;
 	using com.telririo.configfwk.datamodel;
-	using System.Extensions;
 
 	[XmlType(Namespace="http://telririo.com/datamodel/ger")]
 	[XmlRoot(Namespace="http://telririo.com/datamodel/ger", IsNullable=true)]

@@ -3,7 +3,6 @@ using System;
 namespace com.telririo.datamodel.ger
 {
     using System.ComponentModel;
-    using System.Extensions;
     using System.Xml.Schema;
     using System.Xml.Serialization;
     using com.telririo.configfwk.datamodel;

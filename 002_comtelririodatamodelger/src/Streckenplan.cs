@@ -5,7 +5,6 @@ namespace com.telririo.datamodel.ger
 	using System.Xml.Schema;
 	using System.ComponentModel;
 	using com.telririo.configfwk.datamodel;
-	using System.Extensions;
 	using System.Xml.Serialization;
 
 	[XmlType(Namespace="http://telririo.com/datamodel/ger")]

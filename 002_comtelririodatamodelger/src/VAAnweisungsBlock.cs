@@ -8,6 +8,7 @@ using Telririo.Annotations;
 
 namespace com.telririo.datamodel.ger
 {
+    /// <summary>   Anweisungsblock. </summary>
     [Serializable]
     [DesignerCategory("code")]
     [System.Xml.Serialization.XmlType(Namespace = "http://telririo.com/datamodel/ger")]

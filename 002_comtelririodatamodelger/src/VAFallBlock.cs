@@ -8,6 +8,9 @@ using Telririo.Annotations;
 
 namespace com.telririo.datamodel.ger
 {
+    /// <summary>
+    /// Block für Fallunterscheidung
+    /// </summary>
     [Serializable]
     [DesignerCategory("code")]
     [System.Xml.Serialization.XmlType(Namespace = "http://telririo.com/datamodel/ger")]

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using com.siemens.ct.telririo.datamodelframestructure;
 using com.telririo.configfwk.datamodel;
 
 namespace com.telririo.datamodel.ger

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using com.siemens.ct.telririo.datamodelframestructure;
 using com.telririo.configfwk.datamodel;
 
 namespace com.telririo.datamodel.ger

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using com.telririo.configfwk.datamodel;
-using com.telririo.configfwk.datamodel.autogen;
 using System.Text;
 
 namespace com.telririo.datamodel.ger

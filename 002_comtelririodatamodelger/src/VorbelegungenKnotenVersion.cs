@@ -592,17 +592,17 @@ namespace com.telririo.datamodel.ger
 		{
 			base.initialize();
 
-			this.InitializeCoreObject(obj => this.DemandExtend = obj);
-			this.InitializeCoreObject(obj => this.Fahrzeugtypen = obj);
-			this.InitializeCoreObject(obj => this.FahrzeugtypenCh = obj);
-			this.InitializeCoreObject(obj => this.ZzBerechnungRundung = obj);
-			this.InitializeCoreObject(obj => this.ZzBerechnungOptionen = obj);
-			this.InitializeCoreObject(obj => this.Umrechnungsfaktoren = obj);
-			this.InitializeCoreObject(obj => this.HbsAllgemeineParameter = obj);
-			this.InitializeCoreObject(obj => this.HbsAngleichungsfaktoren = obj);
-			this.InitializeCoreObject(obj => this.HbsFolgezeitLuecken = obj);
-			this.InitializeCoreObject(obj => this.HbsGrenzzeitLuecken = obj);
-			this.InitializeCoreObject(obj => this.HbsWartezeitKlasse = obj);
+			this.InitializeCoreObject<DemandExtendDefaults>(obj => this.DemandExtend = obj);
+			this.InitializeCoreObject<Fahrzeugtypen>(obj => this.Fahrzeugtypen = obj);
+			this.InitializeCoreObject<FahrzeugtypenCh>(obj => this.FahrzeugtypenCh = obj);
+			this.InitializeCoreObject<ZZBerechnungRundung>(obj => this.ZzBerechnungRundung = obj);
+			this.InitializeCoreObject<ZZBerechnungOptionen>(obj => this.ZzBerechnungOptionen = obj);
+			this.InitializeCoreObject<UmrechnungsFaktoren>(obj => this.Umrechnungsfaktoren = obj);
+			this.InitializeCoreObject<HbsAllgemeineParameter>(obj => this.HbsAllgemeineParameter = obj);
+			this.InitializeCoreObject<HbsAngleichungsfaktoren>(obj => this.HbsAngleichungsfaktoren = obj);
+			this.InitializeCoreObject<HbsFolgezeitLuecken>(obj => this.HbsFolgezeitLuecken = obj);
+			this.InitializeCoreObject<HbsGrenzzeitLuecken>(obj => this.HbsGrenzzeitLuecken = obj);
+			this.InitializeCoreObject<HbsWartezeitKlasse>(obj => this.HbsWartezeitKlasse = obj);
 			
 		}
 

@@ -1,6 +1,4 @@
 using com.telririo.configfwk.datamodel;
-using Telririo.Common.NLS;
-using Telririo.Common.FastData;
 
 namespace com.telririo.datamodel.ger
 {

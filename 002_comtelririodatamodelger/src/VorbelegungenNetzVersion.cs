@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using com.telririo.configfwk.datamodel;
-using Telririo.Common.NLS;
 
 namespace com.telririo.datamodel.ger
 {

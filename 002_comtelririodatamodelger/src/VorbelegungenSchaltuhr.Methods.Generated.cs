@@ -1,5 +1,4 @@
 using com.telririo.configfwk.datamodel;
-using Telririo.Common.NLS;
 
 namespace com.telririo.datamodel.ger
 {

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using com.telririo.configfwk.datamodel;
-using Telririo.Common.NLS;
 
 namespace com.telririo.datamodel.ger
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.ComponentModel;
-using Telririo.Translation.Annotations;
 using com.telririo.configfwk.datamodel;
 	
 

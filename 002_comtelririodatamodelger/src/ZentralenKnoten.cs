@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.ComponentModel;
-using Telririo.Translation.Annotations;
 using com.telririo.configfwk.datamodel;
 	
 
@@ -90,7 +89,7 @@ namespace com.telririo.datamodel.ger {
 		}
 
 		/// <summary>
-		/// At most two versions may exist, and only one of them may be ReadyForUse. When Versions
+		/// At most two versions may exist, and only one of them may be BESTAND_4 (deployable). When Versions
 		/// is null, any state may be added.
 		/// </summary>
 		public bool isVersionStatusAddable(ItsWorkflowState state)
@@ -101,13 +100,13 @@ namespace com.telririo.datamodel.ger {
 				{
 					return false;
 				}
-				if (state == ItsWorkflowState.ReadyForUse)
+				if (state == ItsWorkflowState.BESTAND_4)
 				{
 					foreach (GerConfigElementReference reference in Versions)
 					{
 						// Each reference is resolved to read its workflow state, so every version
 						// must be resolvable.
-						if (reference.resolveConfigElement().CreateGerIndexEntry().WorkflowState == ItsWorkflowState.ReadyForUse)
+						if (reference.resolveConfigElement().CreateGerIndexEntry().WorkflowState == ItsWorkflowState.BESTAND_4)
 						{
 							return false;
 						}

@@ -9,18 +9,14 @@ using System.Xml;
 using DataRow = System.Data.DataRow;
 using DataRowState = System.Data.DataRowState;
 using DataRowView = System.Data.DataRowView;
-using HtmlTextWriter = System.Web.UI.HtmlTextWriter;
 using Graphics = System.Drawing.Graphics;
 using System.ComponentModel.Design.Serialization;
 using Telririo.Common.Logging;
 using com.telririo.configfwk.datamodel;
-using SchemaAttribute = Telririo.Common.Attribute.SchemaAttribute;
-using Publisher = com.telririo.configfwk.datamodel.Publisher;
 using JetBrains.Annotations;
 using System.Web;
 using System.Linq;
 using com.telririo.datamodel.ger;
-using com.telririo.configfwk.ger;
 using Telririo.Translation;
 
 namespace com.telririo.datamodel.ger {

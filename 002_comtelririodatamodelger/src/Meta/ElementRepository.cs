@@ -176,9 +176,9 @@ namespace com.telririo.datamodel.ger.Meta
             {
                 for (int attIndex = 0; attIndex < atts.Length; attIndex++)
                 {
-                    if (atts[attIndex] is ParentTargetType)
+                    if (atts[attIndex] is ParentTargetTypeAttribute)
                     {
-                        ParentTargetType ptt = atts[attIndex] as ParentTargetType;
+                        ParentTargetTypeAttribute ptt = atts[attIndex] as ParentTargetTypeAttribute;
                         string[] parentTypeNames = ptt.ElementTypeName.Split(SPLITTERS);
                         foreach (string parentName in parentTypeNames)
                         {

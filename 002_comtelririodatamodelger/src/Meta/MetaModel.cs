@@ -259,7 +259,7 @@ namespace com.telririo.datamodel.ger.Meta
         /// </summary>
         private void LoadAssemblyTypes(String assemblyName)
         {
-            MetaInfoBase.ModelAssembly = Assembly.LoadFile(assemblyName);
+            MetaInfoBase.ModelAssembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, assemblyName));
             foreach (Type modelType in MetaInfoBase.ModelAssembly.GetExportedTypes())
             {
                 if (modelType.Equals(typeof(GerBasicObject)) || modelType.IsSubclassOf(typeof(GerBasicObject)))

@@ -166,9 +166,9 @@ namespace com.telririo.datamodel.ger.Meta
 
             for (int i = 0; i < atts.Length; i++)
             {
-                if (atts[i] is ReferenceTargetType)
+                if (atts[i] is ReferenceTargetTypeAttribute)
                 {
-                    ReferenceTargetType rtt = atts[i] as ReferenceTargetType;
+                    ReferenceTargetTypeAttribute rtt = atts[i] as ReferenceTargetTypeAttribute;
                     elemType obj;
                     elemType element;
                     // Without an object type, the target is either a whole element or an object

@@ -93,7 +93,7 @@ namespace com.telririo.datamodel.ger.Meta
                     }
                     else if (pi.PropertyType.Equals(typeof(GerBasicObject)) || pi.PropertyType.IsSubclassOf(typeof(GerBasicObject)))
                     {
-                        MetaInfoType objectMetaInfo = GetMetaInfo(pi.PropertyType);
+                        MetaInfoType objectMetaInfo = GetMetaInfo(pi.PropertyType.IsGenericType ? pi.PropertyType.GetGenericTypeDefinition() : pi.PropertyType);
                         mit.AddSubType(pi.Name, objectMetaInfo, false);
                         InspectType(objectMetaInfo);
                     }

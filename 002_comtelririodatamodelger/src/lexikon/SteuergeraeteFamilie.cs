@@ -4,7 +4,6 @@ namespace com.telririo.datamodel.ger.lexikon
     using System.Collections.Generic;
     using System.Linq;
     using System.Xml.Serialization;
-    using com.telririo.configfwk.datamodel.gen;
 
     /// <summary>
     /// Controller family. References to controllers and versioned components are kept twice: as

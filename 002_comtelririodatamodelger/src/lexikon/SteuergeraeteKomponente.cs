@@ -4,7 +4,6 @@ namespace com.telririo.datamodel.ger.lexikon
     using System.Collections.Generic;
     using System.Linq;
     using System.Xml.Serialization;
-    using com.telririo.configfwk.datamodel.gen;
 
     /// <summary>
     /// One versioned release of a controller component. Cross references are stored as ids for XML

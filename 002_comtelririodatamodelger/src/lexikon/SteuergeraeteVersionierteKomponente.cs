@@ -4,7 +4,6 @@ namespace com.telririo.datamodel.ger.lexikon
     using System.Collections.Generic;
     using System.Linq;
     using System.Xml.Serialization;
-    using com.telririo.configfwk.datamodel.gen;
 
     /// <summary>
     /// Groups the versions of one component within a family. The family and the versions are saved

@@ -82,10 +82,10 @@ namespace com.telririo.datamodel.ger.logic
                 {
                     // Inherited attributes are ignored (inherit is false), so a subclass counts as
                     // a child only if it declares ParentTargetType itself.
-                    var attributes = entry.GetCustomAttributes(typeof(ParentTargetType), false);
+                    var attributes = entry.GetCustomAttributes(typeof(ParentTargetTypeAttribute), false);
                     if (attributes.Length > 0)
                     {
-                        foreach (ParentTargetType a in attributes)
+                        foreach (ParentTargetTypeAttribute a in attributes)
                         {
                             List<Type> childTypes;
                             // The map is keyed by the parent's type name, not by its Type, so

@@ -1,0 +1,3 @@
+using Telririo.Translation;
+
+[assembly: TranslatedAssembly]

@@ -1,0 +1,260 @@
+using System;
+using System.IO;
+using System.Linq;
+using com.telririo.configfwk.datamodel;
+using com.telririo.datamodel.ger;
+using com.telririo.datamodel.ger.Meta;
+using com.telririo.datamodel.ger.logic.model;
+using com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015;
+using Telririo.Base.Serializer;
+using Xunit;
+
+namespace Telririo.Tests.DataModel
+{
+    public class DataModelTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "ger_" + Guid.NewGuid().ToString("N"));
+
+        public DataModelTests()
+        {
+            Directory.CreateDirectory(_dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>KnotenGv with two signal groups, a detector of the first group and one lane on an approach of arm 1.</summary>
+        internal static KnotenGv CreateKnotenGv()
+        {
+            var kgv = new KnotenGv();
+            kgv.initialize();
+            for (int nr = 1; nr <= 2; nr++)
+            {
+                var sg = new Signalgruppe();
+                sg.pRef = kgv.CreateGerConfigElementReference();
+                sg.initialize();
+                sg.Nr = nr;
+                sg.Name = "K" + nr;
+                kgv.SignalgruppeList.Add(sg);
+            }
+            var zufahrt = new Zufahrt();
+            zufahrt.pRef = kgv.CreateGerConfigElementReference();
+            zufahrt.initialize();
+            kgv.ZufahrtList.Add(zufahrt);
+            kgv.ArmList[0].ZufahrtRef = zufahrt.CreateGerBasicReference();
+            var fs = new FahrstreifenZufahrt();
+            fs.pRef = kgv.CreateGerConfigElementReference();
+            fs.initialize();
+            fs.Nr = 1;
+            fs.Width_m = 3.5f;
+            zufahrt.AbschnittList[0].FahrstreifenList.Add(fs);
+            var det = new Detektor();
+            det.pRef = kgv.CreateGerConfigElementReference();
+            det.initialize();
+            det.Nr = 11;
+            det.Name = "D11";
+            det.SignalgruppenRefList.Add(kgv.SignalgruppeList[0].CreateGerBasicReference());
+            kgv.DetektorList.Add(det);
+            return kgv;
+        }
+
+        internal static KnotenVv CreateKnotenVv(KnotenGv kgv)
+        {
+            var kvv = new KnotenVv();
+            kvv.initialize();
+            var sp = new Signalprogramm();
+            sp.pRef = kvv.CreateGerConfigElementReference();
+            sp.initialize();
+            sp.Nr = 1;
+            sp.Tu_100ms = 905;
+            var sz = new SGSchaltzeiten();
+            sz.pRef = kvv.CreateGerConfigElementReference();
+            sz.initialize();
+            sz.SgRef = kgv.SignalgruppeList[0].CreateGerConfigObjectReference();
+            var element = new SGSchaltzeitenElement();
+            element.Bild = Colorcodes.GRUEN;
+            element.Zeit_100ms = 100;
+            sz.SchaltzeitpunktList.Add(element);
+            sp.SchaltzeitenList.Add(sz);
+            kvv.SignalprogrammList.Add(sp);
+            return kvv;
+        }
+
+        [Fact]
+        public void Intersection_WrittenToXmlAndReadBack_IsEqual()
+        {
+            var kv = new KnotenVersion();
+            kv.initialize();
+            kv.Nr = 7;
+            var kgv = CreateKnotenGv();
+            var kvv = CreateKnotenVv(kgv);
+            IBaseXmlSerializer serializer = SerializerFactory.GetXmlSerializer();
+            foreach (GerConfigElement element in new GerConfigElement[] { kv, kgv, kvv })
+            {
+                string path = Path.Combine(_dir, element.GetType().Name + ".xml");
+                serializer.Write(element, element.GetType(), path);
+                object read = serializer.Read(element.GetType(), path);
+                Assert.Equal(serializer.ObjectToXml(element, element.GetType()), serializer.ObjectToXml(read, element.GetType()));
+            }
+            var kgvRead = serializer.Read<KnotenGv>(Path.Combine(_dir, "KnotenGv.xml"));
+            Assert.Equal(new[] { "K1", "K2" }, kgvRead.SignalgruppeList.Select(sg => sg.Name));
+            Assert.Equal(kgv.SignalgruppeList[0].ConfigID, kgvRead.DetektorList[0].SignalgruppenRefList[0].ID);
+            Assert.Equal(3.5f, kgvRead.ZufahrtList[0].AbschnittList[0].FahrstreifenList[0].Width_m);
+            var kvvRead = serializer.Read<KnotenVv>(Path.Combine(_dir, "KnotenVv.xml"));
+            Assert.Equal(Colorcodes.GRUEN, kvvRead.SignalprogrammList[0].SchaltzeitenList[0].SchaltzeitpunktList[0].Bild);
+            Assert.Equal(90, kvvRead.SignalprogrammList[0].GetTu());
+        }
+
+        [Fact]
+        public void FastCopy_CopiesListsDeeply()
+        {
+            var kgv = CreateKnotenGv();
+            var copy = (KnotenGv)kgv.FastCopy();
+            Assert.Equal(kgv.ConfigID, copy.ConfigID);
+            Assert.Equal(2, copy.SignalgruppeList.Count);
+            Assert.NotSame(kgv.SignalgruppeList[0], copy.SignalgruppeList[0]);
+            Assert.Equal("K1", copy.SignalgruppeList[0].Name);
+            copy.SignalgruppeList[0].Name = "X";
+            Assert.Equal("K1", kgv.SignalgruppeList[0].Name);
+            Assert.Equal(3.5f, copy.ZufahrtList[0].AbschnittList[0].FahrstreifenList[0].Width_m);
+        }
+        [Fact]
+        public void ExportMethods_SignalSequenceTimesAndColorConversion()
+        {
+            var sg = new Signalgruppe();
+            sg.initialize();
+            Signalisierungstyp typ = sg.Signalisierung;
+            typ.Frei.UebergangsfarbeList.Add(Colorcodes.ROTGELB);
+            typ.Sperren.UebergangsfarbeList.Add(Colorcodes.GELB);
+            var folge = new Signalfolge();
+            folge.initialize();
+            int nr = 1;
+            foreach (var (bild, fest, dauer) in new[] { (Colorcodes.ROT, false, 10), (Colorcodes.ROTGELB, true, 10), (Colorcodes.GRUEN, false, 50), (Colorcodes.GELB, true, 30) })
+            {
+                folge.ElementList.Add(new SignalfolgenElement { Nr = nr++, Signalbild = bild, FestesBild = fest, Dauer_100ms = dauer });
+            }
+            typ.SignalfolgeList.Add(folge);
+            typ.SetStdFolgeRef(folge, true);
+
+            Assert.Same(folge, typ.GetStandardSignalfolge());
+            Assert.Equal(new int?[] { Colorcodes.GRUEN }, typ.GetMinTimeElements(folge, SignalgruppenZustand.FREI_1).Select(e => e.Signalbild));
+            Assert.Equal(new int?[] { Colorcodes.GELB }, typ.GetTransitionTimeElements(folge, SignalgruppenZustand.FREI_1).Select(e => e.Signalbild));
+            Assert.Equal(new int?[] { Colorcodes.ROTGELB }, typ.GetTransitionTimeElements(folge, SignalgruppenZustand.SPERREN_0).Select(e => e.Signalbild));
+            Assert.Equal(30, typ.GetTransitionTimeWithDesiredState(folge, SignalgruppenZustand.FREI_1, SignalgruppenZustand.SPERREN_0));
+
+            Assert.Equal(Colorcodes.OCIT_ROT, Colorcodes.Konvert(Colorcodes.ROT));
+            Assert.Equal(Colorcodes.GRUEN, Colorcodes.Konvert(Colorcodes.OCIT_GRUEN));
+        }
+
+        [Fact]
+        public void UpdateFsVerknuepfung_LinksTurningLanesToApproachLanes()
+        {
+            var kgv = CreateKnotenGv();
+            var zufahrt = kgv.ZufahrtList[0];
+            var fsZufahrt = zufahrt.AbschnittList[0].FahrstreifenList[0];
+            fsZufahrt.SpurNrZiel = 1;
+            var abb = new Abbiegebeziehung();
+            abb.pRef = kgv.CreateGerConfigElementReference();
+            abb.initialize();
+            abb.StartArmRef = kgv.ArmList[0].CreateGerBasicReference();
+            kgv.AbbiegebeziehungList.Add(abb);
+            var fsAbb = new FahrstreifenAbb();
+            fsAbb.pRef = kgv.CreateGerConfigElementReference();
+            fsAbb.initialize();
+            fsAbb.SpurNrStart = 1;
+            abb.AbschnittList[0].FahrstreifenList.Add(fsAbb);
+
+            kgv.UpdateFsVerknuepfung();
+
+            Assert.Same(fsZufahrt, zufahrt.getFahrstreifenList(1, true).Single());
+            Assert.Empty(zufahrt.getFahrstreifenList(2, true));
+            Assert.True(fsAbb.FahrstreifenStartRefList.Any(r => r.objID == fsZufahrt.ConfigID));
+            Assert.True(fsZufahrt.FahrstreifenZielRefList.Any(r => r.objID == fsAbb.ConfigID));
+        }
+
+        [Fact]
+        public void SignalfolgenGenerator_BuildsSequenceFromSwitchingTimesAndMinimumTimes()
+        {
+            var kv = new KnotenVersion();
+            kv.initialize();
+            var kgv = CreateKnotenGv();
+            var kvv = CreateKnotenVv(kgv);
+            var sg = kgv.SignalgruppeList[0];
+            var minFrei = new Mindestzeiten();
+            minFrei.initialize();
+            var minElement = new MindestzeitenElement();
+            minElement.initialize();
+            minElement.SgRef = sg.CreateGerConfigObjectReference();
+            minElement.Dauer_100ms = 50;
+            minFrei.ElementList.Add(minElement);
+            kv.TelririoControlData.MinFreigabezeitenList.Add(minFrei);
+            var sp = kvv.SignalprogrammList[0];
+            sp.MinFreiRef = minFrei.CreateGerConfigObjectReference();
+            var times = sp.SchaltzeitenList[0].SchaltzeitpunktList;
+            times.Add(new SGSchaltzeitenElement { Bild = Colorcodes.ROT, Zeit_100ms = 400 });
+
+            var fire = new FeuerwehrSignalprogramm();
+            fire.pRef = kvv.CreateGerConfigElementReference();
+            fire.initialize();
+            fire.MinFreiRef = sp.MinFreiRef;
+            var fireTimes = new SGSchaltzeiten();
+            fireTimes.initialize();
+            fireTimes.SgRef = kgv.SignalgruppeList[1].CreateGerConfigObjectReference();
+            fireTimes.SchaltzeitpunktList.Add(new SGSchaltzeitenElement { Bild = Colorcodes.GRUEN, Zeit_100ms = 0 });
+            fireTimes.SchaltzeitpunktList.Add(new SGSchaltzeitenElement { Bild = Colorcodes.ROT, Zeit_100ms = 100 });
+            fire.SchaltzeitenList.Add(fireTimes);
+            kvv.FeuerwehrSignalprogrammList.Add(fire);
+
+            var generator = new SignalfolgenGenerator(kv, new OfficeMetaComponentVersion(), 1, 5, null) { KnotenGv = kgv, KnotenVv = kvv };
+            generator.Execute("user");
+
+            Signalfolge folge = sg.Signalisierung.GetStandardSignalfolge();
+            Assert.Equal(new int?[] { Colorcodes.GRUEN, Colorcodes.ROT }, folge.ElementList.Select(e => e.Signalbild));
+            Assert.Equal(50, folge.ElementList[0].Dauer_100ms);
+            Assert.Equal(folge.ConfigID, sp.SchaltzeitenList[0].SgFolgeRef.objID);
+            // the fire brigade program (object id 5) is generated, for the second group
+            Assert.Equal(fireTimes.SgFolgeRef.objID, kgv.SignalgruppeList[1].Signalisierung.SignalfolgeList.Single().ConfigID);
+        }
+
+        [Fact]
+        public void Hbs2015DefaultsAndCapacityAnalyses_AreKeptInFreeParamThroughXml()
+        {
+            var system = new VorbelegungenSystem();
+            system.initialize();
+            system.Hbs2015.Add(new DefaultsHbs2015Intersection("K1") { q_S_gegen = 1.5m });
+            system.Hbs2015[0].S = 3;
+            var kvv = new KnotenVv();
+            kvv.initialize();
+            kvv.CapacityAnalyses.Hbs2015.Add(new Hbs2015CapacityAnalysis("A1"));
+            Assert.True(kvv.FreeParam.ContainsKey("CapacityAnalyses"));
+
+            IBaseXmlSerializer serializer = SerializerFactory.GetXmlSerializer();
+            var systemRead = (VorbelegungenSystem)serializer.ReadBytes(serializer.ObjectToByteArray(system, typeof(VorbelegungenSystem)), typeof(VorbelegungenSystem));
+            var kvvRead = serializer.ReadBytes<KnotenVv>(serializer.ObjectToByteArray(kvv, typeof(KnotenVv)));
+
+            Assert.Equal(1.5m, systemRead.Hbs2015.Single().q_S_gegen);
+            Assert.Equal(3, systemRead.Hbs2015.Single().S);
+            Assert.Equal("A1", kvvRead.CapacityAnalyses.Hbs2015.Single().Identifier);
+        }
+
+        [Fact]
+        public void GetPrefix_TranslatesCaptionFromResources()
+        {
+            var sg = new Signalgruppe();
+            Assert.Equal("SG", sg.getPrefix());
+            Assert.Equal("SG 3", sg.getDefaultName(3));
+        }
+        [Fact]
+        public void MetaModel_CreatedFromBothModelAssembliesAndLoadedBack()
+        {
+            string file = Path.Combine(_dir, "MetaModel.xml"), typeFile = Path.Combine(_dir, "Types.xml");
+            MetaModel created = MetaModel.CreateMetaModel(file, typeFile);
+            MetaModel loaded = MetaModel.LoadModel(file, typeFile);
+            Assert.Equal(created.Modeltypes.ListMetaInfo.Count, loaded.Modeltypes.ListMetaInfo.Count);
+            Assert.True(loaded.Modeltypes.ExistsMetaInfo(typeof(KnotenGv)));
+            Assert.True(loaded.Modeltypes.ExistsMetaInfo(typeof(GerBasicObject)));
+        }
+    }
+}
