@@ -20,6 +20,8 @@ using Pb = TrafficActuation.Protobuf;
 
 namespace Telririo.Tests.SimAdapter
 {
+    // The sessions start TA stand-ins on fixed ports (13001.., 20001), so they never run side by side.
+    [Collection("co-simulation")]
     public class SimAdapterTests : IDisposable
     {
         private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "simadapter." + Guid.NewGuid().ToString("N"))).FullName;

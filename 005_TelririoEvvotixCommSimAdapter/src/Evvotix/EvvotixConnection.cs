@@ -39,6 +39,10 @@ public class EvvotixConnection
     /// </summary>
     public bool Connect()
     {
+        // Session and the replay scenarios both connect; the link that is open already is kept.
+        if (_client?.Connected == true)
+            return true;
+
         // The simulator is only dialled after a listener on the port shows up, so a simulator that
         // is not running yet costs no failed connect attempts.
         if (!WaitForServer(300))
@@ -148,6 +152,8 @@ public class EvvotixConnection
 
     private void LogNewMessage(ANMessage lastReceivedMessage)
     {
+        // The whole message, as the AN replay (PlayAnMessages) reads it back from the log.
+        LOGGER.DebugFormat("AnMessage message {0}", lastReceivedMessage);
         if (lastReceivedMessage.Data != null)
         {
             // Data.Time is taken as milliseconds since 1970-01-01, so 1000 logs as 00:00:01 on
@@ -363,6 +369,7 @@ public class EvvotixConnection
     {
         if (!EndOfMessageReceived)
         {
+            LOGGER.DebugFormat("Telririo message {0}", _completeMsg);
             SendMessage(_completeMsg);
         }
     }

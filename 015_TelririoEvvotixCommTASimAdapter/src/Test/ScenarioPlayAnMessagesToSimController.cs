@@ -46,7 +46,8 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 
 		public override void NextStep()
 		{
-			var anMessage = GetNextAnMessage();
+			// The replay also ends when the simulator has ended the run.
+			var anMessage = _evvotix.EndOfMessageReceived ? null : GetNextAnMessage();
 			// Missing message or an EndSimulation message both end this controller's run.
 			if (anMessage == null || anMessage.MsgCase == ANMessage.MsgOneofCase.Ended)
 			{
@@ -65,6 +66,7 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 			_converterAnMessage2Model.Convert(controller);
 			PrepareDataForController();
 			SendDataToTheControllerAndGetTheAnswer();
+			_evvotix.AppendTelririoIntersectionMessage(_convModel2TelririoMessage.Convert(_verbose));
 		}
 
 		private ANMessage GetNextAnMessage()

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Telririo.Evvotix.Comm.SimAdapter.Evvotix;
 using Telririo.Evvotix.Comm.SimAdapter.Controller;
 using Telririo.Evvotix.Comm.SimAdapter.DDE.Test;
@@ -26,6 +27,9 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 		{
 			Dde.StartTaExe();
 
+			// Gives the started process time to register its DDE service before connecting.
+			Thread.Sleep(1000);
+
 			Dde.InitConnection();
 
 			Dde.ReadConfigFiles(new DdeProtocolBuffer().Data);
@@ -41,7 +45,8 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 
 		public override void NextStep()
 		{
-			if (_messages.EndOfMessage())
+			// The replay also ends when the simulator has ended the run.
+			if (_evvotix.EndOfMessageReceived || _messages.EndOfMessage())
 			{
 				_isRunning = false;
 				return;

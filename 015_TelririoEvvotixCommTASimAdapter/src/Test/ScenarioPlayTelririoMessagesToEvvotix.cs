@@ -12,8 +12,8 @@ using Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE;
 namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 {
 	/// <summary>
-	/// Replays Telririo messages, one JSON message per line of the scenario file, directly to the
-	/// Evvotix connection.
+	/// Replays Telririo messages, one JSON message per line of the scenario file, to Evvotix: each
+	/// line is the answer of one step.
 	/// </summary>
 	public class ScenarioPlayTelririoMessagesToEvvotix : AbstractSimulatedController
 	{
@@ -41,7 +41,8 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 
 		public override void NextStep()
 		{
-			string line = _file.ReadLine();
+			// The replay also ends when the simulator has ended the run.
+			string line = _evvotix.EndOfMessageReceived ? null : _file.ReadLine();
 			if (line == null)
 			{
 				_isRunning = false;
@@ -51,7 +52,10 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 			// Each line must be a complete JSON message; a malformed line throws out of NextStep.
 			var message = _parser.ParseJson(line);
 
-			Console.WriteLine(_evvotix.HandleMessage(message, false));
+			// Evvotix reads one answer a step and the Session reads its next message, so the replayed
+			// intersections go out with the Session's answer of this step.
+			foreach (var intersection in message.Data.Intersection)
+				_evvotix.AppendTelririoIntersectionMessage(intersection);
 		}
 
 		public void Stop()

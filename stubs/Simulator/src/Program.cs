@@ -4,9 +4,11 @@
 // it listens on 127.0.0.1:<port> for the adapter and then speaks the simulator side of the link
 // (each message a 4-byte big-endian length and a protobuf body): an ANConfig naming the config folders
 // (the intersection number and detectors are read from each folder's .simcfg and adapter config), then
-// <steps> ANData steps with detector values computed from the step, printing the signal group states of
-// each TelririoMessage it gets back, then ANEnd, and it prints the TelririoEnd. Exit code 0 when the
-// adapter ended without error after all steps.
+// <steps> ANData steps with detector values computed from the step, printing the signal group states,
+// the ports that are on and the changed AP values of each TelririoMessage it gets back, then ANEnd, and
+// it prints the TelririoEnd. It leaves out the detectors that a PortDetMappingTable.json in one of the
+// folders maps a port to (the adapter sets those). Exit code 0 when the adapter ended without error after
+// all steps.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,7 +29,11 @@ namespace Simulator
         {
             var port = int.Parse(args[0]);
             var steps = int.Parse(args[1]);
-            var intersections = args.Skip(2).Select(ReadIntersection).ToList();
+            var folders = args.Skip(2).Select(Path.GetFullPath).ToList();
+            var mappedDetectors = folders.Select(folder => Path.Combine(folder, "PortDetMappingTable.json")).Where(File.Exists)
+                .SelectMany(file => JObject.Parse(File.ReadAllText(file))["PortDetMappingTable"])
+                .Select(map => ((int)map["DetectorRef"]["IntersectionNumber"], (int)map["DetectorRef"]["Nr"])).ToList();
+            var intersections = folders.Select(folder => ReadIntersection(folder, mappedDetectors)).ToList();
 
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -64,20 +70,26 @@ namespace Simulator
                     var data = new ANData { Time = startTime + (ulong)step * 1000 };
                     foreach (var intersection in intersections)
                         data.Controller.Add(Controller(intersection, step));
-                    Send(stream, new ANMessage { Data = data });
+                    TelririoMessage answer;
+                    try
+                    {
+                        Send(stream, new ANMessage { Data = data });
+                        answer = TelririoMessage.Parser.ParseFrom(Receive(stream));
+                    }
+                    catch (IOException)
+                    {
+                        // a replay ends with its file, and the adapter with it
+                        Console.WriteLine($"Step {step}: the adapter closed the link");
+                        return 1;
+                    }
 
-                    var answer = TelririoMessage.Parser.ParseFrom(Receive(stream));
                     if (answer.Ended != null)
                     {
                         Console.WriteLine($"Step {step}: the adapter ended the simulation, Error={answer.Ended.Error}");
                         return 1;
                     }
 
-                    foreach (var intersection in answer.Data.Intersection)
-                    {
-                        Console.WriteLine($"Step {step}: intersection {intersection.Id} tx={intersection.SecondInTheCycle} program={intersection.Program} "
-                                          + string.Join(" ", intersection.SignalGroups.Select(sg => $"SG{sg.Id}={sg.State}")));
-                    }
+                    Print(step, answer);
                 }
 
                 Send(stream, new ANMessage { Ended = new ANEnd() });
@@ -94,20 +106,32 @@ namespace Simulator
             public List<int> Detectors;
         }
 
+        private static void Print(int step, TelririoMessage message)
+        {
+            foreach (var intersection in message.Data.Intersection)
+            {
+                var portsOn = intersection.Ports.Where(p => p.State == PortState.PortIsOn).Select(p => p.Id).ToList();
+                Console.WriteLine($"Step {step}: intersection {intersection.Id} tx={intersection.SecondInTheCycle} program={intersection.Program} "
+                                  + string.Join(" ", intersection.SignalGroups.Select(sg => $"SG{sg.Id}={sg.State}"))
+                                  + (portsOn.Count > 0 ? " ports on: " + string.Join(",", portsOn) : "")
+                                  + string.Concat(intersection.Variables.Select(v => $" AP{v.Code}/{v.Instance}={v.Value}")));
+            }
+        }
+
         /// <summary>
         /// The intersection number comes from the folder's .simcfg, the detector numbers from the
-        /// adapter config it names.
+        /// adapter config it names, without those the mapping drives.
         /// </summary>
-        private static Intersection ReadIntersection(string folder)
+        private static Intersection ReadIntersection(string folder, List<(int, int)> mappedDetectors)
         {
-            folder = Path.GetFullPath(folder);
             var simcfg = JObject.Parse(File.ReadAllText(Directory.GetFiles(folder, "*.simcfg").First()));
             var adapterConfig = JObject.Parse(File.ReadAllText(Path.Combine(folder, (string)simcfg["AdapterConfigFilename"])));
+            var id = (int)simcfg["IntersectionNumber"];
             return new Intersection
             {
-                Id = (int)simcfg["IntersectionNumber"],
+                Id = id,
                 Folder = folder,
-                Detectors = adapterConfig["Detectors"].Select(d => (int)d["Nr"]).ToList()
+                Detectors = adapterConfig["Detectors"].Select(d => (int)d["Nr"]).Where(nr => !mappedDetectors.Contains((id, nr))).ToList()
             };
         }
 

@@ -4,7 +4,10 @@
 // in its own folder, listens on 127.0.0.1:<port> and answers each Sim2Ta + "<EOF>" with a Ta2Sim + "<EOF>":
 // the second in the cycle and the program it was given, a colour for each signal group of the gv file
 // computed from that second and the cycle time (fixed time: the groups are green one after the other),
-// and each detector's occupancy as a device value. It ends when the adapter closes the link.
+// as device values the state of port n (on while the n-th of these groups is green) and each detector's
+// occupancy. It ends when the adapter closes the link.
+// Started as TaController.exe <simId> <intersectionNr> ImpTypStr <gv> <ta> it is the TA of the DDE link
+// (DdeServer.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,12 +34,20 @@ namespace TaController
         // device value code of a detector's occupancy (Controller.Constants.ANWESENHEIT)
         private const uint Occupancy = 3001;
 
+        // device value code of a port state (Controller.Constants.AP_PORT_KERX) and its values (Model.PortState)
+        private const uint PortState = 3932184;
+        private const uint PortIsOff = 0x00;
+        private const uint PortIsOn = 0x0f;
+
         private const int TimeoutMs = 60000;
 
         private static readonly byte[] EndOfFile = Encoding.ASCII.GetBytes("<EOF>");
 
         public static int Main(string[] args)
         {
+            if (args.Length > 2 && args[2] == "ImpTypStr")
+                return DdeServer.Run(args);
+
             var options = new Dictionary<string, string>();
             for (var i = 0; i + 1 < args.Length; i += 2)
                 options[args[i]] = args[i + 1];
@@ -89,7 +100,11 @@ namespace TaController
             var ta2Sim = new Ta2Sim { Tx = sim2Ta.Tx, SignalProgram = sim2Ta.ProgramNumber };
 
             for (var i = 0; i < signalgroups.Count; i++)
-                ta2Sim.Signalgroups.Add(new Signalgroup { Id = signalgroups[i], Color = Colour(i, signalgroups.Count, sim2Ta.Tx, sim2Ta.CycleTime) });
+            {
+                var colour = Colour(i, signalgroups.Count, sim2Ta.Tx, sim2Ta.CycleTime);
+                ta2Sim.Signalgroups.Add(new Signalgroup { Id = signalgroups[i], Color = colour });
+                ta2Sim.DeviceValues.Add(new DeviceValue { Type = PortState, Number = (uint)i + 1, Value = colour == Green ? PortIsOn : PortIsOff });
+            }
 
             foreach (var detector in sim2Ta.Detectors)
                 ta2Sim.DeviceValues.Add(new DeviceValue { Type = Occupancy, Number = detector.Id, Value = detector.IsActive });
@@ -101,7 +116,7 @@ namespace TaController
         /// The cycle is split into equal slots, one per signal group in turn; tx counts 1..cycle.
         /// A group is red outside its slot, red-amber in its first second, amber in its last three.
         /// </summary>
-        private static uint Colour(int index, int count, uint tx, uint cycle)
+        internal static uint Colour(int index, int count, uint tx, uint cycle)
         {
             if (cycle == 0)
                 return Red;

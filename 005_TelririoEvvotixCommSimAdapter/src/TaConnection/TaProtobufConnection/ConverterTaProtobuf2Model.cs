@@ -59,6 +59,10 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.TaProtobufConnection
                     var number = deviceValue.Number;
                     var val = deviceValue.Value;
                     _intersection.ApValues.SetApValue((int)type, (int)number, (int)val);
+                    // Port states come as device values under the port codes, as on the DDE link;
+                    // PortDetMapper carries them into the mapped detectors.
+                    if (type == Constants.AP_PORT_KERN || type == Constants.AP_PORT_KERX)
+                        _intersection.Ports[(int)number].State = (PortState)val;
                 }
             }
 

@@ -133,9 +133,10 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.TaProtobufConnection
 
         public void StopConnection()
         {
-            // GetStream throws when the client never connected, so the stream, client and base are
-            // only closed after a successful connect.
-            _client.GetStream().Close();
+            // GetStream throws when the client never connected (a replay that starts no TA), so only
+            // a connected client has a stream to close.
+            if (_client.Connected)
+                _client.GetStream().Close();
             _client.Close();
             Close();
         }
