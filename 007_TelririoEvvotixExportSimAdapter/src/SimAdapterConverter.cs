@@ -46,12 +46,13 @@ namespace Telririo.Evvotix.Export.SimAdapter
 			if (signalgroup.Signalisierung == null)
 				return;
 			Signalfolge stdSignalSequence = signalgroup.Signalisierung.GetStandardSignalfolge();
-			// Minimum green is measured up to the yellow-red state and minimum red up to the
-			// red-yellow state, both in the standard signal sequence.
-			var minTimeGreenList = signalgroup.Signalisierung.GetMinTimeElements(stdSignalSequence, SignalgruppenZustand.Gelb_Rot);
-			var minTimeRedList = signalgroup.Signalisierung.GetMinTimeElements(stdSignalSequence, SignalgruppenZustand.Rot_Gelb);
-			var transitionGreenRedList = signalgroup.Signalisierung.GetTransitionTimeElements(stdSignalSequence, SignalgruppenZustand.Gelb_Rot);
-			var transitionRedGreenList = signalgroup.Signalisierung.GetTransitionTimeElements(stdSignalSequence, SignalgruppenZustand.Rot_Gelb);
+			// Minimum green counts the free (FREI_1) elements and minimum red the closed (SPERREN_0)
+			// ones; each transition follows the last non-fixed element of that state, both in the
+			// standard signal sequence.
+			var minTimeGreenList = signalgroup.Signalisierung.GetMinTimeElements(stdSignalSequence, SignalgruppenZustand.FREI_1);
+			var minTimeRedList = signalgroup.Signalisierung.GetMinTimeElements(stdSignalSequence, SignalgruppenZustand.SPERREN_0);
+			var transitionGreenRedList = signalgroup.Signalisierung.GetTransitionTimeElements(stdSignalSequence, SignalgruppenZustand.FREI_1);
+			var transitionRedGreenList = signalgroup.Signalisierung.GetTransitionTimeElements(stdSignalSequence, SignalgruppenZustand.SPERREN_0);
 			// Times start from zero so an empty element list yields 0, not null.
 			item.MinGreenTime = Convert(0, minTimeGreenList);
 			item.MinGreenColor = minTimeGreenList.FirstOrDefault()?.Signalbild;

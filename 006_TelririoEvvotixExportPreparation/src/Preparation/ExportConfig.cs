@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using com.telririo.configfwk.datamodel;
-using com.telririo.datamodel.ger;
+using Telririo.Evvotix.Shared.Model;
 
 namespace Telririo.Evvotix.Export.Preparation.Preparation
 {
@@ -14,6 +14,6 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
         public bool EvvotixExport { get; set; }
         public string Directory { get; set; }
         public List<GerConfigElement> Elements { get; set; } = new List<GerConfigElement>();
-        public List<APValue> ApValues { get; set; } = new List<APValue>();
+        public List<ApValueEvvotix> ApValues { get; set; } = new List<ApValueEvvotix>();
     }
 }

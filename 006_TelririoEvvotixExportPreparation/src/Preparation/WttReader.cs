@@ -116,7 +116,7 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
                 string dat1 = dat.Substring(index, (dat.Length) - (index));
 
                 temp = dat1.Trim().Split('"');
-                if (temp.Length != 0)
+                if (temp.Length > 1)
                 {
                     longname = temp[1];
                 }
@@ -124,7 +124,7 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
                 index = dat.IndexOf("KURZ") + "KURZ".Length;
                 dat1 = dat.Substring(index, (dat.Length) - (index));
                 temp = dat1.Trim().Split('"');
-                if (temp.Length != 0)
+                if (temp.Length > 1)
                 {
                     name = temp[1];
                 }
@@ -132,7 +132,7 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
                 index = dat.IndexOf("KFG") + "KFG".Length;
                 dat1 = dat.Substring(index, (dat.Length) - (index));
                 temp = dat1.Trim().Split('"');
-                if (temp.Length != 0)
+                if (temp.Length > 1)
                 {
                     kfg = temp[1];
                 }

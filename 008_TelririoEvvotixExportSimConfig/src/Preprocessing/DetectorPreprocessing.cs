@@ -5,7 +5,7 @@ using System.Linq;
 namespace Telririo.Evvotix.Export.SimConfig.Preprocessing
 {
     /// <summary>
-    /// Removes calling points of phase or block kind and detectors used by other calling points
+    /// Removes parallel (pulse or gap) calling points and detectors used by other calling points
     /// from the given lists.
     /// </summary>
     public class DetectorPreprocessing
@@ -61,8 +61,8 @@ namespace Telririo.Evvotix.Export.SimConfig.Preprocessing
                 {
                     var detector = detectors.FirstOrDefault(det => det.ConfigID == callingPoint.DetektorRef.ID);
 
-                    // Phase and block calling points are dropped but keep their detector.
-                    if (callingPoint.MpArt == MeldepunktArt.Phase || callingPoint.MpArt == MeldepunktArt.Block)
+                    // Parallel calling points (pulse or gap) are dropped but keep their detector.
+                    if (callingPoint.MpArt == MeldepunktArt.MP_PARALLEL_IMPULS_1 || callingPoint.MpArt == MeldepunktArt.MP_PARALLEL_LUECKE_3)
                     {
                         callingPointsToDelete.Add(callingPoint);
                         continue;

@@ -1,7 +1,7 @@
 using com.telririo.configfwk.datamodel;
 using com.telririo.datamodel.ger;
 using System.Collections.Generic;
-using Telririo.Evvotix.Shared.Model;
+using ApValueEvvotix = Telririo.Evvotix.Shared.Model.ApValueEvvotix;
 
 namespace Telririo.Evvotix.Export.SimConfig.Shared
 {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using com.telririo.configfwk.datamodel;
 using Telririo.Evvotix.Export.SimConfig.Preprocessing;
-using Telririo.Evvotix.Shared.Model;
+using ApValueEvvotix = Telririo.Evvotix.Shared.Model.ApValueEvvotix;
 using Telririo.Shared.Layoutplan.GeoJson.Converter;
 
 namespace Telririo.Evvotix.Export.SimConfig.Shared

@@ -4,7 +4,6 @@ using System.Linq;
 using Telririo.Evvotix.Export.SimConfig.Base;
 using Telririo.Shared.Layoutplan.GeoJson.Converter.Conversion;
 using Telririo.Shared.Layoutplan.GeoJson.Converter.Conversion.Geometry;
-using Telririo.Shared.Layoutplan.GeoJson.Converter.Conversion.Geometry.Areas;
 using Telririo.Shared.Layoutplan.GeoJson.Converter.Output;
 
 

@@ -86,7 +86,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Geometry.PropertyConversion
         }
 
         /// <summary>
-        /// Only the cycle-road group type maps to Bicycle. Every other type, including null, maps
+        /// Only the bicycle group type maps to Bicycle. Every other type, including null, maps
         /// to Pedestrian.
         /// </summary>
         private CrosswalkType Convert(datamodel.ger.SignalgruppenTyp? signalgroupType)
@@ -95,15 +95,15 @@ namespace Telririo.Evvotix.Export.SimConfig.Geometry.PropertyConversion
             {
                 switch (signalgroupType)
                 {
-                    case datamodel.ger.SignalgruppenTyp.ZW_FZ:
+                    case datamodel.ger.SignalgruppenTyp.FU_10007:
                         return CrosswalkType.Pedestrian;
-                    case datamodel.ger.SignalgruppenTyp.ZW_Furt:
+                    case datamodel.ger.SignalgruppenTyp.FU_BLINDE_10011:
                         return CrosswalkType.Pedestrian;
-                    case datamodel.ger.SignalgruppenTyp.ZW_ComfortPassage:
+                    case datamodel.ger.SignalgruppenTyp.BLINDE_10008:
                         return CrosswalkType.Pedestrian;
-                    case datamodel.ger.SignalgruppenTyp.ZW_StrRadfahrer:
+                    case datamodel.ger.SignalgruppenTyp.RAD_10006:
                         return CrosswalkType.Bicycle;
-                    case datamodel.ger.SignalgruppenTyp.ZW_StrBus:
+                    case datamodel.ger.SignalgruppenTyp.RAD_FU_10010:
                         return CrosswalkType.Pedestrian;
                 }
             }

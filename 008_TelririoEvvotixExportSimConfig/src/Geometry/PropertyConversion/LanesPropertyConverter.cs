@@ -6,6 +6,7 @@ using Telririo.Shared.Layoutplan.GeoJson.Converter.Output;
 
 namespace Telririo.Evvotix.Export.SimConfig.Geometry.PropertyConversion;
 
+using com.telririo.configfwk.datamodel.extensions;
 using com.telririo.datamodel.ger;
 using SimConfig.Shared.TurningRelation;
 using SimConfig.Shared.VehicleTypes;
@@ -176,7 +177,7 @@ public class LanesPropertyConverter : IPropertyConverter<Fahrstreifen>
 		if (turningRelation?.FahrstreifenZielRefList == null)
 			return false;
 
-		return turningRelation.FahrstreifenZielRefList.containsObject(id);
+		return turningRelation.FahrstreifenZielRefList.ContainsRefObjectWithId(id);
 	}
 
 	private bool FindStartTurnLane(Fahrstreifen turn, string id)
@@ -186,6 +187,6 @@ public class LanesPropertyConverter : IPropertyConverter<Fahrstreifen>
 		if (turningRelation?.FahrstreifenStartRefList == null)
 			return false;
 
-		return turningRelation.FahrstreifenStartRefList.containsObject(id);
+		return turningRelation.FahrstreifenStartRefList.ContainsRefObjectWithId(id);
 	}
 }

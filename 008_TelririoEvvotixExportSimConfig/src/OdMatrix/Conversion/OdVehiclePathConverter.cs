@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using com.telririo.configfwk.datamodel.extensions;
 using com.telririo.datamodel.ger;
 using Telririo.Evvotix.Export.SimConfig.OdMatrix.Input;
 using Telririo.Evvotix.Export.SimConfig.Shared.VehicleTypes;
@@ -39,7 +40,7 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
             // A turning relation applies to this lane when its start-lane references contain the
             // lane's ConfigID. One lane may match several relations.
             var referenceLines = _referenceLines
-                .Where(connection => connection.FahrstreifenStartRefList.containsObject(approachLane.ConfigID))
+                .Where(connection => connection.FahrstreifenStartRefList.ContainsRefObjectWithId(approachLane.ConfigID))
                 .ToList();
 
             foreach (var referenceLine in referenceLines)
@@ -114,18 +115,18 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
         private void AddPublicTransportTypes(FahrstreifenSgReferenz signalGroupRef, List<VehicleType> vehicleTypes)
         {
             var vehicleAssingmentBusList =
-                signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.OevLight);
+                signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Bus_1);
             var vehicleAssingmentTramList =
-                signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.OevHeavy);
+                signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Strab_2);
 
             if (vehicleAssingmentBusList.Any())
             {
-                vehicleTypes.Add(VehicleType.Tram);
+                vehicleTypes.Add(VehicleType.Bus);
             }
 
             if (vehicleAssingmentTramList.Any())
             {
-                vehicleTypes.Add(VehicleType.Bus);
+                vehicleTypes.Add(VehicleType.Tram);
             }
         }
 

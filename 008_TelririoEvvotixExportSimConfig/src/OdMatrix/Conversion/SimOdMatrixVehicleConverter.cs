@@ -249,10 +249,10 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
         {
             // Paths are judged by the signal groups of their turning relation lane.
             List<IVehiclePath> concurrentCyclePaths = 
-                vehiclePaths.Where(vp => IsSpecialTurnLane(vp.TurningRelationLine, FlusstypType.Radverkehr, false))
+                vehiclePaths.Where(vp => IsSpecialTurnLane(vp.TurningRelationLine, FlusstypType.FT_RAD_1, false))
                     .ToList();
             List<IVehiclePath> publicTransportPaths =
-                vehiclePaths.Where(vp => IsSpecialTurnLane(vp.TurningRelationLine, FlusstypType.OEVBus, false))
+                vehiclePaths.Where(vp => IsSpecialTurnLane(vp.TurningRelationLine, FlusstypType.FT_BUS_6, false))
                     .ToList();
             // Paths reserved for cycles or buses are removed from the general set, so ordinary
             // vehicle classes never land on a reserved lane's sections.
@@ -261,12 +261,12 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
 
             // A reserved cycle path is used for cycle traffic only when one exists; otherwise
             // cycle traffic falls back to the general paths below.
-            if (concurrentCyclePaths.Any() && flowType == FlusstypType.Radverkehr)
+            if (concurrentCyclePaths.Any() && flowType == FlusstypType.FT_RAD_1)
             {
                 return concurrentCyclePaths;
             }
 
-            if (publicTransportPaths.Any() && flowType == FlusstypType.OEVBus)
+            if (publicTransportPaths.Any() && flowType == FlusstypType.FT_BUS_6)
             {
                 return publicTransportPaths;
             }
@@ -316,7 +316,7 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
             // passes false, so such lanes stay general.
             if (laneTurn.SignalgruppenRefList.Any() == false)
             {
-                return treatUnsignalizedAsCycleLane && type == FlusstypType.Radverkehr;
+                return treatUnsignalizedAsCycleLane && type == FlusstypType.FT_RAD_1;
             }
             bool isPublicTransportSectionLane =
                 laneTurn.SignalgruppenRefList.All(signalGroupRef => IsReservedPublicTransport(signalGroupRef));
@@ -324,17 +324,17 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
                 laneTurn.SignalgruppenRefList.All(signalGroupRef => IsReservedBycicle(signalGroupRef));
             // Non-short-circuit & is used, but both operands are plain bools already computed, so
             // the result is the same as with &&.
-            return (type == FlusstypType.OEVBus & isPublicTransportSectionLane) 
-                   || (type == FlusstypType.Radverkehr & isConcurrentCycleLane);
+            return (type == FlusstypType.FT_BUS_6 & isPublicTransportSectionLane) 
+                   || (type == FlusstypType.FT_RAD_1 & isConcurrentCycleLane);
         }
 
         private bool IsReservedPublicTransport(FahrstreifenSgReferenz signalGroupRef)
         {
             if (signalGroupRef.FzZuordnungOevList.Any())
             {
-                // A signal group is bus-reserved only when it has an OSSpez assignment and no car
+                // A signal group is bus-reserved only when it has a bus (Bus_1) assignment and no car
                 // or cycle assignment.
-                if (signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.OSSpez).Count != 0 
+                if (signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Bus_1).Count != 0 
                     && !signalGroupRef.FzZuordnungKfzList.Any() 
                     && !signalGroupRef.FzZuordnungRadList.Any())
                 {

@@ -81,9 +81,9 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.TurningRelation
 
             // Passing false means a lane without signal group references is never marked as a
             // special lane of any type.
-            signalization.IsSpecialBikeTurnLane = IsSpecialTurnLane(laneTurn, FlusstypType.Rad, false);
-            signalization.IsSpecialBusTurnLane = IsSpecialTurnLane(laneTurn, FlusstypType.Bus, false);
-            signalization.IsSpecialTramTurnLane = IsSpecialTurnLane(laneTurn, FlusstypType.Strassenbahn, false);
+            signalization.IsSpecialBikeTurnLane = IsSpecialTurnLane(laneTurn, FlusstypType.FT_RAD_1, false);
+            signalization.IsSpecialBusTurnLane = IsSpecialTurnLane(laneTurn, FlusstypType.FT_BUS_6, false);
+            signalization.IsSpecialTramTurnLane = IsSpecialTurnLane(laneTurn, FlusstypType.FT_STRAB_7, false);
 
             signalizationInformation.Add(signalization);
         }
@@ -91,8 +91,8 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.TurningRelation
         private void AddPublicTransportTypes(FahrstreifenSgReferenz signalGroupRef, SignalizationInformation signalization)
         {
             // Other public transport types in the list add no vehicle type here.
-            var tramTypes = signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Strassenbahn);
-            var busTypes = signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Bus);
+            var tramTypes = signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Strab_2);
+            var busTypes = signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Bus_1);
 
             if (tramTypes.Any())
             {
@@ -111,7 +111,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.TurningRelation
             {
                 // Unsignalized lanes count as special only as bike lanes, and only when the flag
                 // asks for it.
-                return treatUnsignalizedAsCycleLane && type == FlusstypType.Rad;
+                return treatUnsignalizedAsCycleLane && type == FlusstypType.FT_RAD_1;
             }
 
             // A lane is special only if every signal group reference on it is reserved for that
@@ -119,9 +119,9 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.TurningRelation
             var publicTransportTramSpecial = laneTurn.SignalgruppenRefList.All(IsReservedPublicTransportTram);
             var publicTransportBusSpecial = laneTurn.SignalgruppenRefList.All(IsReservedPublicTransportBus);
             var bikeSpecial = laneTurn.SignalgruppenRefList.All(IsReservedBycicle);
-            return (type == FlusstypType.Strassenbahn && publicTransportTramSpecial)
-                || (type == FlusstypType.Bus && publicTransportBusSpecial)
-                || (type == FlusstypType.Rad && bikeSpecial);
+            return (type == FlusstypType.FT_STRAB_7 && publicTransportTramSpecial)
+                || (type == FlusstypType.FT_BUS_6 && publicTransportBusSpecial)
+                || (type == FlusstypType.FT_RAD_1 && bikeSpecial);
         }
 
         private bool IsReservedPublicTransportTram(FahrstreifenSgReferenz signalGroupRef)
@@ -130,7 +130,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.TurningRelation
             {
                 // A group that also serves cars or bicycles is not reserved, even if it serves
                 // trams.
-                if (signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Strassenbahn).Count != 0 &&
+                if (signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Strab_2).Count != 0 &&
                     !signalGroupRef.FzZuordnungKfzList.Any() && !signalGroupRef.FzZuordnungRadList.Any())
                 {
                     return true;
@@ -143,7 +143,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.TurningRelation
         {
             if (signalGroupRef.FzZuordnungOevList.Any())
             {
-                if (signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Bus).Count != 0 &&
+                if (signalGroupRef.FzZuordnungOevList.FindAll(fs => fs.Typ == OevTyp.Bus_1).Count != 0 &&
                     !signalGroupRef.FzZuordnungKfzList.Any() && !signalGroupRef.FzZuordnungRadList.Any())
                 {
                     return true;

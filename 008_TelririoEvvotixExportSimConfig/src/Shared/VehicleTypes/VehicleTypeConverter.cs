@@ -30,22 +30,22 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.VehicleTypes
             
             switch (flowType)
             {
-                case FlusstypType.Pkw:
+                case FlusstypType.FT_PKW_3:
                     vehicleType = VehicleType.Car;
                     break;
-                case FlusstypType.Lkw:
+                case FlusstypType.FT_LKW_4:
                     vehicleType = VehicleType.Truck;
                     break;
-                case FlusstypType.Bus:
+                case FlusstypType.FT_BUS_6:
                     vehicleType = VehicleType.Bus;
                     break;
-                case FlusstypType.LangerLkw:
+                case FlusstypType.FT_LZ_5:
                     vehicleType = VehicleType.LongTruck;
                     break;
-                case FlusstypType.Rad:
+                case FlusstypType.FT_RAD_1:
                     vehicleType = VehicleType.Bicycle;
                     break;
-                case FlusstypType.Strassenbahn:
+                case FlusstypType.FT_STRAB_7:
                     vehicleType = VehicleType.Tram;
                     break;
             }

@@ -83,8 +83,8 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
                 // the sequence's transition time.
                 var greenTime = new GreenTimes
                 {
-                    Begin = GetSwitchingPoint(signalgroup, signalSequence, SignalgruppenZustand.Rot_Gelb, redEnds[i]),
-                    End = GetSwitchingPoint(signalgroup, signalSequence, SignalgruppenZustand.Gruen, greenEnds[i])
+                    Begin = GetSwitchingPoint(signalgroup, signalSequence, SignalgruppenZustand.SPERREN_0, redEnds[i]),
+                    End = GetSwitchingPoint(signalgroup, signalSequence, SignalgruppenZustand.FREI_1, greenEnds[i])
                 };
                 targetGreenTimes.Add(greenTime);
                 // Wrapping happens after the window is added, so both ends land in the cycle. For
@@ -108,7 +108,7 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
             var firstState = signalgroup.Signalisierung?.GetFreiSperrenState(firstElement.Bild);
             // If the list starts in green, the first green end belongs to the window that began in
             // the previous cycle. Rotating it to the back pairs it with the last red end.
-            if (firstState == SignalgruppenZustand.Gruen)
+            if (firstState == SignalgruppenZustand.FREI_1)
             {
                 var first = greenEnds[0];
                 greenEnds.RemoveAt(0);
@@ -124,12 +124,12 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
             foreach (var element in switchingTime.SchaltzeitpunktList)
             {
                 var state = signalgroup.Signalisierung?.GetFreiSperrenState(element.Bild);
-                if (state == SignalgruppenZustand.Rot_Gelb)
+                if (state == SignalgruppenZustand.SPERREN_0)
                 {
                     AddRedEndGreenEndElements(redEnds, state, previousState, element);
                 }
 
-                else if (state == SignalgruppenZustand.Gruen)
+                else if (state == SignalgruppenZustand.FREI_1)
                 {
                     AddRedEndGreenEndElements(greenEnds, state, previousState, element);
                 }
@@ -166,7 +166,7 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
             // A green first state gives one window covering the whole cycle. Any other state gives
             // no window.
             var firstState = signalgroup.Signalisierung?.GetFreiSperrenState(firstElement.Bild);
-            if (firstState == SignalgruppenZustand.Gruen)
+            if (firstState == SignalgruppenZustand.FREI_1)
             {
                 var greenTimes = new GreenTimes
                 {

@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using com.telririo.configfwk.datamodel;
+using com.telririo.datamodel.ger;
+using Telririo.Evvotix.Export.SimConfig.Shared.Lanes;
+using Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion;
+using Xunit;
+
+namespace Telririo.Tests.Export
+{
+    public class ExportRuleTests
+    {
+        private static List<(int?, int?)> GreenTimes(int cycle, params (int colour, int time)[] points)
+        {
+            var switching = new SGSchaltzeiten();
+            foreach (var (colour, time) in points)
+            {
+                switching.SchaltzeitpunktList.Add(new SGSchaltzeitenElement { Bild = colour, Zeit_100ms = time });
+            }
+
+            return new SimSignalprogramGreenTimesConverter(switching, Sop6.Signalgroup(1), cycle).TargetSwitchingTimes
+                .Single().GreenTimes.Select(g => (g.Begin, g.End)).ToList();
+        }
+
+        [Fact]
+        public void GreenTimes_StartAfterRedAmber_WrapIntoTheCycle_AndCoverItWhenPermanent()
+        {
+            int red = Colorcodes.ROT, green = Colorcodes.GRUEN;
+            // Red ends at 10 s, red-amber lasts 1 s; green ends at 40 s.
+            Assert.Equal(new[] { ((int?)110, (int?)400) }, GreenTimes(900, (red, 100), (green, 400)));
+            // Starting in green, the first green end closes the window opened at the last red end,
+            // and a begin past the cycle wraps.
+            Assert.Equal(new[] { ((int?)5, (int?)300) }, GreenTimes(900, (green, 300), (red, 895)));
+            Assert.Equal(new[] { ((int?)0, (int?)900) }, GreenTimes(900, (green, 0)));
+            Assert.Empty(GreenTimes(900, (red, 0)));
+            // Unpaired switching points give no window.
+            Assert.Empty(GreenTimes(900, (red, 100), (green, 400), (red, 600)));
+        }
+
+        [Fact]
+        public void GroupedLanes_KeyApproachesByLastSectionAndExitsByFirst_AndDropForeignNeighbours()
+        {
+            var left = new FahrstreifenZufahrt { Nr = 1 };
+            var right = new FahrstreifenZufahrt { Nr = 2 };
+            left.RechterNachbar = right.CreateGerBasicReference();
+            right.LinkerNachbar = left.CreateGerBasicReference();
+            right.RechterNachbar = new GerBasicReference { ID = "elsewhere" };
+            var approach = new Zufahrt();
+            approach.AbschnittList.Add(new AbschnittZufahrt { Nr = 1 });
+            var last = new AbschnittZufahrt { Nr = 2 };
+            last.FahrstreifenList.Add(left);
+            last.FahrstreifenList.Add(right);
+            approach.AbschnittList.Add(last);
+            var exitLane = new Fahrstreifen { Nr = 1 };
+            var exit = new Ausfahrt();
+            var first = new AbschnittAusfahrt { Nr = 1 };
+            first.FahrstreifenList.Add(exitLane);
+            exit.AbschnittList.Add(first);
+            exit.AbschnittList.Add(new AbschnittAusfahrt { Nr = 2 });
+            var legs = new List<Arm>
+            {
+                new Arm { Nr = 1, ZufahrtRef = approach.CreateGerBasicReference() },
+                new Arm { Nr = 2, AusfahrtRef = exit.CreateGerBasicReference() }
+            };
+
+            var lanes = new GroupedLanesConverter(legs, new List<Zufahrt> { approach }, new List<Ausfahrt> { exit }).Lanes;
+
+            Assert.Equal(new[] { 102, 2001 }, lanes.Keys);
+            Assert.Equal(new Fahrstreifen[] { left, right }, lanes[102]);
+            Assert.Equal(new[] { exitLane }, lanes[2001]);
+            Assert.Equal(right.ConfigID, left.RechterNachbar.ID);
+            Assert.Null(right.RechterNachbar);
+        }
+    }
+}
