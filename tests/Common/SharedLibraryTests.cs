@@ -94,6 +94,47 @@ namespace Telririo.Tests.Common
         }
     }
 
+    public class LockWatchdogTests
+    {
+        [Fact]
+        public void ProcessHasDeadlock_FindsTwoThreadsWaitingForEachOther()
+        {
+            object x = new object(), y = new object();
+            var bothHold = new Barrier(2);
+            Thread Take(object first, object second) => new Thread(() =>
+            {
+                try
+                {
+                    using (new Lock(first))
+                    {
+                        bothHold.SignalAndWait();
+                        using (new Lock(second))
+                        {
+                        }
+                    }
+                }
+                catch (ThreadInterruptedException)
+                {
+                }
+            }) { IsBackground = true };
+
+            Assert.False(LockWatchdog.ProcessHasDeadlock());
+            var a = Take(x, y);
+            var b = Take(y, x);
+            a.Start();
+            b.Start();
+            bool found = false;
+            for (int wait = 0; wait < 100 && !found; wait++)
+            {
+                Thread.Sleep(20);
+                found = LockWatchdog.ProcessHasDeadlock();
+            }
+            a.Interrupt();
+            b.Interrupt();
+            Assert.True(found);
+        }
+    }
+
     [XmlRoot("Sample")]
     public class Sample
     {
