@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using AlveZa;
 using Google.Protobuf;
@@ -83,36 +81,15 @@ namespace Telririo.Tests.SimAdapter
                 GvConfigFilename = Path.Combine(_dir, "gv.cfg"), TaConfigFilename = Path.Combine(_dir, "ta.cfg"),
                 AdapterConfigFilename = "simulation_adapter_objects.json"
             });
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var (output, adapterOutput, simulatorExitCode, adapterExitCode) = CoSimulation.Run(_dir, 13);
+            Assert.Contains("Evvotix Connection Closed", adapterOutput);
+            Assert.Equal(0, adapterExitCode);
 
-            Process Start(string exe, string arguments) => Process.Start(new ProcessStartInfo(Path.Combine(bin, exe), arguments)
-            {
-                UseShellExecute = false, RedirectStandardOutput = true
-            });
-            var simulator = Start("Simulator.exe", $"{port} 13 \"{_dir}\"");
-            var adapter = Start("TASimAdapter.exe", $"IP=127.0.0.1 PORT={port}");
-            try
-            {
-                var adapterOutput = adapter.StandardOutput.ReadToEndAsync();
-                var output = simulator.StandardOutput.ReadToEnd();
-                Assert.True(simulator.WaitForExit(30000) && adapter.WaitForExit(30000));
-                Assert.Contains("Evvotix Connection Closed", adapterOutput.Result);
-                Assert.Equal(0, adapter.ExitCode);
-
-                Assert.Contains("Step 3: intersection 1 tx=2 program=1 SG1=Green SG2=Red", output);
-                Assert.Contains("Step 10: intersection 1 tx=9 program=1 SG1=Amber SG2=Red", output);
-                Assert.Contains("Step 13: intersection 1 tx=12 program=1 SG1=Red SG2=Green", output);
-                Assert.Contains("TelririoEnd Error=False", output);
-                Assert.Equal(0, simulator.ExitCode);
-            }
-            finally
-            {
-                foreach (var process in new[] { simulator, adapter }.Where(p => !p.HasExited))
-                    process.Kill();
-            }
+            Assert.Contains("Step 3: intersection 1 tx=2 program=1 SG1=Green SG2=Red", output);
+            Assert.Contains("Step 10: intersection 1 tx=9 program=1 SG1=Amber SG2=Red", output);
+            Assert.Contains("Step 13: intersection 1 tx=12 program=1 SG1=Red SG2=Green", output);
+            Assert.Contains("TelririoEnd Error=False", output);
+            Assert.Equal(0, simulatorExitCode);
         }
 
         [Fact]

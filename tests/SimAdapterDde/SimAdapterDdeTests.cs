@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -15,6 +12,7 @@ using Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE;
 using Telririo.Evvotix.Comm.SimAdapter.TaConnectionAdapter;
 using Telririo.Evvotix.Comm.TASimAdapter;
 using Telririo.Evvotix.Shared.SimAdapter.Model;
+using Telririo.Tests.SimAdapter;
 using Xunit;
 
 namespace Telririo.Tests.SimAdapterDde
@@ -64,31 +62,10 @@ namespace Telririo.Tests.SimAdapterDde
         /// </summary>
         private (string Simulator, string Adapter) RunSession(int steps)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            Process Start(string exe, string arguments) => Process.Start(new ProcessStartInfo(Path.Combine(Bin, exe), arguments)
-            {
-                UseShellExecute = false, RedirectStandardOutput = true
-            });
-            var simulator = Start("Simulator.exe", $"{port} {steps} \"{_dir}\"");
-            var adapter = Start("TASimAdapter.exe", $"IP=127.0.0.1 PORT={port}");
-            try
-            {
-                var adapterOutput = adapter.StandardOutput.ReadToEndAsync();
-                var output = simulator.StandardOutput.ReadToEnd();
-                Assert.True(simulator.WaitForExit(30000) && adapter.WaitForExit(30000));
-                Assert.Equal((0, 0), (simulator.ExitCode, adapter.ExitCode));
-                Assert.Contains("TelririoEnd Error=False", output);
-                return (output, adapterOutput.Result);
-            }
-            finally
-            {
-                foreach (var process in new[] { simulator, adapter }.Where(p => !p.HasExited))
-                    process.Kill();
-            }
+            var (output, adapterOutput, simulatorExitCode, adapterExitCode) = CoSimulation.Run(_dir, steps);
+            Assert.Equal((0, 0), (simulatorExitCode, adapterExitCode));
+            Assert.Contains("TelririoEnd Error=False", output);
+            return (output, adapterOutput);
         }
 
         [Fact]

@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using AlveZa;
 using Google.Protobuf;
@@ -15,6 +12,7 @@ using Telririo.Evvotix.Comm.SimAdapter.Protocol;
 using Telririo.Evvotix.Comm.SimAdapter.TaConnection.TaProtobufConnection;
 using Telririo.Evvotix.Comm.SimAdapter.TaConnectionAdapter;
 using Telririo.Evvotix.Shared.SimAdapter.Model;
+using Telririo.Tests.SimAdapter;
 using Xunit;
 using Pb = TrafficActuation.Protobuf;
 
@@ -56,32 +54,11 @@ namespace Telririo.Tests.SimAdapterReplay
                 GvConfigFilename = Path.Combine(_dir, "gv.cfg"), TaConfigFilename = Path.Combine(_dir, "ta.cfg"),
                 AdapterConfigFilename = "simulation_adapter_objects.json", Scenario = scenario, ScenarioDataFilename = Path.Combine(Bin, scenarioFile)
             });
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            Process Start(string exe, string arguments) => Process.Start(new ProcessStartInfo(Path.Combine(Bin, exe), arguments)
-            {
-                UseShellExecute = false, RedirectStandardOutput = true
-            });
-            var simulator = Start("Simulator.exe", $"{port} {steps} \"{_dir}\"");
-            var adapter = Start("TASimAdapter.exe", $"IP=127.0.0.1 PORT={port}");
-            try
-            {
-                var adapterOutput = adapter.StandardOutput.ReadToEndAsync();
-                var output = simulator.StandardOutput.ReadToEnd();
-                Assert.True(simulator.WaitForExit(30000) && adapter.WaitForExit(30000));
-                Assert.Contains("Evvotix Connection Closed", adapterOutput.Result);
-                Assert.Contains("TelririoEnd Error=False", output);
-                Assert.Equal(0, simulator.ExitCode);
-                return output.Split('\n').Select(line => line.Trim()).Where(line => line.StartsWith("Step")).ToArray();
-            }
-            finally
-            {
-                foreach (var process in new[] { simulator, adapter }.Where(p => !p.HasExited))
-                    process.Kill();
-            }
+            var (output, adapterOutput, simulatorExitCode, _) = CoSimulation.Run(_dir, steps);
+            Assert.Contains("Evvotix Connection Closed", adapterOutput);
+            Assert.Contains("TelririoEnd Error=False", output);
+            Assert.Equal(0, simulatorExitCode);
+            return output.Split('\n').Select(line => line.Trim()).Where(line => line.StartsWith("Step")).ToArray();
         }
 
         [Fact]
