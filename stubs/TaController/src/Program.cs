@@ -16,28 +16,26 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using Google.Protobuf;
+using Telririo.Evvotix.Comm.SimAdapter.Controller;
+using VissimSignalColor = Telririo.Evvotix.Comm.SimAdapter.Model.VissimSignalColor;
 using TrafficActuation.Protobuf;
 
 namespace TaController
 {
     public static class Program
     {
-        // colour numbers of the link (Telririo.Evvotix.Comm.SimAdapter.Model.VissimSignalColor)
-        private const uint Red = 2;
-        private const uint RedAmber = 3;
-        private const uint Green = 4;
-        private const uint Amber = 5;
+        private const uint Red = (uint)VissimSignalColor.BILD_ROT;
+        private const uint RedAmber = (uint)VissimSignalColor.BILD_ROTGELB;
+        private const uint Green = (uint)VissimSignalColor.BILD_GRUEN;
+        private const uint Amber = (uint)VissimSignalColor.BILD_GELB;
 
         private const int RedAmberTime = 1;
         private const int AmberTime = 3;
 
-        // device value code of a detector's occupancy (Controller.Constants.ANWESENHEIT)
-        private const uint Occupancy = 3001;
-
-        // device value code of a port state (Controller.Constants.AP_PORT_KERX) and its values (Model.PortState)
-        private const uint PortState = 3932184;
-        private const uint PortIsOff = 0x00;
-        private const uint PortIsOn = 0x0f;
+        private const uint Occupancy = Constants.ANWESENHEIT;
+        private const uint PortState = Constants.AP_PORT_KERX;
+        private const uint PortIsOff = (uint)Telririo.Evvotix.Comm.SimAdapter.Model.PortState.PortIsOff;
+        private const uint PortIsOn = (uint)Telririo.Evvotix.Comm.SimAdapter.Model.PortState.PortIsOn;
 
         private const int TimeoutMs = 60000;
 
