@@ -30,7 +30,8 @@ namespace Telririo.Evvotix.Tools.Export.Wizard
             }
 
             var files = args.Where(arg => !arg.StartsWith("mode=")).ToList();
-            if (files.Count == 0)
+            var parser = new Parser(args);
+            if (files.Count == 0 || !parser.SimAdapterExport && !parser.EvvotixExport)
             {
                 Console.WriteLine("Usage: Telririo.Evvotix.Tools.Export.Wizard.exe <file.sop6> [file.wtt ...] mode=SimAdapterExport mode=EvvotixExport | <folder>");
                 return 1;
@@ -42,7 +43,6 @@ namespace Telririo.Evvotix.Tools.Export.Wizard
                 return 1;
             }
 
-            var parser = new Parser(args);
             if (!parser.Elements.Any())
             {
                 Console.WriteLine(Resources.NoDataWasReadFromSopFile);

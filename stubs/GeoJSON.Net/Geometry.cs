@@ -14,21 +14,18 @@ namespace GeoJSON.Net.Geometry
     {
         double Latitude { get; }
         double Longitude { get; }
-        double? Altitude { get; }
     }
 
     public class Position : IPosition
     {
-        public Position(double latitude, double longitude, double? altitude = null)
+        public Position(double latitude, double longitude)
         {
             Latitude = latitude;
             Longitude = longitude;
-            Altitude = altitude;
         }
 
         public double Latitude { get; }
         public double Longitude { get; }
-        public double? Altitude { get; }
     }
 
     /// <summary>
@@ -69,7 +66,7 @@ namespace GeoJSON.Net.Geometry
     }
 
     /// <summary>
-    /// Writes a position as the GeoJSON array [longitude, latitude(, altitude)].
+    /// Writes a position as the GeoJSON array [longitude, latitude].
     /// </summary>
     public class PositionConverter : JsonConverter
     {
@@ -84,10 +81,6 @@ namespace GeoJSON.Net.Geometry
             writer.WriteStartArray();
             writer.WriteValue(position.Longitude);
             writer.WriteValue(position.Latitude);
-            if (position.Altitude.HasValue)
-            {
-                writer.WriteValue(position.Altitude.Value);
-            }
             writer.WriteEndArray();
         }
 

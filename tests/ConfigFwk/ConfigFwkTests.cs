@@ -51,6 +51,11 @@ namespace Telririo.Tests.ConfigFwk
         public TestTeil Value { get; set; }
     }
 
+    /// <summary>ObjectChangeHandler.AllChanges is static and meant for one thread, so the tests that subscribe to it run in this collection, alone.</summary>
+    [CollectionDefinition("ObjectChangeHandler", DisableParallelization = true)]
+    public class ObjectChangeHandlerCollection { }
+
+    [Collection("ObjectChangeHandler")]
     public class ConfigFwkTests
     {
         [Fact]

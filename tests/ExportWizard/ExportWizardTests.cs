@@ -51,6 +51,19 @@ namespace Telririo.Tests.ExportWizard
             Assert.False(Directory.Exists(Path.Combine(_dir, "Evvotix")));
         }
 
+        [Fact]
+        public void Start_WithoutMode_PrintsUsageAndFails()
+        {
+            var sop = Path.Combine(_dir, "Kreuzung.sop6");
+            Sop6.Write(sop, Sop6.Intersection(3));
+
+            var (exitCode, output) = Start(sop);
+
+            Assert.Equal(1, exitCode);
+            Assert.StartsWith("Usage: ", output);
+            Assert.False(Directory.Exists(Path.Combine(_dir, "Evvotix")));
+        }
+
         public void Dispose()
         {
             Directory.Delete(_dir, true);

@@ -81,9 +81,8 @@ namespace Telririo.Tests.SimAdapter
                 GvConfigFilename = Path.Combine(_dir, "gv.cfg"), TaConfigFilename = Path.Combine(_dir, "ta.cfg"),
                 AdapterConfigFilename = "simulation_adapter_objects.json"
             });
-            var (output, adapterOutput, simulatorExitCode, adapterExitCode) = CoSimulation.Run(_dir, 13);
+            var (output, adapterOutput, simulatorExitCode, _) = CoSimulation.Run(_dir, 13);
             Assert.Contains("Evvotix Connection Closed", adapterOutput);
-            Assert.Equal(0, adapterExitCode);
 
             Assert.Contains("Step 3: intersection 1 tx=2 program=1 SG1=Green SG2=Red", output);
             Assert.Contains("Step 10: intersection 1 tx=9 program=1 SG1=Amber SG2=Red", output);

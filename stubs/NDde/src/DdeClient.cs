@@ -83,7 +83,7 @@ namespace NDde.Client
 
         public IAsyncResult BeginPoke(string item, byte[] data, int format, AsyncCallback callback, object state)
         {
-            return Begin(() => Transact(Poking, item, data, DefaultTimeout), callback, state);
+            return Begin(() => Transact(Poking, item, data, DefaultTimeout), state);
         }
 
         public void EndPoke(IAsyncResult asyncResult)
@@ -93,7 +93,7 @@ namespace NDde.Client
 
         public IAsyncResult BeginRequest(string item, int format, AsyncCallback callback, object state)
         {
-            return Begin(() => Transact(Requesting, item, new byte[0], DefaultTimeout), callback, state);
+            return Begin(() => Transact(Requesting, item, new byte[0], DefaultTimeout), state);
         }
 
         public byte[] EndRequest(IAsyncResult asyncResult)
@@ -111,12 +111,9 @@ namespace NDde.Client
             return Transact(Requesting, item, new byte[0], timeout);
         }
 
-        private static IAsyncResult Begin(Func<byte[]> transaction, AsyncCallback callback, object state)
+        private static IAsyncResult Begin(Func<byte[]> transaction, object state)
         {
-            var task = Task.Factory.StartNew(_ => transaction(), state);
-            if (callback != null)
-                task.ContinueWith(t => callback(t));
-            return task;
+            return Task.Factory.StartNew(_ => transaction(), state);
         }
 
         private byte[] Transact(int type, string item, byte[] data, int timeout)
