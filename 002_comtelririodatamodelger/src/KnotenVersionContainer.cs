@@ -297,7 +297,7 @@ namespace com.telririo.datamodel.ger
     MergeElement(kvContainerSrc.Gv, Gv, user);
     MergeElement(kvContainerSrc.Va, Va, user);
     MergeElement(kvContainerSrc.Sisi, Sisi, user);
-    MergeElement(kvContainerSrc.Mva, Va, user);
+    MergeElement(kvContainerSrc.Mva, Mva, user);
     MergeElement(kvContainerSrc.Qa, Qa, user);
     MergeElement(kvContainerSrc.Stg, Stg, user);
     MergeElement(kvContainerSrc.VaLogik, VaLogik, user);

@@ -256,5 +256,30 @@ namespace Telririo.Tests.DataModel
             Assert.True(loaded.Modeltypes.ExistsMetaInfo(typeof(KnotenGv)));
             Assert.True(loaded.Modeltypes.ExistsMetaInfo(typeof(GerBasicObject)));
         }
+
+        [Fact]
+        public void KnotenVersionContainer_MergeFrom_MergesMvaIntoMva()
+        {
+            KnotenVersionContainer Bundle(string basis)
+            {
+                var c = KnotenVersionContainer.CreateEmpty();
+                c.Mva = new KnotenMva();
+                c.Qa = new KnotenQa();
+                c.VaLogik = new VALogik();
+                c.Knotenplan = new Knotenplan();
+                foreach (GerConfigElement e in new GerConfigElement[] { c.Mva, c.Qa, c.VaLogik, c.Knotenplan })
+                {
+                    e.initialize();
+                    e.pRef = c.Kv.CreateGerConfigElementReference();
+                }
+                c.Mva.BasisKnotenVersion = basis;
+                return c;
+            }
+            var target = Bundle("alt");
+            var mva = target.Mva;
+            target.MergeFrom(Bundle("neu"), "user");
+            Assert.Same(mva, target.Mva);
+            Assert.Equal("neu", target.Mva.BasisKnotenVersion);
+        }
     }
 }
