@@ -210,6 +210,16 @@ namespace Telririo.Tests.Common
             Assert.Equal("e.txt", PathHelper.GetRelativePath(a, Path.Combine(a, "e.txt")));
         }
 
+        [Fact]
+        public void DirectoryHelper_DeleteDirectoryRecursiveReturnsTrue()
+        {
+            string dir = Path.Combine(_dir, "weg");
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "x");
+            Assert.True(DirectoryHelper.DeleteDirectory(dir, true));
+            Assert.False(Directory.Exists(dir));
+        }
+
         public void Dispose()
         {
             Directory.Delete(_dir, true);

@@ -163,9 +163,8 @@ namespace Telririo.Framework.InputOutput
             // The variable holds "deleted", not "exists". It ends true only when the directory
             // existed before the call and is gone afterwards.
             bool exists = false;
+            bool existed = Directory.Exists(directoryPath);
 
-            // After a successful recursive pass the directory is already gone, so Directory.Exists
-            // below is false and the method returns false even though the delete worked.
             if (recursive)
                 DeleteDirectoriesAndFilesRecursive(directoryPath);
 
@@ -174,8 +173,8 @@ namespace Telririo.Framework.InputOutput
                 if (Directory.Exists(directoryPath))
                 {
                     Directory.Delete(directoryPath);
-                    exists = !Directory.Exists(directoryPath);
                 }
+                exists = existed && !Directory.Exists(directoryPath);
             }
             catch
             {
