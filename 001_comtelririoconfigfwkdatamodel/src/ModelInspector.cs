@@ -1457,7 +1457,7 @@ namespace com.telririo.configfwk.datamodel
                 {
                     PropertyInfo property = propertyInfo.PropertyInfo;
 
-                    if (propertyInfo.IsNonSerializable || propertyInfo.IsReadOnly || propertyInfo.IsArrayOfPrimitiveType || propertyInfo.IsArrayOfString || propertyInfo.IsXmlIgnored)
+                    if (propertyInfo.IsNonSerializable || propertyInfo.IsReadOnly || propertyInfo.IsArrayOfPrimitiveType || propertyInfo.IsArrayOfString || (propertyInfo.IsXmlIgnored && !property.Name.Equals("pRef")))
                     {
                         continue;
                     }

@@ -156,6 +156,7 @@ namespace Telririo.Tests.ConfigFwk
             var nachbar = TestElement.Create();
             var element = TestElement.Create(5);
             element.Nachbar = nachbar.CreateGerConfigElementReference();
+            element.Teile[0].pRef = element.CreateGerConfigElementReference();
             string alt = nachbar.ConfigID;
 
             var table = ModelInspector.substConfigIDs(new List<GerConfigElement> { element, nachbar });
@@ -163,6 +164,7 @@ namespace Telririo.Tests.ConfigFwk
             Assert.Equal(2, table.Count);
             Assert.NotEqual(alt, nachbar.ConfigID);
             Assert.Equal(nachbar.ConfigID, element.Nachbar.ID);
+            Assert.Equal(element.ConfigID, element.Teile[0].pRef.ID);
         }
 
         [Fact]
