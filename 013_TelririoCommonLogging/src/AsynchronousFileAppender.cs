@@ -19,7 +19,7 @@ namespace Telririo.Common.Logging
         private readonly Queue<LoggingEvent> _pendingEvents;
         private readonly ManualResetEvent _manualResetEvent;
         /// <summary>
-        /// Set once by OnClose; the writer loop reads it to know when to stop.
+        /// Set once by OnClose; the writer loop stops once it is set and the queue is empty.
         /// </summary>
         private bool _onClosing;
 
@@ -62,7 +62,6 @@ namespace Telririo.Common.Logging
 
         protected override void OnClose()
         {
-            // Events still queued when the writer notices this flag are not written.
             _onClosing = true;
             // Waits at most 10 seconds for the writer loop to stop before the file is closed
             // underneath it.
@@ -84,11 +83,16 @@ namespace Telririo.Common.Logging
 
         private void LogMessage()
         {
-            while (!_onClosing)
+            while (true)
             {
                 LoggingEvent loggingEvent;
                 if (!Dequeue(out loggingEvent))
                 {
+                    if (_onClosing)
+                    {
+                        break;
+                    }
+
                     // Polls every 10 ms when the queue is empty instead of blocking.
                     Thread.Sleep(10);
                     continue;

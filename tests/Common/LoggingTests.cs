@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Telririo.Common.Logging;
 using Xunit;
 
@@ -58,18 +57,14 @@ namespace Telririo.Tests.Common
         {
             string logFile = Configure("Telririo.Common.Logging.AsynchronousFileAppender, Telririo.Common.Logging");
             var log = new LogService("async");
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < 1000; i++)
             {
                 log.WarnFormat("event {0}", i);
             }
 
-            for (int wait = 0; wait < 200 && !ReadShared(logFile).Contains("event 4"); wait++)
-            {
-                Thread.Sleep(10);
-            }
             LogService.Shutdown();
             string[] lines = ReadShared(logFile).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-            Assert.Equal(Enumerable.Range(0, 5).Select(i => $"event {i}"), lines.Select(l => l.Substring(l.IndexOf(" - ") + 3)));
+            Assert.Equal(Enumerable.Range(0, 1000).Select(i => $"event {i}"), lines.Select(l => l.Substring(l.IndexOf(" - ") + 3)));
         }
 
         [Fact]
