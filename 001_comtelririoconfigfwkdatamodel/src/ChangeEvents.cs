@@ -197,12 +197,20 @@ namespace com.telririo.configfwk.datamodel
                 // Copied to a list because Unmemorize below edits the same stored list while it is
                 // being enumerated.
                 var indexes = this._changeEventStore.GetEventIndexes(removedObj.InternalId).ToList();
+                // One removal cancels only one earlier add of the item.
+                var addCancelled = false;
                 foreach (var index in indexes)
                 {
-                    // Earlier list events lose just this item; earlier property events of the
-                    // removed object are dropped entirely.
+                    // Earlier list events other than removals and further adds lose just this item;
+                    // earlier property events of the removed object are dropped entirely.
                     if (this._changeEventsSource[index] is ObjectListChangeEvent previousListChangeEvent)
                     {
+                        if (this._changeEventStore.IsListRemoveAction(previousListChangeEvent)
+                            || (addCancelled && this._changeEventStore.IsListAddAction(previousListChangeEvent)))
+                        {
+                            continue;
+                        }
+
                         RemoveItemFromListChangeEvent(index, removedObj);
                         this._changeEventStore.Unmemorize(removedObj.InternalId, index);
 
@@ -211,6 +219,7 @@ namespace com.telririo.configfwk.datamodel
                         if (this._changeEventStore.IsListAddAction(previousListChangeEvent))
                         {
                             RemoveItemFromListChangeEvent(indexOfEvent, removedObj);
+                            addCancelled = true;
                         }
                     }
                     else

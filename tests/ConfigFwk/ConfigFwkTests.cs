@@ -280,5 +280,41 @@ namespace Telririo.Tests.ConfigFwk
             Assert.Equal("GER-O", GerCoreObject.NlsTranslate("Prefix_GerConfigObject"));
             Assert.Equal("Deploy-fähig", GerCoreObject.NlsTranslate(typeof(ItsWorkflowState), ItsWorkflowState.BESTAND_4));
         }
+
+        [Fact]
+        public void Merge_CancelsOneAddPerRemoval_AndKeepsANetRemoval()
+        {
+            var list = new GerCoreList<TestTeil> { IsCachedInWorkspace = true };
+            var alt = new TestTeil { IsCachedInWorkspace = true };
+            var neu = new TestTeil { IsCachedInWorkspace = true };
+            var zweimal = new TestTeil { IsCachedInWorkspace = true };
+            list.Add(alt);
+            var events = new List<ObjectChangeEvent>();
+            ObjectChangeHandler.AllCoreDataChanges handler = (s, e) => { if (e.ChangedObject == list || e.ChangedObject == neu) events.Add(e); };
+            ObjectChangeHandler.AllChanges += handler;
+            try
+            {
+                // Removed, added again and removed: the first removal stays.
+                list.Remove(alt);
+                list.Add(alt);
+                list.Remove(alt);
+                // Added, changed and removed: nothing stays.
+                list.Add(neu);
+                neu.Wert = 5;
+                list.Remove(neu);
+                // Added twice and removed once: one add stays.
+                list.Add(zweimal);
+                list.Add(zweimal);
+                list.Remove(zweimal);
+            }
+            finally
+            {
+                ObjectChangeHandler.AllChanges -= handler;
+            }
+
+            var merged = events.Merge();
+            Assert.Equal(new[] { "Remove", "Add" }, merged.Select(e => ((ObjectListChangeEvent)e).Action.ToString()));
+            Assert.Equal(new object[] { alt, zweimal }, merged.Select(e => Assert.Single(((ObjectListChangeEvent)e).ChangedItems.Cast<object>())));
+        }
     }
 }
