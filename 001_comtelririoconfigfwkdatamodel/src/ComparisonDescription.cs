@@ -105,11 +105,11 @@ namespace com.telririo.configfwk.datamodel
             int hashCode = 0;
             if (leftObject != null)
             {
-                hashCode ^= leftObject.GetHashCode();
+                hashCode ^= leftObject.GetType().GetHashCode();
             }
             if (rightObject != null)
             {
-                hashCode ^= rightObject.GetHashCode();
+                hashCode ^= rightObject.GetType().GetHashCode();
             }
             // Uses the same fields as the interface Equals, except ModelPath.
             hashCode ^= Result.GetHashCode();
@@ -168,14 +168,16 @@ namespace com.telririo.configfwk.datamodel
             else if (c2Item2 == null) { return false; }
             else if (!c1Item2.GetType().Equals(c2Item2.GetType())) { return false; }
 
-            // Only the first path's length is checked: a longer second path with the same start
-            // still counts as equal, and a null ModelPath on either side throws.
-            for (int index = 0; index < firstItem.ModelPath.Count; index++)
+            // Paths must have the same length and entries; a null ModelPath counts as empty.
+            List<ModelTransition> firstPath = firstItem.ModelPath ?? new List<ModelTransition>();
+            List<ModelTransition> secondPath = secondItem.ModelPath ?? new List<ModelTransition>();
+            if (firstPath.Count != secondPath.Count) { return false; }
+            for (int index = 0; index < firstPath.Count; index++)
             {
-                if (index < secondItem.ModelPath.Count)
+                if (index < secondPath.Count)
                 {
-                    ModelTransition mt1 = firstItem.ModelPath[index];
-                    ModelTransition mt2 = secondItem.ModelPath[index];
+                    ModelTransition mt1 = firstPath[index];
+                    ModelTransition mt2 = secondPath[index];
 
                     if (!mt1.Equals(mt2)) { return false; }
                 }
@@ -194,7 +196,7 @@ namespace com.telririo.configfwk.datamodel
         /// <exception cref="T:System.ArgumentNullException">The type of <paramref name="obj"/> is a reference type and <paramref name="obj"/> is null.</exception>
         public int GetHashCode(object obj)
         {
-            // Uses the instance hash, which hashes both objects and ignores ModelPath; obj must
+            // Uses the instance hash, which hashes both object types and ignores ModelPath; obj must
             // not be null.
             return obj.GetHashCode();
         }
