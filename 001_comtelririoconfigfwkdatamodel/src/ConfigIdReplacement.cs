@@ -117,9 +117,13 @@ namespace com.telririo.configfwk.datamodel
                 	}
                 	if (objectType == null)
                 	{
-                		// Last try with the name as stored, which works when it is a full name in
+                		// Next try with the name as stored, which works when it is a full name in
                 		// a loaded assembly.
                 		objectType = Type.GetType(objectTypeName);
+                	}
+                	if (objectType == null)
+                	{
+                		objectType = Type.GetType(objectTypeName + modelTypeSuffix);
                 	}
                 }
                 return objectType;
@@ -147,12 +151,12 @@ namespace com.telririo.configfwk.datamodel
             {
                 ConfigIdReplacement other = obj as ConfigIdReplacement;
 
-                // Equal only if both old ids match exactly and this new id ends with the other's;
-                // nulls are never equal, the type is not compared, and the check is not symmetric.
+                // Equal only if both old ids and both new ids match exactly;
+                // nulls are never equal, and the type is not compared.
                 if (OldConfigID != null && other.OldConfigID != null
                     && OldConfigID.Equals(other.OldConfigID)
                     && NewConfigID != null && other.NewConfigID != null
-                    && NewConfigID.EndsWith(other.NewConfigID))
+                    && NewConfigID.Equals(other.NewConfigID))
                 {
                     return true;
                 }
@@ -165,8 +169,8 @@ namespace com.telririo.configfwk.datamodel
         ///<returns>A hash code for the current ConfigIdReplacement.</returns>
 		public override int GetHashCode()
 		{
-			// The hash is per instance, so equal replacements will usually have different hashes.
-			return base.GetHashCode();
+			// The hash is taken from the ids, so equal replacements have equal hashes.
+			return (OldConfigID ?? String.Empty).GetHashCode() ^ (NewConfigID ?? String.Empty).GetHashCode();
 		}
 	}
 }
