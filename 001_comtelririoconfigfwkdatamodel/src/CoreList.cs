@@ -257,7 +257,7 @@ namespace com.telririo.configfwk.datamodel
     {
       // Equality and hash code are those of the inner list, so two CoreLists count as equal only
       // when they are the same instance.
-      return InternalList.Equals(obj);
+      return obj is CoreList<T> && InternalList.Equals(((CoreList<T>)obj).InternalList);
     }
 
     public override int GetHashCode()
@@ -594,9 +594,9 @@ namespace com.telririo.configfwk.datamodel
     {
       
       var itemsChanged = new Dictionary<int, object>();
-      // If the value is absent this records index -1, and a Remove change is still reported even
-      // though Remove returns false.
+      // If the value is absent nothing is removed and no Remove change is reported.
       int index = InternalList.IndexOf(value);
+      if (index < 0) return false;
       itemsChanged.Add(index, value);
       bool result = InternalList.Remove(value);
       Change(ListChangeAction.Remove, itemsChanged);
