@@ -689,27 +689,26 @@ namespace com.telririo.configfwk.datamodel
         /// untersucht worden sein, dass sie metadatenmaessig gleich sind</param>
         public void substVersionReference(GerBasicReference oldVersionRef, GerBasicReference newVersionRef)
         {
-            // The exceptions below are created but never thrown, so none of these checks stops the
-            // method; a bad input shows up later as a cast or null failure.
+            // Each of the checks below throws and stops the method before any reference is changed.
             if(!oldVersionRef.Type.Equals(newVersionRef.Type))
             {
-                new Exception("version references are not of same type: " + oldVersionRef + " - "
+                throw new Exception("version references are not of same type: " + oldVersionRef + " - "
                             + newVersionRef);
             }
 
             if (!oldVersionRef.Type.IsSubclassOf(typeof(GerElementVersion)))
             {
-                new Exception("references are not referencing element versions; referenced type is " 
+                throw new Exception("references are not referencing element versions; referenced type is " 
                             + oldVersionRef.Type);
             }
 
             if(!Workspace.elementExists(oldVersionRef.ID))
             {
-                new Exception("referenced element does not exist " + oldVersionRef);
+                throw new Exception("referenced element does not exist " + oldVersionRef);
             }
             if (!Workspace.elementExists(newVersionRef.ID))
             {
-                new Exception("referenced element does not exist " + newVersionRef);
+                throw new Exception("referenced element does not exist " + newVersionRef);
             }
 
             // Throws InvalidCastException when the stored object is not a GerElementVersion.
