@@ -483,8 +483,7 @@ namespace com.telririo.configfwk.datamodel {
 
         /// <summary>
         /// Clears invalid direct references through their setter and drops invalid references from
-        /// lists. In hashed lists, every entry with a reference key or value is removed without
-        /// calling IsValid on it.
+        /// lists. In hashed lists, every entry with an invalid reference key or value is removed.
         /// </summary>
         protected void resetInvalidReferences(com.telririo.configfwk.datamodel.GerCoreObject gco) {
             if (gco != null) {
@@ -517,14 +516,14 @@ namespace com.telririo.configfwk.datamodel {
                                             if (key is GerCoreObject) {
                                                 resetInvalidReferences((com.telririo.configfwk.datamodel.GerCoreObject)(key));
                                             }
-                                            else if (key is GerBasicReference) {
+                                            else if (key is GerBasicReference && !((GerBasicReference)(key)).IsValid(out invalidReason)) {
                                                 itemsToBeRemoved.Add(entry1);
                                             }
 
                                             if (val is GerCoreObject) {
                                                 resetInvalidReferences((com.telririo.configfwk.datamodel.GerCoreObject)(val));
                                             }
-                                            else if (val is GerBasicReference) {
+                                            else if (val is GerBasicReference && !((GerBasicReference)(val)).IsValid(out invalidReason)) {
                                                 itemsToBeRemoved.Add(entry1);
                                             }
                                         }
@@ -581,8 +580,8 @@ namespace com.telririo.configfwk.datamodel {
         }
 
         /// <summary>
-        /// Maps a property path to the reason it is invalid. Since Add throws on an existing key,
-        /// two invalid references in one list or hashed list property fail on the second.
+        /// Maps a property path to the reason it is invalid. For two invalid references in one
+        /// list or hashed list property, the first reason is kept.
         /// MergeResults keeps the first message found for a path.
         /// </summary>
         private System.Collections.Generic.Dictionary<string, string> ValidateContainedReferences(com.telririo.configfwk.datamodel.GerCoreObject gco) {
@@ -621,7 +620,7 @@ namespace com.telririo.configfwk.datamodel {
                                 if (type == typeof(GerConfigElement)) {
                                     throw new Exception("GerConfigElements are not allowed here");
                                 }
-                                else if (type == typeof(GerCoreObject)) {
+                                else if (type == typeof(GerCoreObject) || (type.IsSubclassOf(typeof(GerCoreObject)) && !type.IsSubclassOf(typeof(GerConfigElement)))) {
                                     MergeResults(result, ValidateContainedReferences((GerCoreObject)value));
                                 }
                                 else if (type == typeof(IGerHashedList)) {
@@ -637,7 +636,7 @@ namespace com.telririo.configfwk.datamodel {
                                             GerBasicReference brKey = key as GerBasicReference;
                                             if (brKey!=null) {
                                                 String invalidReason = null;
-                                                if (!brKey.IsValid(out invalidReason)) {
+                                                if (!brKey.IsValid(out invalidReason) && !result.ContainsKey(info)) {
                                                     result.Add(info, invalidReason);
                                                 }
                                             }
@@ -648,7 +647,7 @@ namespace com.telririo.configfwk.datamodel {
                                             GerBasicReference brVal = val as GerBasicReference;
                                             if (brVal!=null) {
                                                 String invalidReason = null;
-                                                if (!brVal.IsValid(out invalidReason)) {
+                                                if (!brVal.IsValid(out invalidReason) && !result.ContainsKey(info)) {
                                                     result.Add(info, invalidReason);
                                                 }
                                             }
@@ -664,7 +663,7 @@ namespace com.telririo.configfwk.datamodel {
                                         GerBasicReference br = val as GerBasicReference;
                                         if (br!=null) {
                                             String invalidReason = null;
-                                            if (!br.IsValid(out invalidReason)) {
+                                            if (!br.IsValid(out invalidReason) && !result.ContainsKey(info)) {
                                                 result.Add(info, invalidReason);
                                             }
                                         }
@@ -1079,9 +1078,9 @@ namespace com.telririo.configfwk.datamodel {
                                         changesPerformed |= ValidatedCopyInto((GerCoreObject)(srcVal), dstCoreObject, ((GerCoreObject)(srcVal)).GetType(), createNewObjectIDs, parentElementRef, exclusion, idDict, refsOfTargetObj, user);
                                     }
 
-                                    // AdjustMetaData runs even after an in-place merge, so with
-                                    // createNewObjectIDs the nested object gets yet another ID.
-                                    changesPerformed |= AdjustMetaData(dstCoreObject, createNewObjectIDs, parentElementRef);
+                                    // A deep copy already has its new ID; only an in-place merge
+                                    // gets one here when createNewObjectIDs is set.
+                                    changesPerformed |= AdjustMetaData(dstCoreObject, createNewObjectIDs && dstVal != null, parentElementRef);
                                 }
                                 else if (srcVal is IGerHashedList)
                                 {
@@ -1313,7 +1312,9 @@ namespace com.telririo.configfwk.datamodel {
                                                         InsertOrAddObject(dstList, i, dstItem);
                                                     }
                                                 }
-                                                changesPerformed |= AdjustMetaData(dstItem, createNewObjectIDs, parentElementRef);
+                                                // A deep copy already has its new ID; only a merged
+                                                // item gets one here when createNewObjectIDs is set.
+                                                changesPerformed |= AdjustMetaData(dstItem, createNewObjectIDs && j != -1, parentElementRef);
 
                                             }
                                         }
@@ -1323,9 +1324,7 @@ namespace com.telririo.configfwk.datamodel {
                                             {
                                                 object srcItem = ((System.Collections.IList)(srcVal))[i];
                                                 // Non-object items are matched by position, not by
-                                                // value. A longer dst tail that equals src items is
-                                                // kept, because the removal pass only drops items
-                                                // not contained in src.
+                                                // value. A longer dst tail is cut off after the loop.
                                                 if (dstList.Count > i) // we have an existing (non matching) element we can replace, we just can't insert more than one entry in a position
                                                 {
                                                     object dstElement = dstList[i];
@@ -1368,6 +1367,11 @@ namespace com.telririo.configfwk.datamodel {
                                                         changesPerformed = true;
                                                     }
                                                 }
+                                            }
+                                            while (dstList.Count > ((System.Collections.IList)(srcVal)).Count)
+                                            {
+                                                dstList.RemoveAt(dstList.Count - 1);
+                                                changesPerformed = true;
                                             }
                                         }
                                     }

@@ -51,6 +51,26 @@ namespace Telririo.Tests.ConfigFwk
         public TestTeil Value { get; set; }
     }
 
+    public class TestVerweisEntry : GerHashedListEntry
+    {
+        private string key;
+        public string Key { get { return key; } set { key = (string)OnSetKey(value); } }
+        public GerBasicReference Value { get; set; }
+    }
+
+    // Holds a nested object, lists, references and an object of its own type.
+    public class TestHuelle : GerBasicObject
+    {
+        public TestTeil Teil { get; set; }
+        public GerCoreList<TestTeil> Teile { get; set; } = new GerCoreList<TestTeil>();
+        public GerBasicReference Ziel1 { get; set; }
+        public GerBasicReference Ziel2 { get; set; }
+        public GerBasicReferenceList<GerBasicReference> Ziele { get; set; } = new GerBasicReferenceList<GerBasicReference>();
+        public CoreList<int> Zahlen { get; set; } = new CoreList<int>();
+        public GerHashedList<TestVerweisEntry> Verweise { get; set; } = new GerHashedList<TestVerweisEntry>();
+        public TestHuelle Kind { get; set; }
+    }
+
     /// <summary>ObjectChangeHandler.AllChanges is static and meant for one thread, so the tests that subscribe to it run in this collection, alone.</summary>
     [CollectionDefinition("ObjectChangeHandler", DisableParallelization = true)]
     public class ObjectChangeHandlerCollection { }
@@ -315,6 +335,39 @@ namespace Telririo.Tests.ConfigFwk
             var merged = events.Merge();
             Assert.Equal(new[] { "Remove", "Add" }, merged.Select(e => ((ObjectListChangeEvent)e).Action.ToString()));
             Assert.Equal(new object[] { alt, zweimal }, merged.Select(e => Assert.Single(((ObjectListChangeEvent)e).ChangedItems.Cast<object>())));
+        }
+
+        [Fact]
+        public void CopyInto_WithNewIds_KeepsReferencesOnTheCopiedObjects_AndCutsALongerValueList()
+        {
+            var teil = new TestTeil();
+            var imListe = new TestTeil();
+            var quelle = new TestHuelle { Teil = teil, Ziel1 = new GerBasicReference { ID = teil.ConfigID }, Ziel2 = new GerBasicReference { ID = imListe.ConfigID } };
+            quelle.Teile.Add(imListe);
+            quelle.Zahlen.Add(1);
+            quelle.Zahlen.Add(2);
+            var ziel = new TestHuelle();
+            ziel.Zahlen.Add(1);
+            ziel.Zahlen.Add(2);
+            ziel.Zahlen.Add(1);
+
+            quelle.copyInto(ziel, typeof(TestHuelle), true, null, "user");
+
+            Assert.NotEqual(teil.ConfigID, ziel.Teil.ConfigID);
+            Assert.Equal(ziel.Teil.ConfigID, ziel.Ziel1.ID);
+            Assert.Equal(ziel.Teile[0].ConfigID, ziel.Ziel2.ID);
+            Assert.Equal(new[] { 1, 2 }, ziel.Zahlen);
+        }
+
+        [Fact]
+        public void InvalidReferences_AreReported_InNestedObjectsAndTwiceInOneList()
+        {
+            var huelle = new TestHuelle { Kind = new TestHuelle { Ziel1 = new GerBasicReference() } };
+            huelle.Ziele.Add(new GerBasicReference());
+            huelle.Ziele.Add(new GerBasicReference());
+
+            // Without a model path the keys start with the property name.
+            Assert.Equal(new[] { ".Ziel1", ".Ziele" }, huelle.InvalidReferences.Keys.OrderBy(k => k));
         }
     }
 }
