@@ -184,7 +184,7 @@ namespace com.telririo.configfwk.datamodel
         {
             bool retval = true;
             // Restarts merge-atomic IDs for this run. Because 0 means "not inside an atomic list",
-            // the first atomic list gets ID 0 (post-increment), so it is treated the same as not
+            // the first atomic list gets ID 1 (pre-increment), so it is never treated as not
             // atomic.
             mergeAtomicIDCounter = 0;
             foreach (ElementTupel tupel in tupelList)
@@ -583,7 +583,7 @@ namespace com.telririo.configfwk.datamodel
             // non-zero ID.
             if (IsListMergeAtomic(newTransition) && atomicMergeId == 0)
             {
-                newAtomicMergeId = mergeAtomicIDCounter++;
+                newAtomicMergeId = ++mergeAtomicIDCounter;
             }
 
             bool isEqualIgnoringOrder = false;
@@ -1323,9 +1323,9 @@ namespace com.telririo.configfwk.datamodel
                     foreach (Object index in hashedList.Keys)
                     {
                         ModelTransition transitionList = new ModelTransition(hashedList.GetType(), index);
-                        // The hashed list passes result, not newList, so its own property
-                        // transition is left out of the entries' paths.
-                        GenerateModelPath(element, result, transitionList, hashedList);
+                        // The hashed list passes newList, so its own property transition is
+                        // part of the entries' paths.
+                        GenerateModelPath(element, newList, transitionList, hashedList);
                     }
                 }
                 else if (obj is IList)
@@ -1722,12 +1722,14 @@ namespace com.telririo.configfwk.datamodel
                 }
                 if (type.IsSubclassOf(typeof(GerCoreObject)))
                 {
-                    // Checking for the type before recursing stops endless recursion on cyclic
-                    // type graphs, but only once the type has been added. Types that are left out
-                    // can be visited again.
+                    // The type is held in the list while its properties are walked, so cyclic
+                    // type graphs do not recurse endlessly. Types that are left out can be
+                    // visited again.
                     if (!retval.Contains(type))
                     {
+                        retval.Add(type);
                         getObjectTypesFromElementType(retval, type, includeGerCoreObjectTypes);
+                        retval.Remove(type);
                     }
 
                     if ((includeGerCoreObjectTypes || type.IsSubclassOf(typeof(GerBasicObject))) && !retval.Contains(type))
@@ -1749,7 +1751,9 @@ namespace com.telririo.configfwk.datamodel
                             {
                                 if (!retval.Contains(paramType))
                                 {
+                                    retval.Add(paramType);
                                     getObjectTypesFromElementType(retval, paramType, includeGerCoreObjectTypes);
+                                    retval.Remove(paramType);
                                 }
 
                                 if (includeGerCoreObjectTypes || paramType.IsSubclassOf(typeof(GerBasicObject)))

@@ -71,6 +71,11 @@ namespace Telririo.Tests.ConfigFwk
         public TestHuelle Kind { get; set; }
     }
 
+    public class TestBaum : GerBasicObject
+    {
+        public GerBasicList<TestBaum> Aeste { get; set; } = new GerBasicList<TestBaum>();
+    }
+
     /// <summary>ObjectChangeHandler.AllChanges is static and meant for one thread, so the tests that subscribe to it run in this collection, alone.</summary>
     [CollectionDefinition("ObjectChangeHandler", DisableParallelization = true)]
     public class ObjectChangeHandlerCollection { }
@@ -368,6 +373,18 @@ namespace Telririo.Tests.ConfigFwk
 
             // Without a model path the keys start with the property name.
             Assert.Equal(new[] { ".Ziel1", ".Ziele" }, huelle.InvalidReferences.Keys.OrderBy(k => k));
+        }
+
+        [Fact]
+        public void ObjectTypes_OfTypesHoldingTheirOwnType_AreCollected()
+        {
+            var types = new List<Type>();
+            ModelInspector.getObjectTypesFromElementType(types, typeof(TestHuelle), false);
+            Assert.Equal(new[] { typeof(TestHuelle), typeof(TestTeil) }, types.OrderBy(t => t.Name));
+
+            types.Clear();
+            ModelInspector.getObjectTypesFromElementType(types, typeof(TestBaum), false);
+            Assert.Equal(new[] { typeof(TestBaum) }, types);
         }
     }
 }
