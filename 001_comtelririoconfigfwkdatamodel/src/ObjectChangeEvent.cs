@@ -138,9 +138,9 @@ namespace com.telririo.configfwk.datamodel
 
         public override bool Equals(object obj)
         {
-            // Two events never compare equal, even the same instance via Equals, so each event
-            // stays distinct in comparisons.
-            return false;
+            // Two distinct events never compare equal; an event is equal only to itself, so each
+            // event stays distinct in comparisons.
+            return ReferenceEquals(this, obj);
         }
 
         public override int GetHashCode()
