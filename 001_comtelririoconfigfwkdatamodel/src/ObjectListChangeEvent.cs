@@ -481,13 +481,13 @@ namespace com.telririo.configfwk.datamodel
         /// <see cref="object.GetHashCode()"/>
         public override int GetHashCode()
         {
-            // XORing the item hashes ignores their order and cancels out pairs of equal items,
-            // which fits with Equals ignoring order.
+            // XORing the distinct item hashes ignores their order, which fits with Equals
+            // ignoring order; NewOrder items are left out as Equals does not compare them.
             int hashCode = Action.GetHashCode() ^ ChangedObject.GetHashCode();
 
-            if (ChangedItems != null)
+            if (ChangedItems != null && Action != ListChangeAction.NewOrder)
             {
-                foreach (var item in IndexToChangedItem.Values)
+                foreach (var item in ChangedItems)
                 {
                     hashCode ^= item.GetHashCode();
                 }
