@@ -196,7 +196,8 @@ namespace com.telririo.configfwk.datamodel
                     return;
                 }
                 
-                if (this._propInfo.PropertyType.GetInterface("IList") != null)
+                // A hashed list is an IList of entries too; it is handled further down by key and value.
+                if (this._propInfo.PropertyType.GetInterface("IList") != null && this._propInfo.PropertyType.GetInterface("IGerHashedList") == null)
                 {
                     var list = (System.Collections.IList)this._propInfo.GetValue(ContainingObj, null);
                     // Only the first list element with a matching InternalId is replaced, or
@@ -240,10 +241,12 @@ namespace com.telririo.configfwk.datamodel
                     bool idFound = false;
                     bool valueFound = false;
                     GerBasicReference keyRef = null;
+                    Object keyObj = null;
                     // After the loop, keyRef holds the key of the last entry checked. This is the
                     // matched entry whenever the loop ended with a break.
                     foreach (Object o in hl.Keys)
                     {
+                        keyObj = o;
                         keyRef = o as GerBasicReference;
                         if (keyRef != null)
                         {
@@ -265,8 +268,8 @@ namespace com.telririo.configfwk.datamodel
                         }
                     }
                     // If the match was found in a value whose key is not a reference, keyRef is
-                    // null and nothing is changed.
-                    if (idFound && keyRef != null)
+                    // null and the key object itself is used.
+                    if (idFound)
                     {
                         // A key match re-adds the entry with the new reference as its key and the
                         // previous value kept. A value match keeps the key and replaces the value.
@@ -278,8 +281,8 @@ namespace com.telririo.configfwk.datamodel
                         }
                         else
                         {
-                            hl.Remove(keyRef);
-                            hl.Add(keyRef, value);
+                            hl.Remove(keyObj);
+                            hl.Add(keyObj, value);
                         }
 
                         var insertedValue = value as GerBasicReference;

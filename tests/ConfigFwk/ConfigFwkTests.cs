@@ -376,6 +376,19 @@ namespace Telririo.Tests.ConfigFwk
         }
 
         [Fact]
+        public void ReferenceByRef_SetForAHashedListValue_ReplacesIt()
+        {
+            var huelle = new TestHuelle();
+            var alt = new GerBasicReference { ID = "a" };
+            huelle.Verweise.Add("k", alt);
+            var neu = new GerBasicReference { ID = "b" };
+
+            new ReferenceByRef(huelle, typeof(TestHuelle).GetProperty("Verweise"), alt).ActualValue = neu;
+
+            Assert.Same(neu, huelle.Verweise.GetValue("k"));
+        }
+
+        [Fact]
         public void ObjectTypes_OfTypesHoldingTheirOwnType_AreCollected()
         {
             var types = new List<Type>();
