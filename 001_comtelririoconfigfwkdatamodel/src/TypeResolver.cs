@@ -53,6 +53,7 @@ namespace com.telririo.configfwk.datamodel
                 }
                 else
                 {
+                    string cacheKey = tName;
                     // These two version names are renamed before lookup, with underscores between
                     // the digits.
                     if (tName.EndsWith("KnotenAnschlussBefa1517Version"))
@@ -96,7 +97,7 @@ namespace com.telririo.configfwk.datamodel
                         throw new Exception("the following type could not be resolved or is unknown: " + tName);
                     }
 
-                    TYPE_CACHE.Add(tName, t);
+                    TYPE_CACHE.Add(cacheKey, t);
 
                 }
             }

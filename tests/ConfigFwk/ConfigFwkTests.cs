@@ -399,5 +399,12 @@ namespace Telririo.Tests.ConfigFwk
             ModelInspector.getObjectTypesFromElementType(types, typeof(TestBaum), false);
             Assert.Equal(new[] { typeof(TestBaum) }, types);
         }
+
+        [Fact]
+        public void TypeResolver_ResolvesARenamedVersionNameAgain()
+        {
+            var type = TypeResolver.getTypeFromName("KnotenAnschlussBefa1517Version");
+            Assert.Same(type, TypeResolver.getTypeFromName("KnotenAnschlussBefa1517Version"));
+        }
     }
 }
