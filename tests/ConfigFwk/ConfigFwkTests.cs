@@ -401,6 +401,15 @@ namespace Telririo.Tests.ConfigFwk
         }
 
         [Fact]
+        public void MoveRange_OfItemsBeforeTheTarget_PutsThemJustBeforeIt()
+        {
+            var element = TestElement.Create(1, 2, 3, 4, 5);
+            element.Teile.MoveRange(3, new[] { 0, 1 });
+
+            Assert.Equal(new[] { 3, 1, 2, 4, 5 }, element.Teile.Select(t => t.Wert));
+        }
+
+        [Fact]
         public void TypeResolver_ResolvesARenamedVersionNameAgain()
         {
             var type = TypeResolver.getTypeFromName("KnotenAnschlussBefa1517Version");

@@ -715,7 +715,7 @@ namespace com.telririo.configfwk.datamodel.extensions
                 {
                     // Items below the target end up just above it, so the target item follows
                     // directly after the moved block.
-                    int newTargetIndex = targetIndex + itemIndex - 1;
+                    int newTargetIndex = targetIndex - (itemsToMoveDown.Count - itemIndex);
                     list.MoveOneItem(itemsToMoveDown[itemIndex], newTargetIndex, 1);
                 }
             }
