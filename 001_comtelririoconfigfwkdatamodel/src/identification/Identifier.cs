@@ -83,9 +83,9 @@ namespace com.telririo.configfwk.datamodel.identification
 
         public bool Equals(IIdentifier other)
         {
-            // The hard cast throws InvalidCastException when other is an IIdentifier of a
-            // different type, such as KompIdentifier.
-            return Equals((Identifier)other);
+            // An IIdentifier of a different type, such as KompIdentifier, is never equal to an
+            // Identifier.
+            return Equals(other as Identifier);
         }
 
         public bool Equals(Identifier other)
