@@ -39,9 +39,8 @@ namespace com.telririo.configfwk.datamodel.identification
 
         public bool Equals(IIdentifier other)
         {
-            // The hard cast throws InvalidCastException when other is an IIdentifier that is not a
-            // KompIdentifier.
-            return Equals((KompIdentifier)other);
+            // An IIdentifier that is not a KompIdentifier becomes null here and compares as not equal.
+            return Equals(other as KompIdentifier);
         }
 
         public bool Equals(KompIdentifier other)
