@@ -174,16 +174,17 @@ namespace com.telririo.configfwk.datamodel.logic
             var parts = versionName.Split('.');
             var partCount = parts.Length;
             // An empty string splits into one empty part, which passes this count check and then
-            // fails in int.Parse.
+            // fails to parse.
             if (partCount <= 4 && partCount > 0)
             {
                 byte shiftBitsCount = 0;
                 for (var i = partCount - 1; i >= 0; i--)
                 {
-                    // int.Parse throws FormatException for non-numeric parts, so only a count over
-                    // four or a value over 255 produce -1. Negative values pass the <= 255 check.
-                    var val = int.Parse(parts[i]);
-                    if (val <= 255)
+                    // Non-numeric or empty parts, a value over 255, or a first part over 127 in a
+                    // four-part name (which would not fit a positive int) produce -1. Negative values
+                    // pass the <= 255 check.
+                    int val;
+                    if (int.TryParse(parts[i], out val) && val <= 255 && (shiftBitsCount < 24 || val <= 127))
                     {
                         result += val << shiftBitsCount;
                         shiftBitsCount += 8;
