@@ -218,7 +218,7 @@ namespace com.telririo.datamodel.ger {
                     //all rad fs are sorted in the left
                     if (curLagePlanObj == null)
                     {
-                        if (isFsRadSpur(kgv, curFs))
+                        if (isFsRadSpur(kgv, curFs) && FahrstreifenList.IndexOf(curFs) >= radFsCount)
                         {
                             FahrstreifenList.Remove(curFs);
                             FahrstreifenList.Insert(radFsCount, curFs);
@@ -228,7 +228,7 @@ namespace com.telririo.datamodel.ger {
 
                     if (nexLageplanObj == null)
                     {
-                        if (isFsRadSpur(kgv, nextFs))
+                        if (isFsRadSpur(kgv, nextFs) && FahrstreifenList.IndexOf(nextFs) >= radFsCount)
                         {
                             FahrstreifenList.Remove(nextFs);
                             FahrstreifenList.Insert(radFsCount, nextFs);
