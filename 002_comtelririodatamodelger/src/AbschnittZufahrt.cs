@@ -249,7 +249,7 @@ namespace com.telririo.datamodel.ger {
                     }
 
                     //all rad fs are sorted in the left
-                    if (curLagePlanObj == null)
+                    if (curLagePlanObj == null && j >= radFsCount)
                     {
                         if (IsFsRadSpur(kgv, curFs))
                         {
@@ -259,7 +259,7 @@ namespace com.telririo.datamodel.ger {
                         }
                     }
 
-                    if (nexLageplanObj == null)
+                    if (nexLageplanObj == null && j + 1 >= radFsCount)
                     {
                         if (IsFsRadSpur(kgv, nextFs))
                         {
