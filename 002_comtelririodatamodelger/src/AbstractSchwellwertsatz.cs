@@ -279,9 +279,9 @@ namespace com.telririo.datamodel.ger
             Aktiv = false;
             AnzahlUeberschreitungen = 1;
 
-            // A fresh SwFilter is created and initialized here only when Filter is already
-            // non-null.
-            if (Filter != null)
+            // A fresh SwFilter is created and initialized here only when Filter is still
+            // null.
+            if (Filter == null)
             {
                 Filter = new SwFilter();
                 Filter.initialize();
