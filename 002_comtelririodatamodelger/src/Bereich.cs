@@ -116,11 +116,14 @@ namespace com.telririo.datamodel.ger {
                 KnotenZuordnung.pRef = pRef.Copy();
                 KnotenZuordnung.initialize();
             }
-            // Unlike the two children above, Anwenderdaten is always replaced, so initialize
-            // discards any user data already present.
-            Anwenderdaten = new Anwenderdaten();
-            Anwenderdaten.pRef = pRef.Copy();
-            Anwenderdaten.initialize();
+            // Like the two children above, Anwenderdaten is only created when missing, so
+            // initialize keeps any user data already present.
+            if (Anwenderdaten == null)
+            {
+                Anwenderdaten = new Anwenderdaten();
+                Anwenderdaten.pRef = pRef.Copy();
+                Anwenderdaten.initialize();
+            }
         }
     }
 }
