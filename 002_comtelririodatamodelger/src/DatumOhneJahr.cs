@@ -90,12 +90,16 @@ namespace com.telririo.datamodel.ger {
                 // Input that does not split into exactly two parts leaves both fields as they
                 // were.
                 if(values != null && values.Length == 2) {
-                    // The fields are written directly, so no change() is recorded for a value read
-                    // this way.
-                    byte.TryParse(values[0], out this.monatField);
+                    // The fields are written through the properties, so change() is recorded for a
+                    // value read this way.
+                    byte monat;
+                    byte.TryParse(values[0], out monat);
+                    this.Monat = monat;
                     // TryParse writes 0 when a part fails to parse, so "03-xx" sets the month to 3
                     // and the day to 0.
-                    byte.TryParse(values[1], out this.tagField);
+                    byte tag;
+                    byte.TryParse(values[1], out tag);
+                    this.Tag = tag;
                 }
             } catch (System.Exception) {
             }
