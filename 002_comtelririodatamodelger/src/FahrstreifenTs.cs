@@ -353,20 +353,20 @@ namespace com.telririo.datamodel.ger
                 }
             }
 
+            // The target list is cleared once, so every matching successor is kept in it, and each
+            // successor gets a start link back.
+            this.FahrstreifenZielRefList.Clear();
             foreach (FahrstreifenTs nextFs in fsListNext)
             {
-                // Clearing inside the loop keeps only the last matching successor in this lane's
-                // target list, while each successor still gets a start link back.
-                this.FahrstreifenZielRefList.Clear();
                 this.FahrstreifenZielRefList.AddUnique(nextFs.CreateGerConfigObjectReference());
                 nextFs.FahrstreifenStartRefList.AddUnique(this.CreateGerConfigObjectReference());
                 lRet.Add(nextFs);
             }
 
+            // As above, every matching predecessor stays in this lane's start list.
+            this.FahrstreifenStartRefList.Clear();
             foreach (FahrstreifenTs prevFs in fsListPrevious)
             {
-                // As above, only the last matching predecessor stays in this lane's start list.
-                this.FahrstreifenStartRefList.Clear();
                 this.FahrstreifenStartRefList.AddUnique(prevFs.CreateGerConfigObjectReference());
                 prevFs.FahrstreifenZielRefList.AddUnique(this.CreateGerConfigObjectReference());
                 lRet.Add(prevFs);
