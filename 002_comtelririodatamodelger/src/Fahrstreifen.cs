@@ -481,6 +481,7 @@ public class Fahrstreifen : GerConfigObject
 							nextAbAusfahrt.Length_m = abAusfahrt.Length_m - value;
 	
 							abAusfahrt.Length_m = value;
+							this.Ende = true;
 							
 							//alle Fahrstreifen im Abschnitt muessen neue Nachfolger bekommen
 							foreach (Fahrstreifen f in abAusfahrt.FahrstreifenList)

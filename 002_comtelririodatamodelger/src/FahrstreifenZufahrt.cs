@@ -302,6 +302,7 @@ namespace com.telririo.datamodel.ger
                             prevAbschnitt.Length_m = parentAbschnitt.Length_m - value;
 
                             parentAbschnitt.Length_m = value;
+                            this.Beginn = true;
                             foreach (FahrstreifenZufahrt fs in parentAbschnitt.FahrstreifenList)
                             {
                                 // Every other lane of the section is also carried into the new

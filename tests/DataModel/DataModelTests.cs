@@ -281,5 +281,74 @@ namespace Telririo.Tests.DataModel
             Assert.Same(mva, target.Mva);
             Assert.Equal("neu", target.Mva.BasisKnotenVersion);
         }
+
+        /// <summary>Holds elements in memory, so that the parent references of their objects resolve.</summary>
+        private sealed class MemoryWorkspace : IWorkspaceReader
+        {
+            private readonly System.Collections.Generic.Dictionary<string, GerConfigElement> _elements = new System.Collections.Generic.Dictionary<string, GerConfigElement>();
+
+            public T Add<T>(T element) where T : GerConfigElement
+            {
+                ((IWorkspaceElement)element).SetWorkspace(this);
+                _elements[element.ConfigID] = element;
+                return element;
+            }
+
+            public T Get<T>(string elementId) where T : GerConfigElement { return (T)get(elementId, typeof(T)); }
+            public GerConfigElement get(string elementId, Type elementType) { GerConfigElement e; return _elements.TryGetValue(elementId, out e) ? e : null; }
+            public bool elementExists(string elementId) { return _elements.ContainsKey(elementId); }
+            public GerBasicObject getObject(GerBasicReference objectReference, GerBasicReference containingElementReference) { throw new NotSupportedException(); }
+            public GerBasicObject getObject(GerConfigObjectReference objectReference) { throw new NotSupportedException(); }
+            public System.Collections.Generic.Dictionary<GerBasicReference, GerConfigElement> get(System.Collections.Generic.IList<GerBasicReference> elementRefs) { throw new NotSupportedException(); }
+            public object getObject(GerConfigElement element, System.Collections.Generic.List<ModelTransition> modelpath) { throw new NotSupportedException(); }
+            public GerBasicReferenceList<GerIndexEntry> getParent(GerBasicReference gbr, System.Collections.Generic.List<Type> parentTypes) { throw new NotSupportedException(); }
+            public GerLockInfo getLockInfo(string elementId, Type elementType) { throw new NotSupportedException(); }
+            public GerBasicReferenceList<GerIndexEntry> getIndex(Type elementType) { throw new NotSupportedException(); }
+            public GerIndexEntry getIndexEntry(string elementId, Type elementType) { throw new NotSupportedException(); }
+            public GerBasicReferenceList<GerIndexEntry> getFilteredIndex(string parentGuid, Type elementType) { throw new NotSupportedException(); }
+            public GerBasicReferenceList<GerIndexEntry> getAttachmentIndex(string elementId) { throw new NotSupportedException(); }
+            public GerBasicReferenceList<GerIndexEntry> getVersionIndex(string versionedElementId) { throw new NotSupportedException(); }
+            public bool objectExists(string elementId, string objectId) { throw new NotSupportedException(); }
+        }
+
+        /// <summary>KnotenGv in a workspace; its first arm has an approach and an exit, each with one section.</summary>
+        private static KnotenGv CreateKnotenGvInWorkspace()
+        {
+            var kgv = new MemoryWorkspace().Add(new KnotenGv());
+            kgv.initialize();
+            var zufahrt = new Zufahrt { pRef = kgv.CreateGerConfigElementReference() };
+            zufahrt.initialize();
+            kgv.ZufahrtList.Add(zufahrt);
+            kgv.ArmList[0].ZufahrtRef = zufahrt.CreateGerBasicReference();
+            var ausfahrt = new Ausfahrt { pRef = kgv.CreateGerConfigElementReference() };
+            ausfahrt.initialize();
+            kgv.AusfahrtList.Add(ausfahrt);
+            kgv.ArmList[0].AusfahrtRef = ausfahrt.CreateGerBasicReference();
+            return kgv;
+        }
+
+        [Fact]
+        public void Stauraum_SetBelowSectionLength_EndsAtTheValue()
+        {
+            var kgv = CreateKnotenGvInWorkspace();
+            AbschnittZufahrt zuf = kgv.ZufahrtList[0].AbschnittList[0];
+            AbschnittAusfahrt ausf = kgv.AusfahrtList[0].AbschnittList[0];
+            zuf.Length_m = 40;
+            ausf.Length_m = 40;
+            // lane 1 of each section, beside a second lane that the split carries into the new section
+            var fsZufahrt = new FahrstreifenZufahrt { pRef = kgv.CreateGerConfigElementReference(), SpurNrStart = 1 };
+            zuf.FahrstreifenList.Add(fsZufahrt);
+            zuf.FahrstreifenList.Add(new FahrstreifenZufahrt { pRef = kgv.CreateGerConfigElementReference(), SpurNrStart = 2 });
+            var fsAusfahrt = new Fahrstreifen { pRef = kgv.CreateGerConfigElementReference(), SpurNrZiel = 1 };
+            ausf.FahrstreifenList.Add(fsAusfahrt);
+            ausf.FahrstreifenList.Add(new Fahrstreifen { pRef = kgv.CreateGerConfigElementReference(), SpurNrZiel = 2 });
+
+            fsZufahrt.Stauraum = 25;
+            fsAusfahrt.Stauraum = 25;
+
+            Assert.Equal(25f, fsZufahrt.Stauraum);
+            Assert.Equal(25f, fsAusfahrt.Stauraum);
+            Assert.Equal(40f, zuf.FahrstreifenList[1].Stauraum);
+        }
     }
 }
