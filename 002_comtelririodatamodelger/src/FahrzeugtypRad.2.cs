@@ -19,7 +19,7 @@ namespace com.telririo.datamodel.ger {
     [DesignerCategory("code")]
     [XmlType(Namespace="http://telririo.com/datamodel/ger")]
     [XmlRoot(Namespace="http://telririo.com/datamodel/ger", IsNullable=true)]
-    public class FahrzeugtypRad : Fahrzeugtyp  {
+    public partial class FahrzeugtypRad : Fahrzeugtyp  {
         
         private GerConfigObjectList<FahrzeugtypFallRad> fallListField;
         
