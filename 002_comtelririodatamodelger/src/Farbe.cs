@@ -193,9 +193,9 @@ namespace com.telririo.datamodel.ger {
                 // A NUL char is stored as a space so the XML never holds a control character and
                 // reads back the same.
                 if (value.Equals('\0')) {
-                    this.fsZeichenAsStringField = " ";
+                    this.FsZeichenAsString = " ";
                 } else {
-                    this.fsZeichenAsStringField = value.ToString();
+                    this.FsZeichenAsString = value.ToString();
                 }
             }
         }
