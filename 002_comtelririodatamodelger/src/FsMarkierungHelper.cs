@@ -76,7 +76,7 @@ namespace com.telririo.datamodel.ger
                     fsZufahrt.FahrstreifenMarkierung = Fahrtrichtung.GeradeRechts_69;
                     break;
                 case Fahrtrichtung.Wender_75:
-                    fsZufahrt.FahrstreifenMarkierung = Fahrtrichtung.GeradeRechts_69;
+                    fsZufahrt.FahrstreifenMarkierung = Fahrtrichtung.GeradeLinks_67;
                     break;
                 }
                 break;
