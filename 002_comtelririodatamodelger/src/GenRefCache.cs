@@ -50,6 +50,11 @@ namespace com.telririo.datamodel.ger
 
         private static void ReCacheKnotenStg(KnotenStg knotenStg)
         {
+            if (knotenStg == null)
+            {
+                return;
+            }
+
             System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
 
             sw.Start();
