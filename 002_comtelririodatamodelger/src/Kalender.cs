@@ -369,10 +369,10 @@ namespace com.telririo.datamodel.ger {
                 // If not, Ignore FeiertageXXX if bForceCorrection is not set
                 if (!bForceCorrection && (this.pRef != null) && (this.pRef.HardReference != null))
                 {
-                    // The hard reference is assumed to be a KnotenVersion; any other type throws
-                    // InvalidCastException, which the catch block rethrows to the caller.
-                    KnotenVersion kv = (KnotenVersion)this.pRef.HardReference;
-                    if (kv.SteuergeraeteFamilie == SteuergeraeteFamilie.FAM_MGeraet_1) {
+                    // Only a KnotenVersion parent is checked; any other parent type leaves
+                    // bAddHolidays unset.
+                    KnotenVersion kv = this.pRef.HardReference as KnotenVersion;
+                    if (kv != null && kv.SteuergeraeteFamilie == SteuergeraeteFamilie.FAM_MGeraet_1) {
                         if (kv.MWautGrunddaten != null) {
                             bAddHolidays = kv.MWautGrunddaten.Geraetestand == MGeraetestand.AB_A90_GS33_33;
                             if (!bAddHolidays && kv.MWautGrunddaten.Geraetestand == MGeraetestand.UNKNOWN_9999) {
