@@ -1454,11 +1454,12 @@ namespace com.telririo.datamodel.ger
 			foreach (Abbiegebeziehung ab in AbbiegebeziehungList)
 			{
 				if ((arm != null) &&
-					(ab.ZielArmRef != null) && (ab.ZielArmRef.ID == arm.ConfigID))
+					(ab.ZielArmRef != null) && (ab.ZielArmRef.ID == arm.ConfigID) &&
+					(ab.AbschnittList.Count > 0))
 				{
                     IList<int> abschnitteIdx = EditorFahrstreifenConverter.GetIndizesSortedByNr<AbschnittAbb>(ab.AbschnittList);
-                    // abschnitteIdx is expected to be non-empty. A movement with no sections makes
-                    // the last-index access throw.
+                    // Movements with no sections are skipped above, so abschnitteIdx is non-empty
+                    // here.
                     foreach (FahrstreifenAbb fsAbb in ab.getFahrstreifenList(abschnitteIdx[abschnitteIdx.Count-1]))
                     {
                         if (fsAbb.SpurNrZiel == fsAusfahrt.SpurNrStart)

@@ -350,5 +350,39 @@ namespace Telririo.Tests.DataModel
             Assert.Equal(25f, fsAusfahrt.Stauraum);
             Assert.Equal(40f, zuf.FahrstreifenList[1].Stauraum);
         }
+
+        [Fact]
+        public void SortFsAccordingToLageplanPos_MovesEachBicycleLaneOnceToTheFront()
+        {
+            var kgv = CreateKnotenGvInWorkspace();
+            Arm arm = kgv.ArmList[0];
+            // a movement from and back to the arm whose section carries bicycle lanes 1 to 3, and one that has no section yet
+            var abb = new Abbiegebeziehung { pRef = kgv.CreateGerConfigElementReference() };
+            abb.initialize();
+            abb.StartArmRef = arm.CreateGerBasicReference();
+            abb.ZielArmRef = arm.CreateGerBasicReference();
+            kgv.AbbiegebeziehungList.Add(abb);
+            kgv.AbbiegebeziehungList.Add(new Abbiegebeziehung { pRef = kgv.CreateGerConfigElementReference(), ZielArmRef = arm.CreateGerBasicReference() });
+            AbschnittZufahrt zuf = kgv.ZufahrtList[0].AbschnittList[0];
+            AbschnittAusfahrt ausf = kgv.AusfahrtList[0].AbschnittList[0];
+            zuf.FahrstreifenList.Add(new FahrstreifenZufahrt { pRef = kgv.CreateGerConfigElementReference(), SpurNrZiel = 0 });
+            ausf.FahrstreifenList.Add(new Fahrstreifen { pRef = kgv.CreateGerConfigElementReference(), SpurNrStart = 0 });
+            for (int nr = 1; nr <= 3; nr++)
+            {
+                var sgRef = new FahrstreifenSgReferenz();
+                sgRef.FzZuordnungRadList.Add(new FahrstreifenFzZuordnung());
+                var fsAbb = new FahrstreifenAbb { pRef = kgv.CreateGerConfigElementReference(), SpurNrStart = nr, SpurNrZiel = nr };
+                fsAbb.SignalgruppenRefList.Add(sgRef);
+                abb.AbschnittList[0].FahrstreifenList.Add(fsAbb);
+                zuf.FahrstreifenList.Add(new FahrstreifenZufahrt { pRef = kgv.CreateGerConfigElementReference(), SpurNrZiel = nr });
+                ausf.FahrstreifenList.Add(new Fahrstreifen { pRef = kgv.CreateGerConfigElementReference(), SpurNrStart = nr });
+            }
+
+            zuf.sortFsAccordingToLageplanPos(kgv);
+            ausf.sortFsAccordingToLageplanPos(kgv);
+
+            Assert.Equal(new[] { 1, 2, 3, 0 }, zuf.FahrstreifenList.Select(fs => fs.SpurNrZiel));
+            Assert.Equal(new[] { 1, 2, 3, 0 }, ausf.FahrstreifenList.Select(fs => fs.SpurNrStart));
+        }
     }
 }
