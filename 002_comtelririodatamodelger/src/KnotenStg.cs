@@ -354,6 +354,7 @@ namespace com.telririo.datamodel.ger
                             OfficeGenericComponent tauchComp = afterComp;
                             this.ComponentList.RemoveAt(j);
                             this.ComponentList.Insert(i, tauchComp);
+                            beforeComp = tauchComp;
                         }
                     
                 }
