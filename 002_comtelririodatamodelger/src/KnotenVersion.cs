@@ -2838,7 +2838,7 @@ namespace com.telririo.datamodel.ger
 		{
 			// An unset or dangling KnotenStgRef yields null. The Has...Komponente checks then
 			// answer false instead of throwing.
-			if (!Workspace.elementExists(KnotenStgRef.ID)) { return null; }
+			if (KnotenStgRef == null || !Workspace.elementExists(KnotenStgRef.ID)) { return null; }
 			return (KnotenStg)Workspace.get(KnotenStgRef.ID, typeof(KnotenStg));
 		}
 

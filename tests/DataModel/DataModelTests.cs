@@ -384,5 +384,13 @@ namespace Telririo.Tests.DataModel
             Assert.Equal(new[] { 1, 2, 3, 0 }, zuf.FahrstreifenList.Select(fs => fs.SpurNrZiel));
             Assert.Equal(new[] { 1, 2, 3, 0 }, ausf.FahrstreifenList.Select(fs => fs.SpurNrStart));
         }
+
+        [Fact]
+        public void HasAWPKomponente_WithoutDeviceReference_IsFalse()
+        {
+            var kv = new KnotenVersion();
+            kv.initialize();
+            Assert.False(kv.HasAWPKomponente());
+        }
     }
 }
