@@ -303,11 +303,11 @@ namespace com.telririo.datamodel.ger.Meta
                 elemInfo.AddObject(mi);
                 // A type already on the path is not expanded again; the object is marked Recursive
                 // instead, which stops endless nesting on self-referencing types.
-                if (!typeStack.Contains(mit))
+                MetaInfoType milist = Types.GetMetaInfo(mih.TypeCode);
+                if (milist != mit && !typeStack.Contains(milist))
                 {
                     mi.Recursive = false;
                     typeStack.Push(mit);
-                    MetaInfoType milist = Types.GetMetaInfo(mih.TypeCode);
                     if (milist != null)
                     {
                         AddSubObjects(elemInfo, mi, milist, mi.Name);
