@@ -405,7 +405,10 @@ namespace com.telririo.datamodel.ger
                 editedEntry.WindowNr = Convert.ToUInt32(window.Nr);
 
                 // updateVarNr
-                window.VarNr = updated.Nr;
+                if (updated != null)
+                {
+                    window.VarNr = updated.Nr;
+                }
             }
         }
 
