@@ -174,6 +174,11 @@ namespace com.telririo.datamodel.ger
         public override string ToString()
         {
             // Path "A", "B", "f" is shown as "A.B f".
+            if (this.value.Count == 0)
+            {
+                return string.Empty;
+            }
+
             return string.Join(".", this.NamespacePart) + " " + this.IdentifierPart;
         }
 
