@@ -674,8 +674,9 @@ namespace com.telririo.datamodel.ger {
                 } else {
                     // The else branch handles the case with no typed reference yet, such as a new
                     // record, by choosing the list from ObjektTyp. ParentElementRef needs an
-                    // ObjektRef, so for signal groups and programs this path gets null and throws.
-                    if (this.ObjektTyp.Equals(ObjektType.Signalgruppe_4)) {
+                    // ObjektRef, so for signal groups and programs this path gets null and nothing
+                    // is chosen.
+                    if (this.ObjektTyp.Equals(ObjektType.Signalgruppe_4) && this.ParentElementRef != null) {
                         KnotenGv knGvVersion = this.GetElement<KnotenGv>(this.ParentElementRef);
                         // Liste ist für den Knoten
                         foreach(Signalgruppe item in knGvVersion.SignalgruppeList) {
@@ -687,7 +688,7 @@ namespace com.telririo.datamodel.ger {
                     
                     // This test is not chained to the Signalgruppe one above; the two types
                     // exclude each other, so only one branch runs.
-                    if (this.ObjektTyp.Equals(ObjektType.Signalprogramm_7)) {
+                    if (this.ObjektTyp.Equals(ObjektType.Signalprogramm_7) && this.ParentElementRef != null) {
                         KnotenVv knotenVvVersion = this.GetElement<KnotenVv>(this.ParentElementRef);
                         // Liste ist für den Knoten
                         foreach(Signalprogramm item in knotenVvVersion.SignalprogrammList) {

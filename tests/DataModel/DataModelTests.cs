@@ -392,5 +392,17 @@ namespace Telririo.Tests.DataModel
             kv.initialize();
             Assert.False(kv.HasAWPKomponente());
         }
+
+        [Fact]
+        public void ObjektZuordnung_ObjektTextOnNewSignalGroupRecord_ChoosesNothing()
+        {
+            var zuordnung = new ObjektZuordnung();
+            zuordnung.initialize();
+            zuordnung.ObjektTyp = ObjektType.Signalgruppe_4;
+
+            zuordnung.ObjektText = "K1";
+
+            Assert.Null(zuordnung.ObjektRef);
+        }
     }
 }
