@@ -811,6 +811,10 @@ namespace com.telririo.datamodel.ger
                 return;
             }
             int idx = text.IndexOf(".");
+            if (idx == -1)
+            {
+                return;
+            }
             String vpart = text.Substring(0, idx);
             // The 'v' is searched in the lower-cased text, so 'V' and 'v' both work. Everything up
             // to and including it is dropped from the major part.
@@ -849,6 +853,10 @@ namespace com.telririo.datamodel.ger
                 return false;
             }
             int idx = text.IndexOf(".");
+            if (idx == -1)
+            {
+                return false;
+            }
             String vpart = text.Substring(0, idx);
             int i = text.ToLower().IndexOf('v');
             if (i != -1)
