@@ -292,6 +292,7 @@ namespace com.telririo.datamodel.ger
 			get
 			{
 				uint maxInstanzen = GetMetaVariable().MaxInstanzen;
+				int instanzNrOffset = GetMetaVariable().InstanzNrOffset;
 				List<OfficeGenericObjectInstance> list = new List<OfficeGenericObjectInstance>();
 				for (int i = 0; i < (long)maxInstanzen; i++)
 				{
@@ -301,7 +302,7 @@ namespace com.telririo.datamodel.ger
 				// Nr.
 				foreach (OfficeGenericObjectInstance item in this.InstanceList.Take(list.Count))
 				{
-					int index = item.Nr - 1;
+					int index = item.Nr - 1 - instanzNrOffset;
 					list[index] = item;
 				}
 				return list;
@@ -315,12 +316,13 @@ namespace com.telririo.datamodel.ger
 			{
 				List<OfficeGenericObjectInstance> list = new List<OfficeGenericObjectInstance>();
 				uint maxInstanzen = GetMetaVariable().MaxInstanzen;
+				int instanzNrOffset = GetMetaVariable().InstanzNrOffset;
 				for (int i = 0; i < (long)maxInstanzen; i++)
 				{
-					OfficeGenericObjectInstance officeGenericObjectInstance = WinInstanceList.findByNr(i + 1);
+					OfficeGenericObjectInstance officeGenericObjectInstance = WinInstanceList.findByNr(i + 1 + instanzNrOffset);
 					if (officeGenericObjectInstance == null)
 					{
-						officeGenericObjectInstance = InstanceList.findByNr(i + 1);
+						officeGenericObjectInstance = InstanceList.findByNr(i + 1 + instanzNrOffset);
 						if (officeGenericObjectInstance == null)
 						{
 							officeGenericObjectInstance = DefaultInstance;
