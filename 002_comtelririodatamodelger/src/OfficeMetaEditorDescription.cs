@@ -763,8 +763,8 @@ namespace com.telririo.datamodel.ger
             {
                 for (int i = 0; i < TableProperties.EditorElements.Count; i++)
                 {
-                    var colEditor = TableProperties.EditorElements[0];
-                    if (!colEditor.IntProperties.IsCalculationCorrect(isFamilyC800OrC900, colEditor.FieldType))
+                    var colEditor = TableProperties.EditorElements[i];
+                    if (colEditor.IntProperties != null && !colEditor.IntProperties.IsCalculationCorrect(isFamilyC800OrC900, colEditor.FieldType))
                         return false;
                 }
             }
@@ -1074,7 +1074,7 @@ namespace com.telririo.datamodel.ger
 
             if (IsMatrixType)
             {
-                colIndex = offSetRelToTableStart / TableProperties.EditorElements[0].DataSize;
+                colIndex = (offSetRelToTableStart % LineSizeInTable) / TableProperties.EditorElements[0].DataSize;
                 rowIndex = offSetRelToTableStart/ LineSizeInTable;
             }
             else if (IsTableType)
