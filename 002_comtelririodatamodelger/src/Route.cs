@@ -335,7 +335,8 @@ namespace com.telririo.datamodel.ger
                     return null;
             }
             set {
-                WegpunktList[0].KnotenVersionName.Equals(value);
+                if (WegpunktList.Count > 0)
+                    WegpunktList[0].KnotenVersionName = value;
             }
         }
         #endregion Standar-Werte
