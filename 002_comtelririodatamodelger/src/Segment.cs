@@ -390,7 +390,7 @@ namespace com.telririo.datamodel.ger
 			// objID against the route's ConfigID.
 			foreach (Streckenelement line in this.Streckenplan.ElementList)
 			{
-				if (line.RoutenRef.objID.Equals(route.ConfigID))
+				if (line.RoutenRef != null && line.RoutenRef.objID.Equals(route.ConfigID))
 				{
 					return line;
 				}
