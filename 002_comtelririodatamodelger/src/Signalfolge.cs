@@ -323,7 +323,7 @@ namespace com.telririo.datamodel.ger {
             for (int i = 0; (i < endStates.Count); i = (i + 1)) 
             {
         		SGSchaltzeitenElement switchingPointItNeedsToMatch = allSwitchingPoints[i];
-        		if ((this.ElementList[i % ElementList.Count].Signalbild != switchingPointItNeedsToMatch.Bild))
+        		if ((endStates[i].Signalbild != switchingPointItNeedsToMatch.Bild))
         		{
         			return false;
         		}
