@@ -227,10 +227,10 @@ namespace com.telririo.datamodel.ger {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public int? Dauer_10ms
         {
-            // Integer division truncates: a Dauer_100ms of 25 gives 2, and null stays null.
-            get => (Dauer_100ms != null) ? (Dauer_100ms / 10) : null;
-            // Multiplies by 10, so setting 3 stores 30. Null propagates.
-            set => Dauer_100ms = value * 10;
+            // Multiplies by 10: a Dauer_100ms of 25 gives 250, and null stays null.
+            get => (Dauer_100ms != null) ? (Dauer_100ms * 10) : null;
+            // Integer division truncates, so setting 35 stores 3. Null propagates.
+            set => Dauer_100ms = value / 10;
         }
     }
 }
