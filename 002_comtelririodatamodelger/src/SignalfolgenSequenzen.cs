@@ -254,7 +254,7 @@ namespace com.telririo.datamodel.ger {
 			bool isChanged = false;
 			// Equal total minimum duration counts as a match. Every element of the list is then
 			// given the other sequence's number, including elements that already had one.
-			if (minDauerGesamt1 == minDauerGesamt2 && HasElementWithoutONr(sfElementList)) {
+			if (oNr != null && minDauerGesamt1 == minDauerGesamt2 && HasElementWithoutONr(sfElementList)) {
 				foreach (SignalfolgenElement sfElement in sfElementList) {
 					sfElement.ONr = oNr;
 					isChanged = true;
@@ -267,7 +267,7 @@ namespace com.telririo.datamodel.ger {
 			bool isChanged = false;
 			// A match needs the same length and the same image and duration at each position. Then
 			// the whole list takes the other sequence's number.
-			if (sfElementList1.Count == sfElementList2.Count && HasElementWithoutONr(sfElementList1)) {
+			if (oNr != null && sfElementList1.Count == sfElementList2.Count && HasElementWithoutONr(sfElementList1)) {
 				bool sequenceIsEqual = true;
 				for (int i = 0; i < sfElementList1.Count; i++) {
 					SignalfolgenElement sf1 = sfElementList1[i];
