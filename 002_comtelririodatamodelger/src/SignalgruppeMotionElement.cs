@@ -142,8 +142,8 @@ namespace com.telririo.datamodel.ger
         
         /// <summary>
         /// Every call resets the per-program list to exactly one entry. That entry takes its values
-        /// from initialize, not from setDefaultAttributeValues, so it starts with PsNr 1 and
-        /// MaxGruen -999.
+        /// from initialize, which applies setDefaultAttributeValues first, so it starts with PsNr 1,
+        /// MaxGruen -999 and ZeitStauabbau_s 600.
         /// </summary>
         public override void setDefaultAttributeValues() {
             base.setDefaultAttributeValues();
@@ -155,9 +155,8 @@ namespace com.telririo.datamodel.ger
         }
         
          /// <summary>
-         /// initialize is called here without setDefaultAttributeValues, so fields that only the
-         /// defaults set keep their zero values. For example, ZeitStauabbau_s stays 0 instead of
-         /// 600.
+         /// initialize runs setDefaultAttributeValues (through GerCoreObject.initialize) before its
+         /// own values, so fields that only the defaults set get them too, e.g. ZeitStauabbau_s 600.
          /// </summary>
          private static SignalgruppeMotionPs CreateNewPsWithDefaults() {
                 SignalgruppeMotionPs result = new SignalgruppeMotionPs();
