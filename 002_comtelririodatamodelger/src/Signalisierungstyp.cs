@@ -473,7 +473,7 @@ namespace com.telririo.datamodel.ger {
                 {
                     //Wenn die beiden Folgen gleich sind, ONr prüfen
                     //Wenn neuere Folge keine ONr hat, aber gleiche Länge -> ONr von alter Folge setzen (zbsp. wenn bei F Farben Übergänge erstellt werden).
-                    for (int i = 0; i < newFolge.ElementList.Count; i++)
+                    for (int i = 0; i < newFolge.ElementList.Count && i < folge.ElementList.Count; i++)
                     {
                         // A missing ONr in the stored sequence is copied from newFolge only when
                         // both sequences have the same length.
@@ -863,7 +863,7 @@ namespace com.telririo.datamodel.ger {
                 {
                     //Wenn die beiden Folgen gleich sind, ONr prüfen
                     //Wenn neuere Folge keine ONr hat, aber gleiche Länge -> ONr von alter Folge setzen (zbsp. wenn bei F Farben Übergänge erstellt werden).
-                    for (int i = 0; i < newFolge.ElementList.Count; i++)
+                    for (int i = 0; i < newFolge.ElementList.Count && i < folge.ElementList.Count; i++)
                     {
                         if (folge.ElementList[i].ONr == null && newFolge.ElementList.Count == folge.ElementList.Count)
                         {

@@ -393,6 +393,34 @@ namespace Telririo.Tests.DataModel
             Assert.False(kv.HasAWPKomponente());
         }
 
+        private static Signalfolge Folge(params int?[] bilder)
+        {
+            var folge = new Signalfolge();
+            folge.initialize();
+            int nr = 1;
+            foreach (int? bild in bilder)
+            {
+                folge.ElementList.Add(new SignalfolgenElement { Nr = nr++, Signalbild = bild, Dauer_100ms = 50 });
+            }
+            return folge;
+        }
+
+        [Fact]
+        public void AddSignalfolgeIfNew_LongerSequenceMatchingStoredOneAsPart_ReturnsStored()
+        {
+            var sg = new Signalgruppe();
+            sg.initialize();
+            Signalisierungstyp typ = sg.Signalisierung;
+            Signalfolge stored = Folge(Colorcodes.GRUEN, Colorcodes.ROT);
+            typ.SignalfolgeList.Add(stored);
+
+            // two green times in one cycle match the stored green-red sequence as a part
+            Signalfolge result = typ.addSignalfolgeIfNew(Folge(Colorcodes.GRUEN, Colorcodes.ROT, Colorcodes.GRUEN, Colorcodes.ROT), true);
+
+            Assert.Same(stored, result);
+            Assert.Single(typ.SignalfolgeList);
+        }
+
         [Fact]
         public void ObjektZuordnung_ObjektTextOnNewSignalGroupRecord_ChoosesNothing()
         {
