@@ -914,7 +914,7 @@ namespace com.telririo.datamodel.ger {
 		/// </summary>
 		public void SetIdleElementRef() {
 			// The reference is cleared first, so a synchronized or group-oriented plan ends with
-			// no idle element. ResetIdleElementRef assumes Phasenfolgeplan is not null.
+			// no idle element. ResetIdleElementRef does nothing when Phasenfolgeplan is null.
 			ResetIdleElementRef();
 			if (Synchronized || !IsPhasenorientiert()) {
 				return;
@@ -936,7 +936,9 @@ namespace com.telririo.datamodel.ger {
 		}
 
 		public void ResetIdleElementRef() {
-			Phasenfolgeplan.IdleElementRef = null;
+			if (Phasenfolgeplan != null) {
+				Phasenfolgeplan.IdleElementRef = null;
+			}
 		}
 
 		public SPRastpunkt FindManualHoldPoint(Nullable<int> startZeitpunkt100Ms) {
