@@ -254,7 +254,7 @@ namespace com.telririo.datamodel.ger
                 string content = value;
 
                 // Stored with LF only, so the getter can rebuild CRLF consistently.
-                content = content.Replace("\r\n", "\n");
+                content = content?.Replace("\r\n", "\n");
                 Description = content;
 
             }

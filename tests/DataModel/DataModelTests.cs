@@ -432,5 +432,13 @@ namespace Telririo.Tests.DataModel
 
             Assert.Null(zuordnung.ObjektRef);
         }
+
+        [Fact]
+        public void VACodeModul_DescriptionMultilineSetToNull_ClearsDescription()
+        {
+            var modul = new VACodeModul { DescriptionMultiline = "a\r\nb" };
+            modul.DescriptionMultiline = null;
+            Assert.Null(modul.Description);
+        }
     }
 }
