@@ -71,8 +71,8 @@ namespace com.telririo.datamodel.ger
 
                 if (value is VASonstFallBlock)
                 {
-                    // At most one default case is allowed.
-                    valid = !defaultItemExists;
+                    // At most one default case is allowed, and only as the last entry.
+                    valid = !defaultItemExists && index == SubFunktionsBlockList.Count;
                 }
                 else if (value is VAFallBlock)
                 {
@@ -88,6 +88,21 @@ namespace com.telririo.datamodel.ger
             }
 
             return valid;
+        }
+
+        /// <summary>
+        /// Prueft, ob der Eintrag an der gegebenen Stelle ersetzt werden kann.
+        /// </summary>
+        public override bool CanSet(Int32 index, Object value)
+        {
+            // A set replaces the entry, so a default case may also replace the last entry unless
+            // that one already is the default case; CanInsert allows it only behind the last one.
+            if (value is VASonstFallBlock && index == SubFunktionsBlockList.Count - 1)
+            {
+                return CanRemoveAt(index) && !(SubFunktionsBlockList[index] is VASonstFallBlock);
+            }
+
+            return base.CanSet(index, value);
         }
     }
 }

@@ -440,5 +440,17 @@ namespace Telririo.Tests.DataModel
             modul.DescriptionMultiline = null;
             Assert.Null(modul.Description);
         }
+
+        [Fact]
+        public void VAFallunterscheidungBlock_DefaultCase_OnlyAsLastEntry()
+        {
+            var block = new VAFallunterscheidungBlock();
+            block.SubFunktionsBlockList.Add(new VAFallBlock());
+
+            Assert.False(block.CanInsert(0, new VASonstFallBlock()));
+            Assert.True(block.CanInsert(1, new VASonstFallBlock()));
+            // Replacing the last case by a default case leaves the default last.
+            Assert.True(block.CanSet(0, new VASonstFallBlock()));
+        }
     }
 }
