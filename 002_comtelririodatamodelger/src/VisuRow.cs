@@ -230,6 +230,7 @@ namespace com.telririo.datamodel.ger
             target.RowNr = source.RowNr;
             target.RowNrSpecified = source.RowNrSpecified;
             target.SgDetailTyp = source.SgDetailTyp;
+            target.SgDetailTypSpecified = source.SgDetailTypSpecified;
             target.VisualizationType = source.VisualizationType;
             // The source's pRef is copied only when a pRef was given.
             if (((pRef != null) 
