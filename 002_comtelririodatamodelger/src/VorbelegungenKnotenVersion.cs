@@ -809,7 +809,7 @@ namespace com.telririo.datamodel.ger
 				SignalfolgenElement sfeVorbelegung = sfVorbelegung.ElementList[i];
 				SignalfolgenElement sfe = sf.ElementList[i];
 
-				if (sfeVorbelegung.Signalbild != sfe.Signalbild && sfeVorbelegung.FestesBild != sfe.FestesBild)
+				if (sfeVorbelegung.Signalbild != sfe.Signalbild || sfeVorbelegung.FestesBild != sfe.FestesBild)
 				{
 					return false;
 				}

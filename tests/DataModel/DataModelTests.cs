@@ -452,5 +452,28 @@ namespace Telririo.Tests.DataModel
             // Replacing the last case by a default case leaves the default last.
             Assert.True(block.CanSet(0, new VASonstFallBlock()));
         }
+
+        [Fact]
+        public void GetSigTypToSequence_SequenceDifferingInOnlyOneField_DoesNotMatch()
+        {
+            SignalfolgenElement Element(int bild, bool fest) => new SignalfolgenElement { Signalbild = bild, FestesBild = fest };
+            var typ = new SignalisierungstypVorbelegung { SgTyp = SignalgruppenTyp.KFZ_10001 };
+            var folge = new Signalfolge();
+            folge.ElementList.Add(Element(1, false));
+            typ.SignalfolgeList.Add(folge);
+            var vorbelegung = new VorbelegungenKnotenVersion();
+            vorbelegung.SignalisierungstypList.Add(typ);
+
+            var gleich = new Signalfolge();
+            gleich.ElementList.Add(Element(1, false));
+            var anderesBild = new Signalfolge();
+            anderesBild.ElementList.Add(Element(2, false));
+            var festesBild = new Signalfolge();
+            festesBild.ElementList.Add(Element(1, true));
+
+            Assert.Same(typ, vorbelegung.GetSigTypToSequence(SignalgruppenTyp.KFZ_10001, gleich));
+            Assert.Null(vorbelegung.GetSigTypToSequence(SignalgruppenTyp.KFZ_10001, anderesBild));
+            Assert.Null(vorbelegung.GetSigTypToSequence(SignalgruppenTyp.KFZ_10001, festesBild));
+        }
     }
 }
