@@ -475,5 +475,18 @@ namespace Telririo.Tests.DataModel
             Assert.Null(vorbelegung.GetSigTypToSequence(SignalgruppenTyp.KFZ_10001, anderesBild));
             Assert.Null(vorbelegung.GetSigTypToSequence(SignalgruppenTyp.KFZ_10001, festesBild));
         }
+
+        [Fact]
+        public void Hbs2015CapacityAnalysis_MappingAdded_IsReportedAsMappingChange()
+        {
+            var analysis = new Hbs2015CapacityAnalysis("A1");
+            var mappings = analysis.DirectionalVolumeFlowMapping;
+            var names = new System.Collections.Generic.List<string>();
+            analysis.PropertyChanged += (s, e) => names.Add(e.PropertyName);
+
+            mappings.Add(new Hbs2015DirectionalVolumeFlowMapping());
+
+            Assert.Equal(new[] { "DirectionalVolumeFlowMapping" }, names);
+        }
     }
 }

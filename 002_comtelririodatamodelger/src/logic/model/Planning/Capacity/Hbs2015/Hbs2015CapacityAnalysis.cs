@@ -120,12 +120,12 @@ namespace com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015
                 if (_directionalVolumeFlowMapping != null)
                 {
                     _directionalVolumeFlowMapping.ItemPropertyChanged -= OnChildPropertyChanged;
-                    _directionalVolumeFlowMapping.CollectionChanged -= OnApproachLaneVolumeFlowsCollectionChanged;
+                    _directionalVolumeFlowMapping.CollectionChanged -= OnDirectionalVolumeFlowMappingCollectionChanged;
                 }
 
                 _directionalVolumeFlowMapping = value;
                 _directionalVolumeFlowMapping.ItemPropertyChanged += OnChildPropertyChanged;
-                _directionalVolumeFlowMapping.CollectionChanged += OnApproachLaneVolumeFlowsCollectionChanged;
+                _directionalVolumeFlowMapping.CollectionChanged += OnDirectionalVolumeFlowMappingCollectionChanged;
                 OnPropertyChanged( "DirectionalVolumeFlowMapping" );
             }
         }
@@ -262,6 +262,11 @@ namespace com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015
         private void OnApproachLaneVolumeFlowsCollectionChanged( object sender, NotifyCollectionChangedEventArgs notifyCollectionChangedEventArgs )
         {
             PropertyChanged?.Invoke( this, new PropertyChangedEventArgs( "ApproachLaneVolumeFlows" ) );
+        }
+
+        private void OnDirectionalVolumeFlowMappingCollectionChanged( object sender, NotifyCollectionChangedEventArgs notifyCollectionChangedEventArgs )
+        {
+            PropertyChanged?.Invoke( this, new PropertyChangedEventArgs( "DirectionalVolumeFlowMapping" ) );
         }
     }
 }
