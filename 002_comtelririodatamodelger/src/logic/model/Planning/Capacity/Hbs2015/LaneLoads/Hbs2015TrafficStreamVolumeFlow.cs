@@ -89,6 +89,7 @@ namespace com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015.LaneL
         /// </summary>
         private Fahrtrichtung _direction = Fahrtrichtung.UNKNOWN_9999;
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         private void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = "")
