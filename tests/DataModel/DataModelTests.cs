@@ -488,5 +488,24 @@ namespace Telririo.Tests.DataModel
 
             Assert.Equal(new[] { "DirectionalVolumeFlowMapping" }, names);
         }
+
+        private sealed class NichtSerialisierbar
+        {
+            public void OnChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) { }
+        }
+
+        [Fact]
+        public void LaneLoads_WithNonSerializableListener_AreWrittenBinary()
+        {
+            var peak = new com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015.LaneLoads.PeakVolumeFlow { VolumeFlow = 5 };
+            var stream = new com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015.LaneLoads.Hbs2015TrafficStreamVolumeFlow();
+            peak.PropertyChanged += new NichtSerialisierbar().OnChanged;
+            stream.PropertyChanged += new NichtSerialisierbar().OnChanged;
+            IBaseSerializer serializer = SerializerFactory.GetBinarySerializer();
+
+            serializer.ObjectToByteArray(stream, stream.GetType());
+            var read = (com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015.LaneLoads.PeakVolumeFlow)serializer.ReadStream(new MemoryStream(serializer.ObjectToByteArray(peak, peak.GetType())), peak.GetType());
+            Assert.Equal(5, read.VolumeFlow);
+        }
     }
 }

@@ -556,6 +556,7 @@ namespace com.telririo.datamodel.ger.logic.model
             copyTarget.PedestriansFactor60 = PedestriansFactor60;
         }
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>

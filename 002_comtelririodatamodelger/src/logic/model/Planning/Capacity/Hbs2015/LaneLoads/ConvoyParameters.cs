@@ -88,6 +88,7 @@ namespace com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015.LaneL
         private decimal? _weightedVolumeFlow;
         private decimal? _volumeFlow;
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         /// <summary>
         /// Property names are passed explicitly, so each string must match its property's name.

@@ -44,6 +44,7 @@ namespace com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015.LaneL
         private decimal _saturationTimeHeadway;
         private decimal _saturationFlowRate;
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         private void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = "")

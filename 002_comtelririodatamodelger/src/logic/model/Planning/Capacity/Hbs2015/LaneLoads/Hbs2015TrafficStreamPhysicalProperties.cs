@@ -142,6 +142,7 @@ namespace com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015.LaneL
         private int? _prioritizedPedestrianCount;
         private int? _prioritizedBicycleCount;
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>

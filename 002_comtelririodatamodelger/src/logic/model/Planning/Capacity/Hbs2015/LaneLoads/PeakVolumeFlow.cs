@@ -90,6 +90,7 @@ namespace com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015.LaneL
         private decimal? _volumeFlowForShortLanes;
         private decimal? _volumeFlow;
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         /// <summary>
         /// Callers pass the property name as a literal, so renaming a property requires updating
