@@ -67,9 +67,8 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Controller
 
         /// <summary>
         /// Starting cycle second so the switch-on program finishes just before the switch-on point.
-        /// Example: cycle 90, point 10, duration 5 gives 90 + 10 - 5 - 1 = 94. The result can
-        /// exceed the cycle time, and unsigned wrap-around occurs if duration + 1 exceeds cycle +
-        /// point.
+        /// Example: cycle 90, point 10, duration 5 gives (90 + 10 - 5 - 1) mod 90 = 4. The result
+        /// is always within the cycle.
         /// </summary>
         private uint CalcOptimumSwitchOnTime(Signalprogram sp)
         {
@@ -78,7 +77,14 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Controller
                 return 0;
             }
 
-            return Intersection.Runtime.CycleTimeServer + (uint)sp.SwitchOnPoint - (uint)sp.SwitchOnProgramDuration - 1;
+            long cycle = Intersection.Runtime.CycleTimeServer;
+            if (cycle == 0)
+            {
+                return 0;
+            }
+
+            long tx = (cycle + (long)sp.SwitchOnPoint - (long)sp.SwitchOnProgramDuration - 1) % cycle;
+            return (uint)((tx + cycle) % cycle);
         }
 
         /// <summary>
