@@ -3,10 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using AlveZa;
 using Google.Protobuf;
 using Newtonsoft.Json;
+using Telririo.Evvotix.Comm.SimAdapter.Evvotix;
 using Telririo.Evvotix.Comm.SimAdapter.Model;
 using Telririo.Evvotix.Comm.SimAdapter.Model.SimSetup;
 using Telririo.Evvotix.Comm.SimAdapter.Protocol;
@@ -203,6 +207,35 @@ namespace Telririo.Tests.SimAdapter
             Assert.Equal(10u, intersection.Runtime.TxController);
             Assert.Equal(1, intersection.ApValues.DictApValues[Tuple.Create(3001, 2)].Value);
             Assert.True(status.bTaErrorOccured);
+        }
+
+        [Fact]
+        public void EvvotixConnection_ReadsAMessageWhoseLengthArrivesInTwoPieces()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                var evvotix = new EvvotixConnection(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                Assert.True(evvotix.Connect());
+                using (var simulator = listener.AcceptTcpClient())
+                {
+                    var body = new ANMessage { Data = new ANData { Controller = { new ANController { Id = 1 } } } }.ToByteArray();
+                    var frame = BitConverter.GetBytes(IPAddress.HostToNetworkOrder(body.Length)).Concat(body).ToArray();
+                    simulator.GetStream().Write(frame, 0, 2);
+                    Thread.Sleep(300);
+                    var step = Task.Run(() => evvotix.DataForNextSimulationStepAvailable());
+                    Thread.Sleep(300);
+                    simulator.GetStream().Write(frame, 2, frame.Length - 2);
+
+                    Assert.True(step.Result);
+                    Assert.NotNull(evvotix.GetAnMessageForIntersection(1));
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         [Fact]

@@ -124,7 +124,8 @@ public class EvvotixConnection
             return null;
         }
 
-        // read the answer message
+        // read the answer message, waiting until it starts to arrive or the link closes
+        _client.Client.Poll(-1, SelectMode.SelectRead);
         data = ReceiveMessage();
         if (data == null)
         {
@@ -271,9 +272,19 @@ public class EvvotixConnection
 
         var rec = new byte[4]; // number of bytes for length
 
-        // A header split over two reads fails this check and its bytes are thrown away, which
-        // leaves the stream out of step.
-        if (_stream.Read(rec, 0, rec.Length) == 4) // check if read length == 4 Byte
+        // A header split over several reads is gathered until all 4 bytes are in or the peer closes.
+        var got = 0;
+        while (got < rec.Length)
+        {
+            var n = _stream.Read(rec, got, rec.Length - got);
+            if (n == 0)
+            {
+                break;
+            }
+            got += n;
+        }
+
+        if (got == 4) // check if read length == 4 Byte
         {
             var length = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(rec, 0));
             if (length >= 0)
