@@ -30,8 +30,8 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Model
 
         public SimSignalColor SimSignal
         {
-            // A colour whose integer value lies past the table throws.
-            get => _convert2SimSignal[(int) VissimSignal];
+            // A colour whose integer value lies past the table maps to Undefined.
+            get => (int) VissimSignal < _convert2SimSignal.Length ? _convert2SimSignal[(int) VissimSignal] : SimSignalColor.Undefined;
             // This table has no entries, so setting SimSignal always throws an index exception.
             set => VissimSignal = _convert2VissimSignal[(int) value];
         }
