@@ -103,6 +103,20 @@ namespace Telririo.Tests.SimAdapterDde
         }
 
         [Fact]
+        public void DdeAnswer_ThatIsEmptyOrEndsInAPartOfATriple_AppliesItsWholeTriples()
+        {
+            var intersection = ReadIntersection();
+            var answer = new ConverterDde2Model(intersection);
+
+            answer.Convert(Buffer(1002, 1, 9, 1011), false);
+            Assert.Equal(9u, intersection.Runtime.TxController);
+
+            intersection.Runtime.TxServer = 4;
+            answer.Convert(new byte[0], false);
+            Assert.Equal(4u, intersection.Runtime.TxController);
+        }
+
+        [Fact]
         public void Session_OverTheDdeLink_SendsTheColoursOfTheTaToTheSimulator()
         {
             ReadIntersection();

@@ -99,23 +99,25 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 
 		/// <summary>
 		/// Reads little-endian int32 values in groups of three until a value of 999 or the end;
-		/// e.g. 24 bytes give 6 ints. The buffer length should be a multiple of 12, otherwise a
-		/// group can index past the array.
+		/// e.g. 24 bytes give 6 ints. An empty buffer gives none, and a group cut short by the end
+		/// of the buffer is kept as far as it goes, so the comparison shows it.
 		/// </summary>
 		internal int[] Convert2IntArray(byte[] resultFromController)
 		{
 			var result = new int[resultFromController.Length / 4];
 			int pos = 0;
-			do
+			while (pos < result.Length)
 			{
 				int start = pos * 4;
 				result[pos++] = BitConverter.ToInt32(resultFromController, start);
 				if (result[pos - 1] == 999)
 					break;
-				result[pos++] = BitConverter.ToInt32(resultFromController, start + 4);
-				result[pos++] = BitConverter.ToInt32(resultFromController, start + 8);
+				if (pos < result.Length)
+					result[pos++] = BitConverter.ToInt32(resultFromController, start + 4);
+				if (pos < result.Length)
+					result[pos++] = BitConverter.ToInt32(resultFromController, start + 8);
 
-			} while (pos < result.Length);
+			}
 
 			return result;
 		}

@@ -28,18 +28,23 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
             var retVal = new int[(resultFromController.Length / 4)];
 
             var i = 0;
-            do
+            while (i < retVal.Length)
             {
                 var offset = (i * 4);
                 // Offset is i*4 before i is incremented, so each pass reads the id and the next
                 // two ints in order.
                 if ((retVal[i++] = BitConverter.ToInt32(resultFromController, offset)) == (int)DDEIds.End)
                     break;
-                // A reply that does not end on a whole triple makes ToInt32 read past the array
-                // and throw.
+                // A reply that does not end on a whole triple has its last partial triple
+                // replaced by End.
+                if (i + 2 > retVal.Length)
+                {
+                    retVal[i - 1] = (int)DDEIds.End;
+                    break;
+                }
                 retVal[i++] = BitConverter.ToInt32(resultFromController, offset + 4);
                 retVal[i++] = BitConverter.ToInt32(resultFromController, offset + 8);
-            } while (i < retVal.Length);
+            }
 
             return retVal;
         }
