@@ -35,7 +35,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
                 var startInfo = new ProcessStartInfo
                 {
                     FileName = _exeFilename,
-                    Arguments = $"{_simId} {_intersectionNumber} ImpTypStr {_gvConfigFilename} {_taConfigFilename}",
+                    Arguments = $"{_simId} {_intersectionNumber} ImpTypStr \"{_gvConfigFilename}\" \"{_taConfigFilename}\"",
                     WorkingDirectory = file.Directory.FullName
                 };
                 // Process.Start exceptions are not caught here, unlike in the TCP variant.
