@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -207,6 +208,65 @@ namespace Telririo.Tests.SimAdapter
             Assert.Equal(10u, intersection.Runtime.TxController);
             Assert.Equal(1, intersection.ApValues.DictApValues[Tuple.Create(3001, 2)].Value);
             Assert.True(status.bTaErrorOccured);
+        }
+
+        [Fact]
+        public void TaProtobufConnection_StartsTheTaWithConfigPathsThatHoldASpace_AndGivesUpOnATaThatEndsOrClosesTheLink()
+        {
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TaController.exe");
+            var folder = Directory.CreateDirectory(Path.Combine(_dir, "TA config")).FullName;
+            var gv = Path.Combine(folder, "gv.cfg");
+            var ta = Path.Combine(folder, "ta.cfg");
+            File.WriteAllText(gv, "1\n2\n");
+            File.WriteAllText(ta, "");
+            var intersection = ReadIntersection(Model());
+            intersection.Runtime.CycleTimeServer = 20;
+            intersection.SetupForNextStep();
+            var step = new ConverterModel2TaProtobuf(intersection).Convert(false);
+
+            var connection = new TaProtobufConnection(1, exe, 1, gv, ta);
+            Assert.True(connection.StartTaExe());
+            try
+            {
+                connection.InitConnection();
+                var answer = connection.SendAndGetProtobuf(step);
+                Assert.NotNull(answer);
+                Assert.Equal(new uint[] { 1, 2 }, Pb.Ta2Sim.Parser.ParseFrom(answer, 0, answer.Length - 5).Signalgroups.Select(sg => sg.Id));
+            }
+            finally
+            {
+                connection.StopConnection();
+            }
+
+            // a TA that cannot read its gv file ends before it listens
+            File.WriteAllText(gv, "K1\n");
+            connection = new TaProtobufConnection(2, exe, 2, gv, ta);
+            Assert.True(connection.StartTaExe());
+            Assert.True(Task.Run(() => connection.InitConnection()).Wait(8000));
+
+            // a TA that takes the step and closes the link without an answer
+            var quiet = new TaProtobufConnection(3, exe, 3, gv, ta);
+            var listener = new TcpListener(IPAddress.Loopback, (int)typeof(TaProtobufConnection).GetField("_portNr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(quiet));
+            listener.Start();
+            try
+            {
+                var accepted = listener.AcceptTcpClientAsync();
+                quiet.InitConnection();
+                var exchange = Task.Run(() => quiet.SendAndGetProtobuf(step));
+                using (var peer = accepted.Result)
+                {
+                    var received = 0;
+                    while (received < step.Length)
+                        received += peer.GetStream().Read(new byte[step.Length], 0, step.Length - received);
+                }
+                Assert.True(exchange.Wait(8000));
+                Assert.Null(exchange.Result);
+            }
+            finally
+            {
+                listener.Stop();
+                quiet.StopConnection();
+            }
         }
 
         [Fact]

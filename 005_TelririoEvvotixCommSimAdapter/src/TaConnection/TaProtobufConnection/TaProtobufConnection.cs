@@ -104,7 +104,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.TaProtobufConnection
             var startInfo = new ProcessStartInfo
             {
                 FileName = _exeFilename,
-                Arguments = $"-i {_simId} -n {_intersectionNumber} --vsg {_gvConfigFilename} --vag {_taConfigFilename} -p {_portNr} -l debug",
+                Arguments = $"-i {_simId} -n {_intersectionNumber} --vsg \"{_gvConfigFilename}\" --vag \"{_taConfigFilename}\" -p {_portNr} -l debug",
                 WorkingDirectory = file.Directory.FullName
             };
 
@@ -173,9 +173,13 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.TaProtobufConnection
 
                 do
                 {
-                    // If the peer closes, Read returns 0 and nothing is added, so the loop keeps
-                    // reading until the marker appears.
+                    // If the peer closes, Read returns 0 and null is returned as for an error.
                     var cntBytes = _client.GetStream().Read(buffer, 0, buffer.Length);
+                    if (cntBytes == 0)
+                    {
+                        LOGGER.Error("Connection closed before end marker on port Nr.: " + _portNr);
+                        return null;
+                    }
                     listBytes.AddRange(buffer.Take(cntBytes));
                 } while (!ReachEOF(listBytes));
 
@@ -226,9 +230,11 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.TaProtobufConnection
         private bool TryConnect()
         {
             bool success;
+            var watch = Stopwatch.StartNew();
 
             // Retries until ConnectAsync completes or the 10 s wait ends; a timeout ends the loop
-            // with false, while a refused connection is retried at once.
+            // with false, while a refused connection is retried after 100 ms until 10 s have
+            // passed or the controller has exited, except in manual debugging.
             do //when the TA-Process starts, it takes some time
             {
                 try
@@ -237,12 +243,15 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.TaProtobufConnection
                 }
                 catch (Exception)
                 {
-                    // The 100 ms pause applies only in manual debugging; otherwise retries run
-                    // back to back.
-                    if (DebuggingTaExeManually())
+                    // Outside manual debugging, give up once the controller has exited or 10 s
+                    // have passed; every retry waits 100 ms.
+                    if (!DebuggingTaExeManually() &&
+                        (watch.ElapsedMilliseconds >= 10000 || (_process != null && _process.HasExited)))
                     {
-                        Thread.Sleep(100);
+                        return false;
                     }
+
+                    Thread.Sleep(100);
 
                     continue;
                 }
