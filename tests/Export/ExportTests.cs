@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using com.telririo.configfwk.datamodel;
 using com.telririo.datamodel.ger;
 using Newtonsoft.Json.Linq;
@@ -163,6 +166,39 @@ namespace Telririo.Tests.Export
             Assert.True(second.GraphicalView);
             Assert.Equal(new[] { 1, 16, 0, 300, 2, 46 }, new[] { second.MinIndex, second.MaxIndex, second.MinValue, second.MaxValue, second.ByteCount, second.Code });
             Assert.Equal(new object[] { "", 3932332, 0 }, new object[] { values[2].Name, values[2].OitdNr, values[2].Code });
+        }
+
+        [Fact]
+        public void WttReader_StopsAtTheEndOfAFileWhoseLastEntryHasNoCode()
+        {
+            var wtt = Path.Combine(_dir, "cut.wtt");
+            File.WriteAllLines(wtt, new[] { "KOMPONR 12", "LDP LANG \"A\" KURZ \"A\" NUMMER CODE 1200045", "LDP LANG \"B\" KURZ \"B\" NUMMER" });
+
+            var reading = Task.Run(() => new WttReader(wtt).ApValues);
+
+            Assert.True(reading.Wait(5000));
+            Assert.Equal(45, reading.Result.Single().Code);
+        }
+
+        [Fact]
+        public void InpReader_ReadsTimesWithADecimalPoint_UnderAGermanCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var elements = new InpReader(new List<string>
+                {
+                    "SIGNALGRUPPE 1 NAME \"K1\" TGRMIN 50.0 TROTMIN 40.5 TROTGELB 10 TGELB 30"
+                }).ScalaElements;
+
+                var sg = elements.OfType<KnotenGv>().Single().SignalgruppeList.Single();
+                Assert.Equal(new int?[] { 50, 40, 10, 30 }, sg.Signalisierung.GetStandardSignalfolge().ElementList.Select(e => e.Dauer_100ms));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using com.telririo.configfwk.datamodel;
 using com.telririo.datamodel.ger;
@@ -302,7 +303,7 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
             {
                 FestesBild = festesBild,
                 Signalbild = color,
-                Dauer_100ms = (int) double.Parse(durationText)
+                Dauer_100ms = (int) double.Parse(durationText, CultureInfo.InvariantCulture)
             });
         }
     }
