@@ -100,7 +100,14 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
                 // Warte bis CODE gefunden wurde
                 while (dat.IndexOf("CODE") == -1)
                 {
-                    dat += infile.ReadLine();
+                    var next = infile.ReadLine();
+                    if (next == null)
+                    {
+                        ApValues.Remove(apvalue);
+                        return isModul;
+                    }
+
+                    dat += next;
                 }
 
                 int min = 0;
