@@ -83,7 +83,7 @@ namespace Telririo.Evvotix.Export.SimConfig.ApValues.Conversion
         /// </summary>
         private void HandleTargetStagePerIntersection(List<ApValueEvvotix> apValues, ConfiguredInstancesFilter instanceFilter, Dictionary<Type, List<int>> instances, List<SimApValueConfig> simApValueConfigList)
         {
-            if (!instances.Any())
+            if (!instances.ContainsKey(typeof(com.Teilknoten)))
             {
                 return;
             }
