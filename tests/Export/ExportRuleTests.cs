@@ -2,7 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using com.telririo.configfwk.datamodel;
 using com.telririo.datamodel.ger;
+using Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion;
+using Telririo.Evvotix.Export.SimConfig.OdMatrix.Input;
+using Telririo.Evvotix.Export.SimConfig.OdMatrix.Output;
 using Telririo.Evvotix.Export.SimConfig.Shared.Lanes;
+using Telririo.Evvotix.Export.SimConfig.Shared.VehicleTypes;
 using Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion;
 using Xunit;
 
@@ -20,6 +24,46 @@ namespace Telririo.Tests.Export
 
             return new SimSignalprogramGreenTimesConverter(switching, Sop6.Signalgroup(1), cycle).TargetSwitchingTimes
                 .Single().GreenTimes.Select(g => (g.Begin, g.End)).ToList();
+        }
+
+        /// <summary>
+        /// One vehicle path from leg 1 (section 101) to leg 2 (section 2001) on an unsignalized
+        /// turn lane.
+        /// </summary>
+        private static SimOdMatrices OdMatrices(SimParameterKnoten parameter, params Strombelastung[] flows)
+        {
+            var path = new VehiclePath(new FahrstreifenZufahrt(), 101, new Fahrstreifen(), 2001, new FahrstreifenAbb(), VehicleType.Car);
+            return new SimOdMatrixConverter(new OdMatrixInputModel(new List<IVehiclePath> { path }, parameter, flows.ToList(),
+                new VehicleTypeConverter().ConvertedVehicleTypes)).TryConvert();
+        }
+
+        private static Strombelastung Flow(string name, int? interval, int? count, params (FlusstypType type, int? count)[] values)
+        {
+            var flow = new Strombelastung { Name = name, Intervall_min = interval };
+            var element = new StromBelastungsElement { StartArmNummer = 1, ZielArmNummer = 2, AnzFahrzeuge = count };
+            foreach (var (type, value) in values)
+            {
+                element.BelastungsWertList.Add(new BelastungsWert { FlussTyp = type, Belastung = value });
+            }
+
+            flow.StromBelastungsElementList.Add(element);
+            return flow;
+        }
+
+        private static List<(string, VehicleType, float?)> Trips(SimOdMatrices matrices)
+        {
+            return matrices.Matrices.Select(m => (m.Name, m.VehicleType, m.OdMatrixEntries.Single().Trips)).ToList();
+        }
+
+        [Fact]
+        public void OdMatrices_SkipAParameterLoadWhoseFlowIsNotAmongTheLoads()
+        {
+            var flow = Flow("A", null, 20);
+            var parameter = new SimParameterKnoten();
+            parameter.BelastungList.Add(new SimBelastung { StrombelastungRef = new GerConfigObjectReference { objID = flow.ConfigID } });
+            parameter.BelastungList.Add(new SimBelastung { StrombelastungRef = new GerConfigObjectReference { objID = "elsewhere" } });
+
+            Assert.Equal(new[] { ("A", VehicleType.Unknown, (float?)20) }, Trips(OdMatrices(parameter, flow)));
         }
 
         [Fact]

@@ -86,10 +86,13 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
         {
             foreach (var load in simulationParameterLoadList)
             {
-                // An unmatched reference yields a null entry. A duplicate reference adds the same
+                // An unmatched reference is skipped. A duplicate reference adds the same
                 // flow twice.
                 var assignedFlow = currentLoads.FirstOrDefault(elem => elem.ConfigID == load.StrombelastungRef.objID);
-                volumeFlows.Add(assignedFlow);
+                if (assignedFlow != null)
+                {
+                    volumeFlows.Add(assignedFlow);
+                }
             }
         }
 
