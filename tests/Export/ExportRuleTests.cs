@@ -67,6 +67,18 @@ namespace Telririo.Tests.Export
         }
 
         [Fact]
+        public void OdMatrices_GiveEachCrossingModeItsOwnCount()
+        {
+            var flow = new Strombelastung();
+            flow.FurtenBelastungList.Add(new FurtenBelastungElement { FurtNr = 1, AnzFg = 10, AnzRad = 4 });
+
+            var matrices = OdMatrices(null, flow);
+
+            Assert.Equal(10, matrices.PedestrianCrossingMatrices.Single().OdMatrixEntriesCrossing.Single().Count);
+            Assert.Equal(4, matrices.BikeCrossingMatrices.Single().OdMatrixEntriesCrossing.Single().Count);
+        }
+
+        [Fact]
         public void GreenTimes_StartAfterRedAmber_WrapIntoTheCycle_AndCoverItWhenPermanent()
         {
             int red = Colorcodes.ROT, green = Colorcodes.GRUEN;

@@ -48,7 +48,7 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
             // A null volume flow yields a null list here, and the foreach in
             // OdMatrixEntriesForCrossings then throws.
             var odMatrixEntriesForCrossingsWithPedestrians = OdMatrixEntriesForCrossings(furtenBelastungElementsWithPedestrians?.ToList()).ToList();
-            var odMatrixEntriesForCrossingsWithBikes = OdMatrixEntriesForCrossings(furtenBelastungElementsWithBikes?.ToList()).ToList();
+            var odMatrixEntriesForCrossingsWithBikes = furtenBelastungElementsWithBikes?.Select(loadElement => new OdMatrixEntryCrossing() { Crossing = loadElement.FurtNr, Count = (float)(loadElement.AnzRad ?? 0) }).ToList();
 
             // A matrix is added only if at least one crossing has a nonzero count, so an all-zero
             // hour produces no pedestrian matrix.
@@ -69,12 +69,11 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
             var odMatrixEntries = new List<OdMatrixEntryCrossing>();
             foreach (var loadElement in crossingLoadElements)
             {
-                // The count falls back from AnzFg to AnzRad, which is what lets one method serve
-                // both lists: each list holds only elements where its own field has a value.
+                // The count falls back from AnzFg to AnzRad; bicycle entries are built separately
+                // in ConvertForCrossings from AnzRad alone.
                 var odMatrixEntryCrossing = new OdMatrixEntryCrossing() { Crossing = loadElement.FurtNr};
                 {
-                    // With both fields set, the bicycle matrix takes the pedestrian count, since
-                    // AnzFg is tried first.
+                    // Only pedestrian entries are built here, so AnzFg is tried first.
                     odMatrixEntryCrossing.Count = (float)(loadElement.AnzFg ?? loadElement.AnzRad ?? 0);
                 }
                 odMatrixEntries.Add(odMatrixEntryCrossing);
