@@ -38,7 +38,7 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
 
             // Each vehicle path becomes one entry from approach to exit with zero trips, so
             // duplicate paths give duplicate entries.
-            _vehiclePaths.ForEach(path => {
+            _vehiclePaths?.ForEach(path => {
                 ConvertDefaultMatrixEntries(path, simOdMatrix);
             });
 

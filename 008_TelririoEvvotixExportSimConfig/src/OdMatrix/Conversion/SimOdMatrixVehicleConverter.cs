@@ -20,13 +20,13 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
         {
             _volumeFlows = volumeFlows;
             _convertedVehicleTypes = convertedVehicleTypes;
-            _vehiclePaths = vehiclePaths;
+            _vehiclePaths = vehiclePaths ?? new List<IVehiclePath>();
         }
 
         internal override bool CheckPrecondition()
         {
-            // Only the volume flows are checked; the vehicle types and vehicle paths are used
-            // later without a null check.
+            // Only the volume flows are checked; the vehicle types are used later without a null
+            // check, and null vehicle paths count as none.
             return _volumeFlows != null;
         }
 
