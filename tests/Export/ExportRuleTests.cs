@@ -79,6 +79,18 @@ namespace Telririo.Tests.Export
         }
 
         [Fact]
+        public void OdMatrices_GiveEveryFlowItsTrips_WithAMissingCountAsZero()
+        {
+            // A has class counts (a missing truck count among them), B only a total; B's total
+            // is kept although A gave a class matrix.
+            var a = Flow("A", 15, null, (FlusstypType.FT_PKW_3, 30), (FlusstypType.FT_LKW_4, null));
+            var b = Flow("B", null, 20);
+
+            Assert.Equal(new[] { ("A", VehicleType.Car, (float?)120), ("B", VehicleType.Unknown, (float?)20) },
+                Trips(OdMatrices(null, a, b)));
+        }
+
+        [Fact]
         public void GreenTimes_StartAfterRedAmber_WrapIntoTheCycle_AndCoverItWhenPermanent()
         {
             int red = Colorcodes.ROT, green = Colorcodes.GRUEN;

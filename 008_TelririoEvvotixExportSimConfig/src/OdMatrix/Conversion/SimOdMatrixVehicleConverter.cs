@@ -56,8 +56,13 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
                 // Order matters: the per-flow-type matrices must be added first, because
                 // ConvertMatrixForVehicleSum only adds the total matrix when none of them was
                 // kept.
-                ConvertMatrixPerFlowType(matrices, flowTypeKeys, hourlyTimeSpan, _convertedVehicleTypes, volumeFlow);
-                ConvertMatrixForVehicleSum(matrices, hourlyTimeSpan, volumeFlow);
+                SimOdMatrices flowMatrices = new SimOdMatrices();
+                ConvertMatrixPerFlowType(flowMatrices, flowTypeKeys, hourlyTimeSpan, _convertedVehicleTypes, volumeFlow);
+                ConvertMatrixForVehicleSum(flowMatrices, hourlyTimeSpan, volumeFlow);
+                foreach (SimOdMatrix flowMatrix in flowMatrices.Matrices)
+                {
+                    matrices.Matrices.Add(flowMatrix);
+                }
             }
         }
 
@@ -68,9 +73,7 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
             // In specific cases, Evvotix has no vehicle info. In this case, just use default action
             bool doEvvotixVehiclesExist =
                 simOdMatrices.Matrices.Where(matrix => !matrix.IsDefaultForCentroids()).Any();
-            // The check runs over all matrices collected so far, including those from earlier
-            // volume flows, so once any flow produced a class matrix, later flows get no total
-            // matrix either.
+            // The check runs over the matrices collected for the current volume flow only.
             if (!doEvvotixVehiclesExist)
             {
                 ConvertMatrixForVehicleSumPerHour(simOdMatrices, hourlyTimeSpan, volumeFlow);
@@ -284,7 +287,7 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
             {
                 OriginSection = originSection,
                 DestinationSection = destinationSection,
-                Trips = weight.Value * factor
+                Trips = (weight ?? 0) * factor
             };
             entries.Add(odMatrixEntryCyclePublicTransport);
         }
