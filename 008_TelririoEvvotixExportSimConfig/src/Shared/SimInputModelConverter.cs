@@ -203,7 +203,8 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared
         {
             // Only the first matching parameter set is used if several point to the same version.
             InputModel.SimulationParameter = intersection?.SimParameterList.FirstOrDefault(
-                elem => elem.KnotenVersionRef.ID == intersectionVersion?.ConfigID);
+                elem => elem.KnotenVersionRef != null
+                    && elem.KnotenVersionRef.ID == intersectionVersion?.ConfigID);
             InputModel.VolumeFlows = intersection?.StrombelastungList
                 .Where(volumeFlow => volumeFlow.KnotenVersionRef != null 
                     && volumeFlow.KnotenVersionRef.ID == intersectionVersion?.ConfigID).ToList(); 
