@@ -322,9 +322,9 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
                 return treatUnsignalizedAsCycleLane && type == FlusstypType.FT_RAD_1;
             }
             bool isPublicTransportSectionLane =
-                laneTurn.SignalgruppenRefList.All(signalGroupRef => IsReservedPublicTransport(signalGroupRef));
+                laneTurn.SignalgruppenRefList.Where(r => r != null).All(signalGroupRef => IsReservedPublicTransport(signalGroupRef));
             bool isConcurrentCycleLane =
-                laneTurn.SignalgruppenRefList.All(signalGroupRef => IsReservedBycicle(signalGroupRef));
+                laneTurn.SignalgruppenRefList.Where(r => r != null).All(signalGroupRef => IsReservedBycicle(signalGroupRef));
             // Non-short-circuit & is used, but both operands are plain bools already computed, so
             // the result is the same as with &&.
             return (type == FlusstypType.FT_BUS_6 & isPublicTransportSectionLane) 

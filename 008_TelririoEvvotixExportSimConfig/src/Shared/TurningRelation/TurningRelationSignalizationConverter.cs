@@ -116,9 +116,9 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.TurningRelation
 
             // A lane is special only if every signal group reference on it is reserved for that
             // one mode; a single mixed group clears the flag.
-            var publicTransportTramSpecial = laneTurn.SignalgruppenRefList.All(IsReservedPublicTransportTram);
-            var publicTransportBusSpecial = laneTurn.SignalgruppenRefList.All(IsReservedPublicTransportBus);
-            var bikeSpecial = laneTurn.SignalgruppenRefList.All(IsReservedBycicle);
+            var publicTransportTramSpecial = laneTurn.SignalgruppenRefList.Where(r => r != null).All(IsReservedPublicTransportTram);
+            var publicTransportBusSpecial = laneTurn.SignalgruppenRefList.Where(r => r != null).All(IsReservedPublicTransportBus);
+            var bikeSpecial = laneTurn.SignalgruppenRefList.Where(r => r != null).All(IsReservedBycicle);
             return (type == FlusstypType.FT_STRAB_7 && publicTransportTramSpecial)
                 || (type == FlusstypType.FT_BUS_6 && publicTransportBusSpecial)
                 || (type == FlusstypType.FT_RAD_1 && bikeSpecial);
