@@ -106,6 +106,20 @@ namespace Telririo.Tests.Export
         }
 
         [Fact]
+        public void SimConfigExport_WritesCallingPoints_WhenThereAreNoDetectors()
+        {
+            var elements = Sop6.Intersection(7);
+            var supply = elements.OfType<KnotenGv>().Single();
+            supply.DetektorList.Clear();
+            supply.MeldepunktList.Add(new Meldepunkt { Nr = 3, Name = "M3" });
+
+            Assert.True(new SingleSimConfigExport(_dir, "Evvotix", elements, new List<ApValueEvvotix>()).Start());
+
+            var detector = Json("Evvotix", "SimObjects.json")["Detectors"].Single();
+            Assert.Equal(new object[] { 3, "Telegram" }, new object[] { (int)detector["Nr"], (string)detector["Event"] });
+        }
+
+        [Fact]
         public void MultiExport_WritesEveryGoodConfiguration_AndFailsOnABrokenOne()
         {
             var one = Sop6.Intersection(1);

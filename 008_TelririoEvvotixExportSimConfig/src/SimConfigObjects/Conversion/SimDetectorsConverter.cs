@@ -35,12 +35,11 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
         }
 
         /// <summary>
-        /// Only the detector list is checked, so calling points are not converted when there are no
-        /// detectors.
+        /// Conversion runs when there is at least one detector or at least one calling point.
         /// </summary>
         internal override bool CheckPrecondition()
         {
-            return _detectors != null && _detectors.Any();
+            return (_detectors != null && _detectors.Any()) || (_callingPoints != null && _callingPoints.Any());
         }
 
         public override void Convert()
@@ -52,7 +51,7 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
         {
             // Detectors are added first, then calling points, so all impulse records come before
             // all telegram records.
-            foreach (var detector in detectors)
+            foreach (var detector in detectors ?? new List<Detektor>())
             {
                 var simDetector = Convert(
                     detector.ConfigID,
