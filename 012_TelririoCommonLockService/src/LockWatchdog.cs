@@ -205,9 +205,9 @@ namespace Telririo.Common.LockService
                 {
                     if (lockInfo.LockStatus == LockInformation.LockRequest.Reqested)
                     {
-                        // The recursion passes the full list and has no visited set, so a cycle
-                        // that does not include startingThread could recurse without end.
-                        var otherThreads = GetThreadWhichHoldsLockOn(lockInfo.LockObject, startingThread, threadInfos);
+                        // The recursion passes the list without the current holder, so each step
+                        // searches fewer threads and a cycle without startingThread still ends.
+                        var otherThreads = GetThreadWhichHoldsLockOn(lockInfo.LockObject, startingThread, threadInfos.Where(t => t != ti).ToList());
 
                         if (otherThreads.Count > 0)
                         {

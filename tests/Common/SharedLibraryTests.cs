@@ -133,6 +133,56 @@ namespace Telririo.Tests.Common
             b.Interrupt();
             Assert.True(found);
         }
+
+        [Fact]
+        public void ProcessHasDeadlock_EndsOnACycleThatLeavesOutTheFirstThread()
+        {
+            object x = new object(), y = new object(), z = new object();
+            var go = new ManualResetEventSlim();
+            Thread Take(object first, object second)
+            {
+                var holds = new ManualResetEventSlim();
+                var thread = new Thread(() =>
+                {
+                    try
+                    {
+                        using (new Lock(first))
+                        {
+                            holds.Set();
+                            go.Wait();
+                            using (new Lock(second))
+                            {
+                            }
+                        }
+                    }
+                    catch (ThreadInterruptedException)
+                    {
+                    }
+                }) { IsBackground = true };
+                thread.Start();
+                holds.Wait();
+                return thread;
+            }
+
+            // The first thread holds x and waits for y; the other two wait for each other.
+            var threads = new[] { Take(x, y), Take(y, z), Take(z, y) };
+            go.Set();
+            bool found = false;
+            for (int wait = 0; wait < 100 && !found; wait++)
+            {
+                Thread.Sleep(20);
+                found = LockWatchdog.ProcessHasDeadlock();
+            }
+            foreach (var thread in threads)
+            {
+                thread.Interrupt();
+            }
+            foreach (var thread in threads)
+            {
+                thread.Join(5000);
+            }
+            Assert.True(found);
+        }
     }
 
     [XmlRoot("Sample")]
