@@ -1,11 +1,13 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Xml.Serialization;
 using Telririo.Base.Serializer;
 using Telririo.Common.ExceptionHandling;
 using Telririo.Common.LockService;
+using Telririo.Framework.EnumerableExtensions;
 using Telririo.Framework.InputOutput;
 using Telririo.Translation;
 using Xunit;
@@ -258,6 +260,17 @@ namespace Telririo.Tests.Common
             string a = Path.Combine(_dir, "a", "b");
             Assert.Equal(".." + sep + "c" + sep + "d.txt", PathHelper.GetRelativePath(a, Path.Combine(_dir, "a", "c", "d.txt")));
             Assert.Equal("e.txt", PathHelper.GetRelativePath(a, Path.Combine(a, "e.txt")));
+        }
+
+        [Fact]
+        public void ToDisposable_DisposesTheStreamsThatWereUsed()
+        {
+            string file = Path.Combine(_dir, "s.txt");
+            File.WriteAllText(file, "x");
+            var streams = new[] { file, file }.Select(File.OpenRead).ToDisposable();
+            var used = streams.ToList();
+            streams.Dispose();
+            Assert.All(used, stream => Assert.False(stream.CanRead));
         }
 
         [Fact]

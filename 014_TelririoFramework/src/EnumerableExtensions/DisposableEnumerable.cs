@@ -17,14 +17,13 @@ namespace Telririo.Framework.EnumerableExtensions
 
 		public DisposableEnumerable(IEnumerable<TItem> items)
 		{
-			_items = items;
+			_items = new List<TItem>(items);
 		}
 
 		#region IDisposable Members
 
 		/// <summary>
-		/// Disposes by enumerating the items again, so a lazy source yields and disposes fresh
-		/// instances instead of the ones handed out before.
+		/// Disposes the same item instances that enumeration hands out.
 		/// </summary>
 		public void Dispose()
 		{
