@@ -8,6 +8,7 @@ using Telririo.Base.Serializer;
 using Telririo.Common.ExceptionHandling;
 using Telririo.Common.LockService;
 using Telririo.Framework.EnumerableExtensions;
+using Telririo.Framework.Files;
 using Telririo.Framework.InputOutput;
 using Telririo.Translation;
 using Xunit;
@@ -271,6 +272,12 @@ namespace Telririo.Tests.Common
             var used = streams.ToList();
             streams.Dispose();
             Assert.All(used, stream => Assert.False(stream.CanRead));
+        }
+
+        [Fact]
+        public void LazyLoadingFile_MissingFileIsNotAvailable()
+        {
+            Assert.False(new LazyLoadingFile(new FileInfo(Path.Combine(_dir, "missing.bin"))).IsAvailable);
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace Telririo.Framework.Files
         /// <summary>
         /// Based on the size on disk, so it can be true before anything is loaded.
         /// </summary>
-        public override bool IsAvailable => File?.Length > 0;
+        public override bool IsAvailable => File?.Exists == true && File.Length > 0;
 
         public override bool DataIsLoaded => _data != null;
 
