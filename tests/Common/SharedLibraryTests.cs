@@ -281,6 +281,13 @@ namespace Telririo.Tests.Common
         }
 
         [Fact]
+        public void GetRelativePath_BaseEndingWithSeparator()
+        {
+            string a = Path.Combine(_dir, "a");
+            Assert.Equal("e.txt", PathHelper.GetRelativePath(a + Path.DirectorySeparatorChar, Path.Combine(a, "e.txt")));
+        }
+
+        [Fact]
         public void DirectoryHelper_DeleteDirectoryRecursiveReturnsTrue()
         {
             string dir = Path.Combine(_dir, "weg");
