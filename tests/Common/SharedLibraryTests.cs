@@ -285,6 +285,8 @@ namespace Telririo.Tests.Common
         {
             string a = Path.Combine(_dir, "a");
             Assert.Equal("e.txt", PathHelper.GetRelativePath(a + Path.DirectorySeparatorChar, Path.Combine(a, "e.txt")));
+            string root = Path.GetPathRoot(_dir);
+            Assert.Equal(_dir.Substring(root.Length), new TelririoPath(root).GetRelativePath(_dir));
         }
 
         [Fact]

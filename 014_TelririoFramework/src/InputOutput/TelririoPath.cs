@@ -57,7 +57,7 @@ namespace Telririo.Framework.InputOutput
             string relativePath = "";
             if (StringComparer.OrdinalIgnoreCase.Equals(fromRoot, toRoot))
             {
-                var fromParts = fromPath.Split(Path.DirectorySeparatorChar);
+                var fromParts = fromPath.TrimEnd(Path.DirectorySeparatorChar).Split(Path.DirectorySeparatorChar);
                 var toParts = toPath.Split(Path.DirectorySeparatorChar);
                 int length = 0;
 
