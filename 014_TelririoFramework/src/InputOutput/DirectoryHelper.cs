@@ -160,9 +160,8 @@ namespace Telririo.Framework.InputOutput
         /// <returns>true when the directory existed and has been sucessfully deleted. false otherwise (no directory? errors?).</returns>
         public static bool DeleteDirectory(string directoryPath, bool recursive)
         {
-            // The variable holds "deleted", not "exists". It ends true only when the directory
-            // existed before the call and is gone afterwards.
-            bool exists = false;
+            // Ends true only when the directory existed before the call and is gone afterwards.
+            bool deleted = false;
             bool existed = Directory.Exists(directoryPath);
 
             if (recursive)
@@ -174,14 +173,14 @@ namespace Telririo.Framework.InputOutput
                 {
                     Directory.Delete(directoryPath);
                 }
-                exists = existed && !Directory.Exists(directoryPath);
+                deleted = existed && !Directory.Exists(directoryPath);
             }
             catch
             {
-                exists = false;
+                deleted = false;
             }
 
-            return exists;
+            return deleted;
         }
 
         /// <summary>
