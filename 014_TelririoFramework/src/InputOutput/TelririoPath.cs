@@ -145,15 +145,15 @@ namespace Telririo.Framework.InputOutput
 
         public override bool Equals(object obj)
         {
-            var objAsPathService = obj as TelririoPath;
-            if (objAsPathService == null)
+            var objAsTelririoPath = obj as TelririoPath;
+            if (objAsTelririoPath == null)
             {
                 return false;
             }
 
             // Equality is ordinal and case-sensitive, unlike PathHelper.PathEquals, and must stay
             // in step with GetHashCode.
-            return _path.Equals(objAsPathService._path);
+            return _path.Equals(objAsTelririoPath._path);
         }
 
         public override int GetHashCode()
