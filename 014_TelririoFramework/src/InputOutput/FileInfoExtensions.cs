@@ -126,8 +126,8 @@ namespace Telririo.Framework.InputOutput
             // For example "c:\x\data.csv" with prefix ".fc" gives "c:\x\data.fc.csv". Only the
             // FileInfo is built; no file is created.
             string fullName = sourceFile.FullName;
-            string forecastSequenceFileExtension = fileExtensionPrefix + Path.GetExtension(fullName);
-            return new FileInfo(Path.ChangeExtension(fullName, forecastSequenceFileExtension));
+            string prefixedFileExtension = fileExtensionPrefix + Path.GetExtension(fullName);
+            return new FileInfo(Path.ChangeExtension(fullName, prefixedFileExtension));
         }
 
         /// <summary>
