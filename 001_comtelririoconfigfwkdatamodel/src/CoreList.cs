@@ -695,7 +695,7 @@ namespace com.telririo.configfwk.datamodel
     {
       get
       {
-        return (object)this[index];
+        return this[index];
       }
       set
       {

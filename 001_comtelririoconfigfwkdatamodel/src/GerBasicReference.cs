@@ -274,7 +274,7 @@ namespace com.telririo.configfwk.datamodel
             {
                 try
                 {
-                    return ((IElementReader)Workspace).get(ID, Type);
+                    return Workspace.get(ID, Type);
                 }
                 catch (Exception)
                 {

@@ -53,7 +53,7 @@ namespace com.telririo.configfwk.datamodel
                 {
                     return null;
                 }
-                return (GerConfigElement) workspace.get(this.ID, this.Type);
+                return workspace.get(this.ID, this.Type);
                 
                
             }

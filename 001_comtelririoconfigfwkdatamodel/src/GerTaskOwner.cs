@@ -74,7 +74,7 @@ public class GerTaskOwner :
     /// </summary>
     public static void FastCopy(GerTaskOwner source, GerTaskOwner target, GerConfigElementReference pRef)
     {
-        GerCoreObject.FastCopy((GerCoreObject)source, (GerCoreObject)target, pRef);
+        GerCoreObject.FastCopy(source, target, pRef);
         target.Owner = source.Owner;
         target.ChangeDate = source.ChangeDate;
         target.NewState = source.NewState;

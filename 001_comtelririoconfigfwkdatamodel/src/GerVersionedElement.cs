@@ -142,7 +142,7 @@ public class GerVersionedElement :
         {
             pRef = source.pRef;
         }
-        GerConfigElement.FastCopy((GerConfigElement)source, (GerConfigElement)target, pRef);
+        GerConfigElement.FastCopy(source, target, pRef);
         // Versions is never null here because the getter creates it. Each reference is copied with
         // FastCopy() and no pRef.
         if ((source.Versions != null))

@@ -227,7 +227,7 @@ namespace com.telririo.configfwk.datamodel
                             // The element is passed both as start object and as parent. The
                             // recursion starts from an empty modelPath and appends this transition
                             // itself.
-                            if (compareObjects(elementLeft, elementRight, elementLeft, elementRight, (object)elementLeft, (object)elementRight, transition, compareResolvedReferenceObjNrs, compareReferences, ignoreOrderInPrimitiveList, modelPath, result, idDictionary, 0) == false)
+                            if (compareObjects(elementLeft, elementRight, elementLeft, elementRight, elementLeft, elementRight, transition, compareResolvedReferenceObjNrs, compareReferences, ignoreOrderInPrimitiveList, modelPath, result, idDictionary, 0) == false)
                             {
                                 retval = false;
                             }
@@ -242,7 +242,7 @@ namespace com.telririo.configfwk.datamodel
                                 List<ModelTransition> newList = new List<ModelTransition>();
                                 newList.AddRange(modelPath);
                                 newList.Add(transition);
-                                ComparisonResult nonExistentLeftObjectResult = new ComparisonResult(true, elementLeft, elementRight, (object)elementLeft, (object)elementRight, newList, ComparisonResultType.LeftObjectNull, null, 0);
+                                ComparisonResult nonExistentLeftObjectResult = new ComparisonResult(true, elementLeft, elementRight, elementLeft, elementRight, newList, ComparisonResultType.LeftObjectNull, null, 0);
                                 result.Add(nonExistentLeftObjectResult);
                             }
                         }
@@ -252,7 +252,7 @@ namespace com.telririo.configfwk.datamodel
                             List<ModelTransition> newList = new List<ModelTransition>();
                             newList.AddRange(modelPath);
                             newList.Add(transition);
-                            ComparisonResult nonExistentRightObjectResult = new ComparisonResult(true, elementLeft, elementRight, (object)elementLeft, (object)elementRight, newList, ComparisonResultType.RightObjectNull, null, 0);
+                            ComparisonResult nonExistentRightObjectResult = new ComparisonResult(true, elementLeft, elementRight, elementLeft, elementRight, newList, ComparisonResultType.RightObjectNull, null, 0);
                             result.Add(nonExistentRightObjectResult);
                         }
                     }
@@ -714,7 +714,7 @@ namespace com.telririo.configfwk.datamodel
                 // element exists in the workspace. Otherwise the position fallback stays.
                 if (cRef.Workspace != null && cRef.Workspace.elementExists(cRef.ID))
                 {
-                    GerConfigElement element = ((IElementReader)cRef.Workspace).get(cRef.ID, cRef.Type);
+                    GerConfigElement element = cRef.Workspace.get(cRef.ID, cRef.Type);
                     if (element.HasIdentifiersDefined)
                     {
                         Dictionary<string, Object> keyProps = getObjectKeyProps(cRef, element);
@@ -1351,7 +1351,7 @@ namespace com.telririo.configfwk.datamodel
                                 // transition.
                                 if (ModelTransition.Valid(keyProps))
                                 {
-                                    transitionList = new ModelTransition(objectList.GetType(), (object)keyProps);
+                                    transitionList = new ModelTransition(objectList.GetType(), keyProps);
                                 }
                                 else
                                 {

@@ -136,7 +136,7 @@ namespace com.telririo.configfwk.datamodel
                 }
                 else if (elementRef != null && elementRef.Workspace != null && elementRef.Workspace.elementExists(elementRef.ID))
                 {
-                    gco = ((IElementReader)elementRef.Workspace).get(elementRef.ID, elementRef.Type);
+                    gco = elementRef.Workspace.get(elementRef.ID, elementRef.Type);
                     containingRef = elementRef;
                 }
 

@@ -258,9 +258,9 @@ namespace com.telririo.configfwk.datamodel
 
                         if (iCoreDataValue != null)
                         {
-                            SetDirectParent(iCoreDataValue as ICoreData, coreData);
-                            SetTransitionForHashEntry(iCoreDataValue as ICoreData, coreData, key);
-                            CorrectCoreDataDirectParentAndTransition(iCoreDataValue as ICoreData);
+                            SetDirectParent(iCoreDataValue, coreData);
+                            SetTransitionForHashEntry(iCoreDataValue, coreData, key);
+                            CorrectCoreDataDirectParentAndTransition(iCoreDataValue);
                         }
                     }
                 }

@@ -27,7 +27,7 @@ namespace com.telririo.configfwk.datamodel
             {
                 pRef = source.pRef;
             }
-            GerConfigElement.FastCopy((GerConfigElement)source, (GerConfigElement)target, pRef);
+            GerConfigElement.FastCopy(source, target, pRef);
 			// The target gets its own copy of the reference, so later changes to one root do not
 			// affect the other.
 			if (pRef != null && source.pRef != null)
@@ -1257,7 +1257,7 @@ namespace com.telririo.configfwk.datamodel
 					throw new Exception("workspace not set for this reference");
 				}
 				if (Type == null || ID == null) return null;
-				return ((IElementReader)workspace).get(ID, Type);
+				return workspace.get(ID, Type);
 			}
 			set
             {
@@ -1464,11 +1464,11 @@ namespace com.telririo.configfwk.datamodel
         {
             // Element references always sort before object references, and so do all other types.
             // Object references sort by element ID, then by object ID.
-            if ((object)other is GerConfigElementReference)
+            if (other is GerConfigElementReference)
             {
                 return 1; // always greater
             }
-            if ((object)other is GerConfigObjectReference)
+            if (other is GerConfigObjectReference)
             {
                 GerConfigObjectReference otherRef = (GerConfigObjectReference)((object)other);
                 int result = this.ID.CompareTo(otherRef.ID);

@@ -294,7 +294,7 @@ namespace com.telririo.configfwk.datamodel.extensions
             foreach (T gco in list)
             {
                 if (gco.Nr <= maxNr)
-                    newGerList.Add((T)gco);
+                    newGerList.Add(gco);
             }
 
             return newGerList;

@@ -66,7 +66,7 @@ namespace com.telririo.configfwk.datamodel.extensions
             var keyAsCoreObj = key as GerCoreObject;
             if (keyAsCoreObj != null)
             {
-                var deepCopy = (GerCoreObject)keyAsCoreObj.deepCopy();
+                var deepCopy = keyAsCoreObj.deepCopy();
 
                 newKey = deepCopy;
 
@@ -88,7 +88,7 @@ namespace com.telririo.configfwk.datamodel.extensions
 
             if (valueAsCoreObj != null)
             {
-                var deepCopy = (GerCoreObject)valueAsCoreObj.deepCopy();
+                var deepCopy = valueAsCoreObj.deepCopy();
 
                 newValue = deepCopy;
 
@@ -138,7 +138,7 @@ namespace com.telririo.configfwk.datamodel.extensions
                 {
                     // A core-object source value paired with a non-core target value is replaced
                     // by a deep copy and reported as new, not as updated.
-                    targetValue =(GerCoreObject) sourceValue.deepCopy();
+                    targetValue = sourceValue.deepCopy();
                     targetList.SetValue(srcKey, targetValue);
                     sourceValue.SetChangeDateAndUser(dateTime, user);
                     targetValue.SetChangeDateAndUser(dateTime, user);
