@@ -128,8 +128,7 @@ using Telririo.Annotations;
             // force null or empty to be empty guid
             if (s == null || s.Length == 0)
             {
-                System.Guid empVal = System.Guid.Empty;
-                return empVal.ToString();
+                return System.Guid.Empty.ToString();
             }
             return s;
         }

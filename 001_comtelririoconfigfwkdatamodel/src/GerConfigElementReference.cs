@@ -156,8 +156,7 @@ namespace com.telririo.configfwk.datamodel
             res.Type = typeof(GerConfigElement);
 
             //"00000000-0000-0000-0000-000000000000"
-            System.Guid guid = System.Guid.Empty;
-            res.ID = guid.ToString();
+            res.ID = System.Guid.Empty.ToString();
             return res;
         }
 

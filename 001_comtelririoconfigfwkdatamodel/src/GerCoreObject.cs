@@ -1600,9 +1600,7 @@ namespace com.telririo.configfwk.datamodel {
             if(other==null) return false;
             if(this == other) return true;
 
-            bool res = this.GetType() == other.GetType() & this.ConfigID.Equals(other.ConfigID);
-
-            return res;
+            return this.GetType() == other.GetType() & this.ConfigID.Equals(other.ConfigID);
         }
 
         public override int GetHashCode() {

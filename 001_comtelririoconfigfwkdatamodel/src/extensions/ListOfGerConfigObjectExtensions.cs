@@ -751,14 +751,12 @@ namespace com.telririo.configfwk.datamodel.extensions
 
         private static List<int> GetItemsToMoveDown(int targetIndex, IList<int> sortedIndexes)
         {
-            var list = sortedIndexes.Where(index => targetIndex > index).ToList();
-            return list;
+            return sortedIndexes.Where(index => targetIndex > index).ToList();
         }
 
         private static List<int> GetItemsToMoveUp(int targetIndex, IList<int> sortedIndexes)
         {
-            var list = sortedIndexes.Where(index => targetIndex < index).ToList();
-            return list;
+            return sortedIndexes.Where(index => targetIndex < index).ToList();
         }
 
         private static int GetMoveIndex<T>(this IList<T> list, T item) where T : GerConfigObject
