@@ -50,11 +50,11 @@ using com.telririo.configfwk.datamodel.logic.intf;
                             // value of another type throws InvalidCastException here.
                             coreDataContent.AddRange(containingElementRef, ((GerCoreObject)key).GetContent(containingElementRef));
                         }
-                        var obj2 = list.GetValue(key);
-                        if (obj2 is ICoreData icdChild)
+                        var value = list.GetValue(key);
+                        if (value is ICoreData icdChild)
                         {
                             coreDataContent.Add(containingElementRef, icdChild);
-                            coreDataContent.AddRange(containingElementRef, ((GerCoreObject)obj2).GetContent(containingElementRef));
+                            coreDataContent.AddRange(containingElementRef, ((GerCoreObject)value).GetContent(containingElementRef));
                         }
                     }
                 }

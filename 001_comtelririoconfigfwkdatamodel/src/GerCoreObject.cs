@@ -1232,9 +1232,9 @@ namespace com.telririo.configfwk.datamodel {
                                                     // also note that we need to link the copy with the ReferenceByRef object; otherwise we get corrupted data
                                                     if (srcValue.GetType() == dstValue.GetType())
                                                     {
-                                                        GerBasicReference dstReference2 = (GerBasicReference)(dstValue);
-                                                        changesPerformed |= ValidatedCopyInto((GerBasicReference)(srcValue), dstReference2);
-                                                        ReferenceByRef rbr = new ReferenceByRef(dst, pi, dstReference2);
+                                                        GerBasicReference dstReference = (GerBasicReference)(dstValue);
+                                                        changesPerformed |= ValidatedCopyInto((GerBasicReference)(srcValue), dstReference);
+                                                        ReferenceByRef rbr = new ReferenceByRef(dst, pi, dstReference);
                                                         refsOfTargetObj.Add(rbr);
                                                     }
                                                     else {
@@ -1384,8 +1384,8 @@ namespace com.telririo.configfwk.datamodel {
 
                                     // we never overwrite the pRef; it's a special thing about references pointing to the containing element
                                     if (!pi.Name.Equals("pRef")) {
-                                        GerBasicReference dstReference21 = dstVal as GerBasicReference;
-                                        ReferenceByRef dstRbr = new ReferenceByRef(dst, pi, dstReference21);
+                                        GerBasicReference dstReference = dstVal as GerBasicReference;
+                                        ReferenceByRef dstRbr = new ReferenceByRef(dst, pi, dstReference);
                                         changesPerformed |= ValidatedCopyInto((GerBasicReference)(srcVal), dstRbr);
 
                                         // as we possibly copied the references, we have to update the reference table as well!

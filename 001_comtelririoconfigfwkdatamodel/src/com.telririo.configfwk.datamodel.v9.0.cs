@@ -1122,7 +1122,7 @@ namespace com.telririo.configfwk.datamodel
         {
             GerConfigObject other = (GerConfigObject)obj;
 
-            int result1 = 0;
+            int result = 0;
 
             // None and Name both sort by Name with ordinal-culture string comparison. Nr sorts
             // numerically, and equal numbers compare as 0. Any other criterion leaves the result
@@ -1139,18 +1139,18 @@ namespace com.telririo.configfwk.datamodel
                         if (name == null) name = "";
                         else if (otherName == null) otherName = "";
 
-                        result1 = name.CompareTo(otherName);
+                        result = name.CompareTo(otherName);
                         break;
                     }
                 case ListFilterCriteriaType.Nr_2:
                     {
                         if (this.Nr > other.Nr)
                         {
-                            result1 = 1;
+                            result = 1;
                         }
                         else if (this.Nr < other.Nr)
                         {
-                            result1 = -1;
+                            result = -1;
                         }
                         break;
                     }
@@ -1160,7 +1160,7 @@ namespace com.telririo.configfwk.datamodel
                     }
             }
 
-            return result1;
+            return result;
         }
 
         public override string ToString()

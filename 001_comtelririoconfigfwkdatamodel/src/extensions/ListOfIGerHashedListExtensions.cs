@@ -36,13 +36,13 @@ namespace com.telririo.configfwk.datamodel.extensions
                 {
                     // UpdateKey gets null when the source key is not a GerCoreObject, and then it
                     // returns null.
-                    var references1 = targetList.UpdateKey(sourceKeyCoreObj, sender, user, dateTime);
+                    var keyReference = targetList.UpdateKey(sourceKeyCoreObj, sender, user, dateTime);
 
-                    if(references1 != null) references.Add(references1);
+                    if(keyReference != null) references.Add(keyReference);
 
-                    var references2 = targetList.UpdateValue(sourceKey, sourceValueCoreObj, sender, user, dateTime);
+                    var valueReference = targetList.UpdateValue(sourceKey, sourceValueCoreObj, sender, user, dateTime);
 
-                    if(references2 != null) references.Add(references2);
+                    if(valueReference != null) references.Add(valueReference);
                 }
                 else
                 {
@@ -220,11 +220,11 @@ namespace com.telririo.configfwk.datamodel.extensions
                     references.Add(deleteReference);
                 }
 
-                var deleteCoreObj2 = deleteValue as GerCoreObject;
+                var deleteValueCoreObj = deleteValue as GerCoreObject;
 
-                if (deleteCoreObj2 != null)
+                if (deleteValueCoreObj != null)
                 {
-                    var deleteReference = deleteCoreObj2.CreateDeleteActionModRef(sender);
+                    var deleteReference = deleteValueCoreObj.CreateDeleteActionModRef(sender);
                     references.Add(deleteReference);
                 }
             }
