@@ -223,7 +223,7 @@ namespace com.telririo.datamodel.ger
 			System.Collections.Generic.IList<Fahrstreifen> result = new System.Collections.Generic.List<Fahrstreifen>();
 			foreach(AbschnittAbb abschnitt in this.AbschnittList) {
 				foreach(Fahrstreifen fahrstreifen in abschnitt.getFahrstreifenList()) {
-					result.Add((Fahrstreifen)fahrstreifen);
+					result.Add(fahrstreifen);
 				}
 			}
 			return result;
@@ -234,7 +234,7 @@ namespace com.telririo.datamodel.ger
 			// An out-of-range index yields an empty list rather than an exception.
 			if((indexAbschnitt >= 0) && indexAbschnitt < this.AbschnittList.Count) {
 				foreach(Fahrstreifen fahrstreifen in this.AbschnittList[indexAbschnitt].getFahrstreifenList()) {
-					result.Add((Fahrstreifen)fahrstreifen);
+					result.Add(fahrstreifen);
 				}
 			}
 			return result;

@@ -154,8 +154,8 @@ namespace com.telririo.datamodel.ger {
             {
                 for (int j = 0; j <= i; j++)
                 {
-                    FahrstreifenZufahrt curFs = (FahrstreifenZufahrt)FahrstreifenList[j];
-                    FahrstreifenZufahrt nextFs = (FahrstreifenZufahrt)FahrstreifenList[j + 1];
+                    FahrstreifenZufahrt curFs = FahrstreifenList[j];
+                    FahrstreifenZufahrt nextFs = FahrstreifenList[j + 1];
                     // A pair is swapped when compareFahrtrichtung returns true for (current,
                     // next); the result order depends entirely on that comparison.
                     if (compareFahrtrichtung(curFs.FahrstreifenMarkierung, nextFs.FahrstreifenMarkierung))
@@ -172,8 +172,8 @@ namespace com.telririo.datamodel.ger {
             {
                 for (int j = radFsCount; j <= i; j++)
                 {
-                    FahrstreifenZufahrt curFs = (FahrstreifenZufahrt)FahrstreifenList[j];
-                    FahrstreifenZufahrt nextFs = (FahrstreifenZufahrt)FahrstreifenList[j + 1];
+                    FahrstreifenZufahrt curFs = FahrstreifenList[j];
+                    FahrstreifenZufahrt nextFs = FahrstreifenList[j + 1];
                     if (compareFahrtrichtung(curFs.FahrstreifenMarkierung, nextFs.FahrstreifenMarkierung))
                     {
                         FahrstreifenList.Reverse(j, 2);

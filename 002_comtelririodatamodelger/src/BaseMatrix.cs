@@ -239,7 +239,7 @@ namespace com.telririo.datamodel.ger
         /// </summary>
         private MatrixEntry getEntry(Signalgruppe row, Signalgruppe col) {
             for (int i = 0; i < Entries.Count; i++) {
-                MatrixEntry entry = (MatrixEntry)Entries[i];
+                MatrixEntry entry = Entries[i];
 				if (entry.Row.ID.Equals(row.ConfigID) && entry.Col.ID.Equals(col.ConfigID)) {
 					return entry;
 				}

@@ -184,7 +184,7 @@ namespace com.telririo.datamodel.ger
 				return false;
 			for(int i=0; i<SchaltzeitenList.Count; i++)
 			{
-				SGSchaltzeiten sz=SchaltzeitenList[i] as SGSchaltzeiten;
+				SGSchaltzeiten sz=SchaltzeitenList[i];
 				if(sz.SgRef != null)
 				{
 					var szOther = otherProgramm.FindSgSchaltzeitenToSg(sz.SgRef.objID);
@@ -209,7 +209,7 @@ namespace com.telririo.datamodel.ger
 		{
 			for(int i=0; i<SchaltzeitenList.Count; i++)
 			{
-				SGSchaltzeiten sz=SchaltzeitenList[i] as SGSchaltzeiten;
+				SGSchaltzeiten sz=SchaltzeitenList[i];
 				if(sz.SgRef != null)
 				{
 					var szOther = other.FindSgSchaltzeitenToSg(sz.SgRef.objID);

@@ -26,11 +26,11 @@ namespace com.telririo.datamodel.ger
 		/// <summary>
 		/// Konstante Grün in der internen Darstellung.
 		/// </summary>
-		public static int GRUEN = (int) 256 * 2; // 512
+		public static int GRUEN = 256 * 2; // 512
 		/// <summary>
 		/// Konstante Dunkel in der internen Darstellung.
 		/// </summary>
-		public static int DUNKEL = (int) 0;
+		public static int DUNKEL = 0;
 		/// <summary>
 		/// Konstante Gelb in der internen Darstellung.
 		/// </summary>

@@ -405,8 +405,8 @@ namespace com.telririo.datamodel.ger
                 var objRef = basicRef as GerConfigObjectReference;
                 if (cow.objectExists(objRef.ID, objRef.objID))
                 {
-                    GerBasicObject actualObject = (GerBasicObject)cow.getObject(objRef);
-                    GerConfigElement newElement = cow.get(elementNew.ID, elementNew.Type) as GerConfigElement;
+                    GerBasicObject actualObject = cow.getObject(objRef);
+                    GerConfigElement newElement = cow.get(elementNew.ID, elementNew.Type);
                     GerBasicObject newObject = null; // new object corresponding to the found element
 
                     // if a configobject with the new element's id exists, then use it

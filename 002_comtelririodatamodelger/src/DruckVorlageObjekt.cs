@@ -126,7 +126,7 @@ namespace com.telririo.datamodel.ger {
       Objekt = "";
       Orientierung = DruckOrientierung.Hochformat_1;
       Farbe = DruckFarbe.Farb_Druck_1;
-      Skalierung = (int) -1;
+      Skalierung = -1;
     }
 
 

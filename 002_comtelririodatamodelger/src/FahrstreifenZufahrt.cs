@@ -117,7 +117,7 @@ namespace com.telririo.datamodel.ger
                     // The new section takes the index of the current one, which pushes the current
                     // one back by one position; RearrangeNumbers then brings the Nr values back in
                     // line with list order.
-                    parentZufahrt.AbschnittList.Insert((int)abschnittIndex, createdAbschnitt);
+                    parentZufahrt.AbschnittList.Insert(abschnittIndex, createdAbschnitt);
                     parentZufahrt.AbschnittList.RearrangeNumbers();
                 }
             }

@@ -2160,7 +2160,7 @@ namespace com.telririo.datamodel.ger
                 // This reads SpracheList, which creates the list on first access if needed.
                 if (SpracheList.Count > 0)
                 {
-                    return (Sprachkennung)SpracheList[0].Kennung;
+                    return SpracheList[0].Kennung;
                 }
                 return Sprachkennung.UNKNOWN_9999;
             }
@@ -2206,7 +2206,7 @@ namespace com.telririo.datamodel.ger
             {
                 if (SpracheList.Count > 1)
                 {
-                    return (Sprachkennung)SpracheList[1].Kennung;
+                    return SpracheList[1].Kennung;
                 }
                 return Sprachkennung.UNKNOWN_9999;
             }

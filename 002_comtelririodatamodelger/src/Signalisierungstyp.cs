@@ -231,11 +231,11 @@ namespace com.telririo.datamodel.ger {
             // sperren and frei have to set, because of later access
             this.Sperren = new SGZulaessigeFarben();
             this.Sperren.initialize();
-            this.Sperren.Standard = (int)Colorcodes.ROT;
+            this.Sperren.Standard = Colorcodes.ROT;
 
             this.Frei = new SGZulaessigeFarben();
             this.Frei.initialize();
-            this.Frei.Standard = (int)Colorcodes.GRUEN;
+            this.Frei.Standard = Colorcodes.GRUEN;
         }
 
         /// <summary>

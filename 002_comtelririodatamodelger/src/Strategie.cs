@@ -153,7 +153,7 @@ namespace com.telririo.datamodel.ger
 	                if ((((srl.Type != null) && srl.Type.Equals(typeof (VerkehrsSituation))))) {
 	                    // This needs pRef with a MotionVersion as its HardReference, otherwise the
 	                    // cast or the access throws.
-	                    VerkehrsSituation situation = ((MotionVersion) this.pRef.HardReference).VerkehrsSituationList.find((string) srl.ID);
+	                    VerkehrsSituation situation = ((MotionVersion) this.pRef.HardReference).VerkehrsSituationList.find(srl.ID);
 	                    if (situation != null)
 	                    {
 	                        if (situationen == null)

@@ -159,7 +159,7 @@ namespace com.telririo.datamodel.ger
             // supplies, not a new copy.
             if (byNumber) {
                 IList<Fahrstreifen> list = new List<Fahrstreifen>();
-                AbschnittZufahrt abschnitt = this.AbschnittList.findByNr(value) as AbschnittZufahrt;
+                AbschnittZufahrt abschnitt = this.AbschnittList.findByNr(value);
                 if (abschnitt != null) {
                     list = abschnitt.getFahrstreifenList();
                 }
