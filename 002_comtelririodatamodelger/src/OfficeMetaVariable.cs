@@ -633,8 +633,8 @@ namespace com.telririo.datamodel.ger {
                         // Each entry is a deep copy, so changing ByteCount or Instance here does
                         // not affect the editor's own starting point.
                         MAddressStartingPoint adrSP = (MAddressStartingPoint) medd.MAddressStartingPoint.deepCopy();
-                        adrSP.ByteCount = medd.DataSize;          // BUG 14740 und BUG 14689
-                        adrSP.Instance = 1;                       // BUG 14379 und BUG 14591
+                        adrSP.ByteCount = medd.DataSize;
+                        adrSP.Instance = 1;
                         AdressenList.Add(adrSP);
                     }
                 }
