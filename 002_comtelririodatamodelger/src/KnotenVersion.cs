@@ -3294,9 +3294,9 @@ namespace com.telririo.datamodel.ger
 			list.AddRange(StgKomponenteElementRefList);
 			if (GetTLCodeAttachmentIndexEntry() != null)
             {
-                // The component is looked up by the family number with the fixed argument 2. The
+                // The component is looked up by the family number with the fixed type VA_1_2. The
                 // other criteria are left open with -1.
-                SteuergeraeteKomponente stgKomponent = KomponentenLexikon.IdentifyStgKomponente((int)SteuergeraeteFamilie, -1, 2, -1);
+                SteuergeraeteKomponente stgKomponent = KomponentenLexikon.IdentifyStgKomponente((int)SteuergeraeteFamilie, -1, (int)StgKomponenteType.VA_1_2, -1);
                 if (stgKomponent != null)
                 {
                     bool comopentViewContains = false;
