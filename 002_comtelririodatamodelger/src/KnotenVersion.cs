@@ -993,9 +993,9 @@ namespace com.telririo.datamodel.ger
         }
         
         /// <summary>
-        /// The literal matches DEFAULT_SYSTEMTAKT (1000 ms).
+        /// Starts at DEFAULT_SYSTEMTAKT (1000 ms).
         /// </summary>
-        private int systemtakt_msField = 1000;
+        private int systemtakt_msField = DEFAULT_SYSTEMTAKT;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public int Systemtakt_ms
         {
