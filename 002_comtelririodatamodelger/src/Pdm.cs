@@ -440,7 +440,7 @@ namespace com.telririo.datamodel.ger
                                 {
                                     // Only components of StvType 12 or 52 count; if several match,
                                     // the last one in the list wins.
-                                    if((skomp.StvType == 12) || (skomp.StvType == 52))
+                                    if((skomp.StvType == lexikon.SteuergeraeteKomponente.StvType_PDM_12) || (skomp.StvType == lexikon.SteuergeraeteKomponente.StvType_SL_52))
                                         ret = skomp.getVersionAsInt();
                                 }
                             }

@@ -196,7 +196,7 @@ namespace com.telririo.datamodel.ger.lexikon
 							{
 								// Another version-0 VA component is linked only across the two
 								// hardware groups, 12 or 52 with 53, and never within one group.
-								if (((comp2.StvType == 12 || comp2.StvType == 52) && comp.StvType == 53) || (comp2.StvType == 53 && (comp.StvType == 12 || comp.StvType == 52)))
+								if (((comp2.StvType == SteuergeraeteKomponente.StvType_PDM_12 || comp2.StvType == SteuergeraeteKomponente.StvType_SL_52) && comp.StvType == SteuergeraeteKomponente.StvType_MX_53) || (comp2.StvType == SteuergeraeteKomponente.StvType_MX_53 && (comp.StvType == SteuergeraeteKomponente.StvType_PDM_12 || comp.StvType == SteuergeraeteKomponente.StvType_SL_52)))
 								{
 									addRef = true;
 								}
