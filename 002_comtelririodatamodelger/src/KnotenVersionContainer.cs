@@ -107,8 +107,7 @@ namespace com.telririo.datamodel.ger
   {
     get
     {
-      bool result = VerifyConsistence();
-      return result;
+      return VerifyConsistence();
     }
   }
 

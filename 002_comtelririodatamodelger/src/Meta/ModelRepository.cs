@@ -65,8 +65,7 @@ namespace com.telririo.datamodel.ger.Meta
         /// </summary>
         internal UInt32 GetNextNr()
         {
-            int i = this.listMetaInfo.Count + 1;
-            return Convert.ToUInt32(i);
+            return Convert.ToUInt32(this.listMetaInfo.Count + 1);
         }
         #endregion
         #region public methods

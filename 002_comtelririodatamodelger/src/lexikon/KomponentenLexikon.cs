@@ -638,8 +638,7 @@ namespace com.telririo.datamodel.ger.lexikon
 			using (var ms = new MemoryStream(bytes))
 			{
 				var fileData = new ComponentPersitObj();
-				var fileDataObj = SERIALIZER.ReadStream(ms, typeof(ComponentPersitObj));
-				fileData = (ComponentPersitObj)fileDataObj;
+				fileData = (ComponentPersitObj)SERIALIZER.ReadStream(ms, typeof(ComponentPersitObj));
 				FillLexikonFromPersistedData(fileData);
 				LexikonVersion = fileData.LexikonVersion;
 				ServerVersion = fileData.ServerVersion;
