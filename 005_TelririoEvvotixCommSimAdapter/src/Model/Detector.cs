@@ -69,9 +69,9 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Model
         public void InitFlanks()
         {
             // Every interval takes the state of the last interval of the previous step.
-            var inactive = Intervals[Intervals.Length - 1].Present;
+            var lastPresent = Intervals[Intervals.Length - 1].Present;
             foreach (var i in Intervals)
-                i.Present = inactive;
+                i.Present = lastPresent;
         }
 
         public void CalculateDetValuesFromFlankInput()
