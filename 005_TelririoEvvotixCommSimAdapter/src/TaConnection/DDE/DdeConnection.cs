@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using log4net;
 using NDde.Client;
+using static Telririo.Evvotix.Comm.SimAdapter.Controller.Constants;
 
 
 namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
@@ -95,10 +96,10 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
             try
             {
                 // Format 128 is used for every poke and request on this connection.
-                IAsyncResult result2 = _clientVissim.BeginPoke("DateiLesen", controllerInitData, 128, null, null);
+                IAsyncResult result2 = _clientVissim.BeginPoke("DateiLesen", controllerInitData, DdeFormat, null, null);
                 // The wait result is ignored; after 1 s EndPoke blocks until completion or a DDE
                 // error.
-                result2.AsyncWaitHandle.WaitOne(1000, false);
+                result2.AsyncWaitHandle.WaitOne(DdeTimeout, false);
                 _clientVissim.EndPoke(result2);
             }
             catch (Exception e)
@@ -124,8 +125,8 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
         {
             try
             {
-                IAsyncResult result = _clientVissim.BeginPoke(item, data, 128, null, null);
-                result.AsyncWaitHandle.WaitOne(1000, false);
+                IAsyncResult result = _clientVissim.BeginPoke(item, data, DdeFormat, null, null);
+                result.AsyncWaitHandle.WaitOne(DdeTimeout, false);
                 _clientVissim.EndPoke(result);
                 return true;
             }
@@ -146,8 +147,8 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
         {
             try
             {
-                IAsyncResult result = _clientVissim.BeginRequest(item, 128, null, null);
-                result.AsyncWaitHandle.WaitOne(1000, false);
+                IAsyncResult result = _clientVissim.BeginRequest(item, DdeFormat, null, null);
+                result.AsyncWaitHandle.WaitOne(DdeTimeout, false);
                 data = _clientVissim.EndRequest(result);
                 return true;
             }
@@ -173,12 +174,12 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
 
         public void Poke(string messageParam2, byte[] data)
         {
-            _clientVissim.Poke(messageParam2, data, 128, 1000);
+            _clientVissim.Poke(messageParam2, data, DdeFormat, DdeTimeout);
         }
 
         public byte[] Request(string messageParam2)
         {
-            return _clientVissim.Request(messageParam2, 128, 1000);
+            return _clientVissim.Request(messageParam2, DdeFormat, DdeTimeout);
         }
     }
     
