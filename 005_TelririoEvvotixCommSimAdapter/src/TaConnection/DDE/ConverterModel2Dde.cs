@@ -1,5 +1,6 @@
 using Telririo.Evvotix.Comm.SimAdapter.Model;
 using System;
+using static Telririo.Evvotix.Comm.SimAdapter.Controller.Constants;
 
 namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
 {
@@ -33,7 +34,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
             _buffer.WriteTrippel((int)DDEIds.SilentModeOn, _intersection.IntersectionNumber, System.Convert.ToInt32(!verbose));
             // TkStates must hold at least four entries; they are indexed by position 0..3 and not
             // by intersection number.
-            for (var i = 0; i < 4; i++)
+            for (var i = 0; i < MAXPI; i++)
                 _buffer.WriteTrippel((int)DDEIds.TkStates, i, System.Convert.ToInt32(_intersection.Runtime.TkStates[i]));
 
             foreach (var sg in _intersection.Signalgroups.Values)
@@ -77,7 +78,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
             _buffer.WriteTrippel((int)DDEIds.PtSwitch, _intersection.IntersectionNumber, System.Convert.ToInt32(_intersection.Runtime.PtState));
             _buffer.WriteTrippel((int)DDEIds.AutomaticMode, _intersection.IntersectionNumber, System.Convert.ToInt32(false));
             _buffer.WriteTrippel((int)DDEIds.SilentModeOn, _intersection.IntersectionNumber, System.Convert.ToInt32(!verbose));
-            for (var i = 0; i < 4; i++)
+            for (var i = 0; i < MAXPI; i++)
                 _buffer.WriteTrippel((int)DDEIds.TkStates, i, System.Convert.ToInt32(_intersection.Runtime.TkStates[i]));
 
             foreach (var sg in _intersection.Signalgroups.Values)
