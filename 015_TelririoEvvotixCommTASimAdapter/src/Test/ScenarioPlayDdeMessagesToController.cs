@@ -110,7 +110,7 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 			{
 				int start = pos * 4;
 				result[pos++] = BitConverter.ToInt32(resultFromController, start);
-				if (result[pos - 1] == 999)
+				if (result[pos - 1] == (int)DDEIds.End)
 					break;
 				if (pos < result.Length)
 					result[pos++] = BitConverter.ToInt32(resultFromController, start + 4);
