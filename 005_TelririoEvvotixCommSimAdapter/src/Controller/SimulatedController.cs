@@ -83,7 +83,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Controller
                 return 0;
             }
 
-            long tx = (cycle + (long)sp.SwitchOnPoint - (long)sp.SwitchOnProgramDuration - 1) % cycle;
+            long tx = (cycle + sp.SwitchOnPoint - sp.SwitchOnProgramDuration - 1) % cycle;
             return (uint)((tx + cycle) % cycle);
         }
 

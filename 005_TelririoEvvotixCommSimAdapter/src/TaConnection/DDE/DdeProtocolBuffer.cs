@@ -53,7 +53,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.TaConnection.DDE
             WriteTrippel((int)DDEIds.C2Priority, index, (int)tel.Priority);
             WriteTrippel((int)DDEIds.C2Length, index, (int)tel.Length);
             WriteTrippel((int)DDEIds.C2Direction, index, (int)tel.Direction);
-            WriteTrippel((int)DDEIds.C2TimeTableSituation, index, (int)tel.TimeTableSituation);
+            WriteTrippel((int)DDEIds.C2TimeTableSituation, index, tel.TimeTableSituation);
         }
 
         /// <summary>
