@@ -132,9 +132,7 @@ public class EvvotixConnection
             return null;
         }
         
-        var m = ANMessage.Parser.ParseFrom(data);
-        
-        return m;
+        return ANMessage.Parser.ParseFrom(data);
     }
 
     public bool DataForNextSimulationStepAvailable()
@@ -179,8 +177,7 @@ public class EvvotixConnection
         {
             return null;
         }
-        var msg = ANMessage.Parser.ParseFrom(data);
-        return msg;
+        return ANMessage.Parser.ParseFrom(data);
     }
 
     private static readonly System.Threading.Mutex _mutexGetAnMsg = new(false);

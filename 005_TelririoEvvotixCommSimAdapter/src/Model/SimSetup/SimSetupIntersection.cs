@@ -217,8 +217,7 @@ namespace Telririo.Evvotix.Comm.SimAdapter.Model.SimSetup
                 using (var stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
                 {
                     var serializer = new DataContractJsonSerializer(typeof(SimSetupIntersection));
-                    var instance = serializer.ReadObject(stream);
-                    return instance as SimSetupIntersection;
+                    return serializer.ReadObject(stream) as SimSetupIntersection;
                 }
             }
             catch (Exception e)
