@@ -91,9 +91,7 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 			// message {...}" yields "{...}".
 			string json = line.Substring(indexMsg + searchToken.Length).Trim();
 
-			var message = _anParser.ParseJson(json);
-
-			return message;
+			return _anParser.ParseJson(json);
 		}
 
 		private TelririoMessage GetNextTelririoMessage()
@@ -116,9 +114,7 @@ namespace Telririo.Evvotix.Comm.TASimAdapter.Test
 
 			string json = line.Substring(indexMsg + searchToken.Length).Trim();
 
-			var message = _telririoParser.ParseJson(json);
-
-			return message;
+			return _telririoParser.ParseJson(json);
 		}
 
 		public void Stop()
