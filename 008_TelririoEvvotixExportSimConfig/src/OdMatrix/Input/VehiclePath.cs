@@ -1,4 +1,5 @@
 using com.telririo.datamodel.ger;
+using Telririo.Evvotix.Export.SimConfig.Shared.Lanes;
 using Telririo.Evvotix.Export.SimConfig.Shared.VehicleTypes;
 using System.Collections.Generic;
 
@@ -22,8 +23,8 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Input
             // Recovers the leg number from the encoded section ids: approach 302 / 100 gives leg
             // 3, exit 3002 / 1000 gives leg 3. This holds only while section numbers stay below
             // the multiplier.
-            ApproachLegNr = approachSection / 100;
-            ExitLegNr = exitSection / 1000;
+            ApproachLegNr = approachSection / (int)LinkSectionFlag.Approach;
+            ExitLegNr = exitSection / (int)LinkSectionFlag.Exit;
 
             VehicleType = flowtype;
 

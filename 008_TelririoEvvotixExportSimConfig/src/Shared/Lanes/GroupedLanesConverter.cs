@@ -54,7 +54,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.Lanes
             {
                 // Exit keys add leg number times 1000, e.g. section 2 on leg 3 gives 3002, so they
                 // never equal approach keys of the same leg, which use times 100 (302).
-                var lastExitSection = exitSectionNr.Value + leg.Nr * 1000;
+                var lastExitSection = exitSectionNr.Value + leg.Nr * (int)LinkSectionFlag.Exit;
 
                 var currentLanes = exit.getFahrstreifenList(exitSectionNr.Value, true).ToList();
                 RunCorrections(currentLanes);
@@ -80,7 +80,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.Lanes
 
             if (lastApproachSection != null)
             {
-                var lastApproachSectionId = lastApproachSection.Value + leg.Nr * 100;
+                var lastApproachSectionId = lastApproachSection.Value + leg.Nr * (int)LinkSectionFlag.Approach;
 
                 var currentLanes = approach?.getFahrstreifenList(lastApproachSection.Value, true).ToList();
                 RunCorrections(currentLanes);
