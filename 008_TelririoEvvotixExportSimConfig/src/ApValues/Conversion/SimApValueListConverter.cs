@@ -58,7 +58,7 @@ namespace Telririo.Evvotix.Export.SimConfig.ApValues.Conversion
                 // The parameter with this id and the name "Rahmen" is filtered under the other id,
                 // so its instances come from the type mapped to that id. The name comparison is
                 // ordinal, so it is case-sensitive.
-                int parameterId = NeedToChangeForSDMFrame(simApValue.Id, evvotixApvalue.Name) ? 2687137 : simApValue.Id;
+                int parameterId = NeedToChangeForSDMFrame(simApValue.Id, evvotixApvalue.Name) ? ApValueConstantsEvvotix.OITD_SG : simApValue.Id;
                 // Uses the copied MinIndex and MaxIndex. If they are equal, the single index is
                 // returned without a type lookup.
                 simApValue.Instances = instanceFilter.Filter(parameterId, simApValue.MinIndex, simApValue.MaxIndex);
@@ -68,7 +68,7 @@ namespace Telririo.Evvotix.Export.SimConfig.ApValues.Conversion
 
         private bool NeedToChangeForSDMFrame(int parameterID, string apvalueName)
         {
-            if (parameterID == 3932332 && string.CompareOrdinal(apvalueName, "Rahmen") == 0)
+            if (parameterID == ApValueConstantsEvvotix.OITD_STAGE_FRAME && string.CompareOrdinal(apvalueName, "Rahmen") == 0)
             {
                 return true;
             }
