@@ -118,9 +118,9 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
 
         private void FillRedAndGreenEnds(Signalgruppe signalgroup, SGSchaltzeiten switchingTime, List<SGSchaltzeitenElement> redEnds, List<SGSchaltzeitenElement> greenEnds)
         {
-            // An out-of-range value means the first element never counts as a repeat of the state
+            // The unknown state means the first element never counts as a repeat of the state
             // before it.
-            SignalgruppenZustand? previousState = (SignalgruppenZustand)9999;
+            SignalgruppenZustand? previousState = SignalgruppenZustand.UNKNOWN_9999;
             foreach (var element in switchingTime.SchaltzeitpunktList)
             {
                 var state = signalgroup.Signalisierung?.GetFreiSperrenState(element.Bild);
