@@ -17,17 +17,17 @@ namespace Telririo.Evvotix.Export.SimAdapter.Input
 		{
 			// Matches exact types only, so subclasses are not picked up. Only the first
 			// intersection of each kind is used.
-			KnotenGv intersectionWithTrafficactuatedSignals =
+			KnotenGv basicSupply =
 				intersectionElements.FirstOrDefault(elem => elem.GetType() == typeof(KnotenGv)) as KnotenGv;
-			KnotenVv intersectionWithTimecontrolledSignals =
+			KnotenVv trafficSupply =
 				intersectionElements.FirstOrDefault(elem => elem.GetType() == typeof(KnotenVv)) as KnotenVv;
-			// Signal groups and detectors come from the traffic-actuated intersection. Signal
-			// programs and switch-on programs come from the time-controlled one. Lists stay null
-			// when that intersection is absent.
-			Signalgroups = intersectionWithTrafficactuatedSignals?.SignalgruppeList.ToList();
-			Detectors = intersectionWithTrafficactuatedSignals?.DetektorList.ToList();
-			Signalprograms = intersectionWithTimecontrolledSignals?.SignalprogrammList.ToList();
-			SwitchOnPrograms = intersectionWithTimecontrolledSignals?.EinschaltprogrammList.ToList();
+			// Signal groups and detectors come from the basic supply (KnotenGv). Signal programs
+			// and switch-on programs come from the traffic supply (KnotenVv). Lists stay null when
+			// that element is absent.
+			Signalgroups = basicSupply?.SignalgruppeList.ToList();
+			Detectors = basicSupply?.DetektorList.ToList();
+			Signalprograms = trafficSupply?.SignalprogrammList.ToList();
+			SwitchOnPrograms = trafficSupply?.EinschaltprogrammList.ToList();
 		}
 	}
 }
