@@ -75,11 +75,11 @@ namespace Telririo.Evvotix.Export.SimConfig.Preprocessing
             }
 
             // Removal happens after the loop because changing the list during foreach would throw.
-            callingPointsToDelete.ForEach(invisible =>
-            callingPoints.Remove(invisible));
+            callingPointsToDelete.ForEach(callingPoint =>
+            callingPoints.Remove(callingPoint));
 
-            detectorsToDelete.ForEach(invisible =>
-            detectors.Remove(invisible));
+            detectorsToDelete.ForEach(detector =>
+            detectors.Remove(detector));
         }
 
         #endregion Private methods

@@ -231,7 +231,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared
         /// </summary>
         private void ConvertAttachments(List<GerConfigElement> intersectionElements)
         {
-            InputModel.Attachments = intersectionElements.Where(index => index.GetType() == typeof(Attachment)).ToList();
+            InputModel.Attachments = intersectionElements.Where(elem => elem.GetType() == typeof(Attachment)).ToList();
         }
     }
 }

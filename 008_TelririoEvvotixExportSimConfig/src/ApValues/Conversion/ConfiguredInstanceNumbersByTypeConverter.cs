@@ -22,16 +22,16 @@ namespace Telririo.Evvotix.Export.SimConfig.ApValues.Conversion
             input.Detectors?.ForEach(det => ConfiguredInstanceNumbersByType.ConfiguredInstances[typeof(com.telririo.datamodel.ger.Detektor)].Add(det.Nr));
 
             ConfiguredInstanceNumbersByType.ConfiguredInstances.Add(typeof(com.telririo.datamodel.ger.Signalgruppe), new List<int>());
-            input.Signalgroups?.ForEach(det => ConfiguredInstanceNumbersByType.ConfiguredInstances[typeof(com.telririo.datamodel.ger.Signalgruppe)].Add(det.Nr));
+            input.Signalgroups?.ForEach(sg => ConfiguredInstanceNumbersByType.ConfiguredInstances[typeof(com.telririo.datamodel.ger.Signalgruppe)].Add(sg.Nr));
 
             ConfiguredInstanceNumbersByType.ConfiguredInstances.Add(typeof(com.telririo.datamodel.ger.Phase), new List<int>());
-            input.Stages?.ForEach(det => ConfiguredInstanceNumbersByType.ConfiguredInstances[typeof(com.telririo.datamodel.ger.Phase)].Add(det.Nr));
+            input.Stages?.ForEach(stage => ConfiguredInstanceNumbersByType.ConfiguredInstances[typeof(com.telririo.datamodel.ger.Phase)].Add(stage.Nr));
 
             ConfiguredInstanceNumbersByType.ConfiguredInstances.Add(typeof(com.telririo.datamodel.ger.OevRichtung), new List<int>());
-            input.PublicTransport?.ForEach(det => ConfiguredInstanceNumbersByType.ConfiguredInstances[typeof(com.telririo.datamodel.ger.OevRichtung)].Add(det.Nr));
+            input.PublicTransport?.ForEach(direction => ConfiguredInstanceNumbersByType.ConfiguredInstances[typeof(com.telririo.datamodel.ger.OevRichtung)].Add(direction.Nr));
 
             ConfiguredInstanceNumbersByType.ConfiguredInstances.Add(typeof(com.telririo.datamodel.ger.Teilknoten), new List<int>());
-            input.PartialIntersections?.ForEach(det => ConfiguredInstanceNumbersByType.ConfiguredInstances[typeof(com.telririo.datamodel.ger.Teilknoten)].Add(det.Nr));
+            input.PartialIntersections?.ForEach(partialIntersection => ConfiguredInstanceNumbersByType.ConfiguredInstances[typeof(com.telririo.datamodel.ger.Teilknoten)].Add(partialIntersection.Nr));
 
             // Dictionary.Add throws on a duplicate key, so each type may be registered only once
             // here.

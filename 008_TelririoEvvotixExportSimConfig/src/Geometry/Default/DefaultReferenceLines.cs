@@ -88,8 +88,8 @@ namespace Telririo.Evvotix.Export.SimConfig.Geometry.Default
 
                 // IndexOf returns the first match, so a group that appears twice in the list is
                 // placed by its first position.
-                var firstList = signalgroups.Where(det => signalgroups.IndexOf(det) < signalgroupsPerReferenceLane).ToList();
-                var lastList = signalgroups.Where(det => signalgroups.IndexOf(det) >= signalgroupsPerReferenceLane).ToList();
+                var firstList = signalgroups.Where(signalgroup => signalgroups.IndexOf(signalgroup) < signalgroupsPerReferenceLane).ToList();
+                var lastList = signalgroups.Where(signalgroup => signalgroups.IndexOf(signalgroup) >= signalgroupsPerReferenceLane).ToList();
 
                 firstList.ForEach(signalgroup => { AddToReferenceLine(lines[0], signalgroup);});
                 lastList.ForEach(signalgroup => { AddToReferenceLine(lines[1], signalgroup);});

@@ -47,7 +47,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.Lanes
 
         private void AddExitLanes(List<Ausfahrt> exits, Arm leg, Dictionary<int, List<Fahrstreifen>> lanes)
         {
-            var exit = exits.FirstOrDefault(approach => approach.ConfigID == leg.AusfahrtRef?.ID);
+            var exit = exits.FirstOrDefault(candidate => candidate.ConfigID == leg.AusfahrtRef?.ID);
             var exitSectionNr = exit?.AbschnittList.FirstOrDefault()?.Nr;
 
             if (exitSectionNr != null)
