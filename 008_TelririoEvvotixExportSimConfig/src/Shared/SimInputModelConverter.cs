@@ -104,7 +104,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared
             List<Signalgruppe> signalgroupList,
             List<Detektor> detectorList)
         {
-            var demandSignalgroupList = new List<Signalgruppe>();
+            var extensionSignalgroupList = new List<Signalgruppe>();
             if (trafficActuation?.PdmParameter != null)
             {
                 foreach (var pdmSgExtensionSet in trafficActuation.PdmParameter?.BemessungList)
@@ -112,7 +112,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared
                     foreach (var pdmExtensionElement in pdmSgExtensionSet.BemessungList)
                     {
                         FillFromDetectorReferenceList(
-                            demandSignalgroupList, 
+                            extensionSignalgroupList, 
                             signalgroupList, 
                             detectorList, 
                             pdmExtensionElement.DetRef);
@@ -120,7 +120,7 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared
                 }
             }
 
-            return demandSignalgroupList;
+            return extensionSignalgroupList;
         }
 
         /// <summary>

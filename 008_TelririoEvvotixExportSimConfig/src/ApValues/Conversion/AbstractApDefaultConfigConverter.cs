@@ -54,15 +54,15 @@ namespace Telririo.Evvotix.Export.SimConfig.ApValues.Conversion
         {
             // Only the first parameter with this Kfg key is used. If none matches, nothing is
             // added and no placeholder row appears.
-            ApValueEvvotix targetStage = apValues.FirstOrDefault(apValue => apValue.Kfg == kfgKey);
+            ApValueEvvotix matchingApValue = apValues.FirstOrDefault(apValue => apValue.Kfg == kfgKey);
 
-            if (targetStage == null) return;
+            if (matchingApValue == null) return;
             
             // The parameter's OitdNr decides whether its index range is replaced by the configured
             // instance numbers (see ConfiguredInstancesFilter).
-            SimApValueConfig targetStageInstance = CreateFilteredInstance(instanceFilter, targetStage.OitdNr, targetStage.Name, targetStage.MinIndex, targetStage.MaxIndex);
+            SimApValueConfig filteredInstance = CreateFilteredInstance(instanceFilter, matchingApValue.OitdNr, matchingApValue.Name, matchingApValue.MinIndex, matchingApValue.MaxIndex);
 
-            defaultConfig.Add(targetStageInstance);
+            defaultConfig.Add(filteredInstance);
         }
 
         /// <summary>

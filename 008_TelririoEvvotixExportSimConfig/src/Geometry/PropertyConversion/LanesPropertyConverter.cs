@@ -90,9 +90,9 @@ public class LanesPropertyConverter : IPropertyConverter<Fahrstreifen>
 
 		if (targetConnections.Any())
 		{
-			foreach (var sourceTurningRelation in targetConnections)
+			foreach (var targetTurningRelation in targetConnections)
 			{
-				if (!string.IsNullOrEmpty(sourceTurningRelation.ConfigID)) properties.connectsFrom.Add(sourceTurningRelation.ConfigID);
+				if (!string.IsNullOrEmpty(targetTurningRelation.ConfigID)) properties.connectsFrom.Add(targetTurningRelation.ConfigID);
 			}
 
 			Convert(targetConnections, properties);

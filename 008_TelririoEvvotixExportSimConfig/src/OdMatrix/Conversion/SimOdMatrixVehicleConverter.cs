@@ -283,13 +283,13 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
             List<OdMatrixEntry> entries,
             float factor)
         {
-            OdMatrixEntry odMatrixEntryCyclePublicTransport = new OdMatrixEntry
+            OdMatrixEntry odMatrixEntry = new OdMatrixEntry
             {
                 OriginSection = originSection,
                 DestinationSection = destinationSection,
                 Trips = (weight ?? 0) * factor
             };
-            entries.Add(odMatrixEntryCyclePublicTransport);
+            entries.Add(odMatrixEntry);
         }
 
         private void AddEntries(SimOdMatrices simOdMatrices, 

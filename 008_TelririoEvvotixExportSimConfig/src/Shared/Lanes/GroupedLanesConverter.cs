@@ -54,20 +54,20 @@ namespace Telririo.Evvotix.Export.SimConfig.Shared.Lanes
             {
                 // Exit keys add leg number times 1000, e.g. section 2 on leg 3 gives 3002, so they
                 // never equal approach keys of the same leg, which use times 100 (302).
-                var lastExitSection = exitSectionNr.Value + leg.Nr * (int)LinkSectionFlag.Exit;
+                var exitSectionId = exitSectionNr.Value + leg.Nr * (int)LinkSectionFlag.Exit;
 
                 var currentLanes = exit.getFahrstreifenList(exitSectionNr.Value, true).ToList();
                 RunCorrections(currentLanes);
 
                 // Keys can collide across legs, such as leg 1 section 1001 against leg 2 section
                 // 1; such lanes are merged into one list.
-                if (lanes.ContainsKey(lastExitSection))
+                if (lanes.ContainsKey(exitSectionId))
                 {
-                    lanes[lastExitSection].AddRange(currentLanes);
+                    lanes[exitSectionId].AddRange(currentLanes);
                     return;
                 }
 
-                lanes.Add(lastExitSection, currentLanes);
+                lanes.Add(exitSectionId, currentLanes);
             }
         }
 
