@@ -16,10 +16,10 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
         private readonly List<SimSignalgroup> _simObjects;
         private readonly List<Signalgruppe> _signalgroups;
 
-        public SimSignalgroupsConverter(List<Signalgruppe> simSignalgroups, List<SimSignalgroup> simObjects)
+        public SimSignalgroupsConverter(List<Signalgruppe> signalgroups, List<SimSignalgroup> simObjects)
         {
             _simObjects = simObjects;
-            _signalgroups = simSignalgroups;
+            _signalgroups = signalgroups;
         }
 
         /// <summary>

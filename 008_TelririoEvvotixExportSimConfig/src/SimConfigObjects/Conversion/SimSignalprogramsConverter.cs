@@ -20,9 +20,9 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
         public SimSignalprogramsConverter(
             List<Signalprogramm> signalprograms,
             List<Signalgruppe> signalgroups,
-            List<SimSignalprogram> simSignalgroups)
+            List<SimSignalprogram> simSignalprograms)
         {
-            _simObjects = simSignalgroups;
+            _simObjects = simSignalprograms;
             _signalgroups = signalgroups;
             _signalprograms = signalprograms;
         }
