@@ -43,8 +43,8 @@ namespace Telririo.Evvotix.Export.Preparation.Parser
 
                 // A child without FahrstreifenRef gives null here and GetValue then throws.
                 // SopParser turns that into a null detector list.
-                var InductionLoop = GetElement("FahrstreifenRef", list);
-                refX.FahrstreifenRef.ID = GetValue("ID", InductionLoop);
+                var laneRef = GetElement("FahrstreifenRef", list);
+                refX.FahrstreifenRef.ID = GetValue("ID", laneRef);
             }
             
             return detector;

@@ -164,12 +164,12 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
         /// <summary>
         /// Duplicates by number are dropped, keeping the first occurrence.
         /// </summary>
-        private void ProcessCallingPoint(List<string> lineToProcess, string detectorString)
+        private void ProcessCallingPoint(List<string> lineToProcess, string callingPointString)
         {
             var callingpoint = new Meldepunkt();
             ProcessName(lineToProcess, callingpoint);
-            ProcessNumber(lineToProcess, detectorString, callingpoint);
-            if (!CallingPoints.Exists(det => det.Nr == callingpoint.Nr))
+            ProcessNumber(lineToProcess, callingPointString, callingpoint);
+            if (!CallingPoints.Exists(existing => existing.Nr == callingpoint.Nr))
             {
                 CallingPoints.Add(callingpoint);
             }
@@ -213,7 +213,7 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
             ProcessName(lineToProcess, signalgroup);
             ProcessNumber(lineToProcess, signalgroupString, signalgroup);
             ProcessSignalgroupTimes(lineToProcess, signalgroup, signalSequence);
-            if (!Signalgroups.Exists(det => det.Nr == signalgroup.Nr))
+            if (!Signalgroups.Exists(existing => existing.Nr == signalgroup.Nr))
             {
                 Signalgroups.Add(signalgroup);
             }
@@ -233,10 +233,10 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
         /// An unparsable number gives 0, and then all such objects collide on number 0 in the
         /// duplicate checks.
         /// </summary>
-        private static void ProcessNumber(List<string> lineToProcess, string signalgroupString, GerConfigObject gerConfigObject)
+        private static void ProcessNumber(List<string> lineToProcess, string numberKey, GerConfigObject gerConfigObject)
         {
-            int.TryParse(lineToProcess[lineToProcess.IndexOf(signalgroupString) + 1], out var sgNumber);
-            gerConfigObject.Nr = sgNumber;
+            int.TryParse(lineToProcess[lineToProcess.IndexOf(numberKey) + 1], out var number);
+            gerConfigObject.Nr = number;
         }
 
         /// <summary>
