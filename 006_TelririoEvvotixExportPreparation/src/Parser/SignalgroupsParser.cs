@@ -34,8 +34,7 @@ namespace Telririo.Evvotix.Export.Preparation.Parser
             // and SopParser then yields null for all signal groups.
             signalGroup.Hauptrichtung = bool.Parse(GetValue(MAIN_DIRECTION_KEY, sg));
             // A missing SgTyp gives the enum value 0, and an unknown name throws.
-            SignalgruppenTyp sgyp = ParseEnum<SignalgruppenTyp>(GetValue(SG_TYPE_KEY, sg));
-            signalGroup.SgTyp = sgyp;
+            signalGroup.SgTyp = ParseEnum<SignalgruppenTyp>(GetValue(SG_TYPE_KEY, sg));
             return signalGroup;
         }
     }

@@ -45,8 +45,7 @@ namespace Telririo.Evvotix.Export.Preparation.Preparation
                     // version element or id are counted as failures.
                     var configId = (elements?.FirstOrDefault(elem => elem.GetType() == typeof(KnotenVersion)) as KnotenVersion)?.ConfigID;
                     var directory = fileInfo.Directory?.FullName ?? throw new InvalidOperationException();
-                    var combine = configId ?? throw new InvalidOperationException();
-                    var path = Path.Combine(directory, combine);
+                    var path = Path.Combine(directory, configId ?? throw new InvalidOperationException());
                     var exportResult = new SingleSimAdapterExport(path, "Evvotix", "simulation_adapter_objects.json", elements)
                         .Start();
                     // Both exports are recorded separately, so either failing makes Success false.

@@ -71,11 +71,10 @@ namespace Telririo.Evvotix.Export.SimConfig.Geometry.Factory
         /// </summary>
         private List<AbstractGeometryConverter> CreateDefaultGeometryConverters(GeometryInputModel input)
         {
-            var converters = new List<AbstractGeometryConverter>
+            return new List<AbstractGeometryConverter>
             {
                 new DefaultGeometryObjectsConverter(input.Signalgroups, input.Detectors)
             };
-            return converters;
         }
     }
 
