@@ -48,7 +48,7 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
             // A null volume flow yields a null list here, and the foreach in
             // OdMatrixEntriesForCrossings then throws.
             var odMatrixEntriesForCrossingsWithPedestrians = OdMatrixEntriesForCrossings(furtenBelastungElementsWithPedestrians?.ToList()).ToList();
-            var odMatrixEntriesForCrossingsWithBikes = furtenBelastungElementsWithBikes?.Select(loadElement => new OdMatrixEntryCrossing() { Crossing = loadElement.FurtNr, Count = (float)(loadElement.AnzRad ?? 0) }).ToList();
+            var odMatrixEntriesForCrossingsWithBikes = furtenBelastungElementsWithBikes?.Select(loadElement => new OdMatrixEntryCrossing() { Crossing = loadElement.FurtNr, Count = loadElement.AnzRad ?? 0 }).ToList();
 
             // A matrix is added only if at least one crossing has a nonzero count, so an all-zero
             // hour produces no pedestrian matrix.
@@ -74,7 +74,7 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
                 var odMatrixEntryCrossing = new OdMatrixEntryCrossing() { Crossing = loadElement.FurtNr};
                 {
                     // Only pedestrian entries are built here, so AnzFg is tried first.
-                    odMatrixEntryCrossing.Count = (float)(loadElement.AnzFg ?? loadElement.AnzRad ?? 0);
+                    odMatrixEntryCrossing.Count = loadElement.AnzFg ?? loadElement.AnzRad ?? 0;
                 }
                 odMatrixEntries.Add(odMatrixEntryCrossing);
             }
