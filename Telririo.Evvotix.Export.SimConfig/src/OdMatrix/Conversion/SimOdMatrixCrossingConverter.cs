@@ -47,8 +47,8 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
 
             // A null volume flow yields a null list here, and the foreach in
             // OdMatrixEntriesForCrossings then throws.
-            var odMatrixEntriesForCrossingsWithPedestrians = OdMatrixEntriesForCrossings(furtenBelastungElementsWithPedestrians?.ToList()).ToList();
-            var odMatrixEntriesForCrossingsWithBikes = furtenBelastungElementsWithBikes?.Select(loadElement => new OdMatrixEntryCrossing() { Crossing = loadElement.FurtNr, Count = loadElement.AnzRad ?? 0 }).ToList();
+            var odMatrixEntriesForCrossingsWithPedestrians = OdMatrixEntriesForCrossings(furtenBelastungElementsWithPedestrians?.ToList(), loadElement => loadElement.AnzFg).ToList();
+            var odMatrixEntriesForCrossingsWithBikes = OdMatrixEntriesForCrossings(furtenBelastungElementsWithBikes?.ToList(), loadElement => loadElement.AnzRad).ToList();
 
             // A matrix is added only if at least one crossing has a nonzero count, so an all-zero
             // hour produces no pedestrian matrix.
@@ -64,17 +64,15 @@ namespace Telririo.Evvotix.Export.SimConfig.OdMatrix.Conversion
             }
         }
 
-        private IEnumerable<OdMatrixEntryCrossing> OdMatrixEntriesForCrossings(List<FurtenBelastungElement> crossingLoadElements)
+        private IEnumerable<OdMatrixEntryCrossing> OdMatrixEntriesForCrossings(List<FurtenBelastungElement> crossingLoadElements, Func<FurtenBelastungElement, int?> count)
         {
             var odMatrixEntries = new List<OdMatrixEntryCrossing>();
             foreach (var loadElement in crossingLoadElements)
             {
-                // The count falls back from AnzFg to AnzRad; bicycle entries are built separately
-                // in ConvertForCrossings from AnzRad alone.
+                // Each mode takes its own count: AnzFg for pedestrians, AnzRad for bicycles.
                 var odMatrixEntryCrossing = new OdMatrixEntryCrossing() { Crossing = loadElement.FurtNr};
                 {
-                    // Only pedestrian entries are built here, so AnzFg is tried first.
-                    odMatrixEntryCrossing.Count = loadElement.AnzFg ?? loadElement.AnzRad ?? 0;
+                    odMatrixEntryCrossing.Count = count(loadElement) ?? 0;
                 }
                 odMatrixEntries.Add(odMatrixEntryCrossing);
             }
