@@ -174,14 +174,10 @@ namespace com.telririo.configfwk.datamodel
             if (firstPath.Count != secondPath.Count) { return false; }
             for (int index = 0; index < firstPath.Count; index++)
             {
-                if (index < secondPath.Count)
-                {
-                    ModelTransition mt1 = firstPath[index];
-                    ModelTransition mt2 = secondPath[index];
+                ModelTransition mt1 = firstPath[index];
+                ModelTransition mt2 = secondPath[index];
 
-                    if (!mt1.Equals(mt2)) { return false; }
-                }
-                else { return false; }
+                if (!mt1.Equals(mt2)) { return false; }
             }
 
             return true;
