@@ -695,16 +695,16 @@ namespace com.telririo.configfwk.datamodel {
         }
 
         /// <summary>
-        /// Deserializes the content as T. With compressedContent, AttachmentData is replaced by its
-        /// decompressed form first, so a second call with the default would try to decompress plain
-        /// data.
+        /// Deserializes the content as T. With compressedContent, the stored data is decompressed
+        /// first; AttachmentData itself stays as it is.
         /// </summary>
         public T DeserializeContentAs<T>(bool compressedContent = true) {
             XmlSerializer serializer = new XmlSerializer(typeof(T));
+            byte[] content = this.AttachmentData;
             if (compressedContent) {
-                AttachmentData = Decompress(AttachmentData);
+                content = Decompress(content);
             }
-            using (MemoryStream mem = new MemoryStream(this.AttachmentData)) {
+            using (MemoryStream mem = new MemoryStream(content)) {
                 mem.Position = 0;
                 return (T)serializer.Deserialize(mem);
             }

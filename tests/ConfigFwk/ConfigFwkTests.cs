@@ -234,6 +234,22 @@ namespace Telririo.Tests.ConfigFwk
         }
 
         [Fact]
+        public void Attachment_DeserializedTwice_KeepsItsCompressedContent()
+        {
+            var xml = new MemoryStream();
+            new System.Xml.Serialization.XmlSerializer(typeof(List<int>)).Serialize(xml, new List<int> { 1, 2 });
+            var gzip = new MemoryStream();
+            using (var zip = new System.IO.Compression.GZipStream(gzip, System.IO.Compression.CompressionMode.Compress))
+                zip.Write(xml.ToArray(), 0, (int)xml.Length);
+            var attachment = new GerAttachment();
+            Assert.True(attachment.Load(gzip.ToArray()));
+
+            Assert.Equal(new List<int> { 1, 2 }, attachment.DeserializeContentAs<List<int>>());
+            Assert.Equal(new List<int> { 1, 2 }, attachment.DeserializeContentAs<List<int>>());
+            Assert.Equal(gzip.ToArray(), attachment.AttachmentData);
+        }
+
+        [Fact]
         public void FreeParam_WrittenAndReadBack_AsXml()
         {
             var element = new TestElement();
