@@ -90,7 +90,8 @@ namespace com.telririo.datamodel.ger
             // Sorts the sequences and picks the standard sequence once all sources have
             // contributed.
             foreach (Signalgruppe sg in KnotenGv.SignalgruppeList)
-                sg.Signalisierung.SortSignalfolgenAndSetStandardfolge();
+                if (sg.Signalisierung != null)
+                    sg.Signalisierung.SortSignalfolgenAndSetStandardfolge();
         }
 
         private void GenerateSignalSequencesForFireBrigadeAndBuestra()

@@ -507,5 +507,18 @@ namespace Telririo.Tests.DataModel
             var read = (com.telririo.datamodel.ger.logic.model.Planning.Capacity.Hbs2015.LaneLoads.PeakVolumeFlow)serializer.ReadStream(new MemoryStream(serializer.ObjectToByteArray(peak, peak.GetType())), peak.GetType());
             Assert.Equal(5, read.VolumeFlow);
         }
+
+        [Fact]
+        public void SignalfolgenGenerator_GroupWithoutSignalling_IsLeftOut()
+        {
+            var kv = new KnotenVersion();
+            kv.initialize();
+            var kgv = CreateKnotenGv();
+            kgv.SignalgruppeList[1].Signalisierung = null;
+
+            new SignalfolgenGenerator(kv, new OfficeMetaComponentVersion(), 1, null, null) { KnotenGv = kgv, KnotenVv = CreateKnotenVv(kgv) }.Execute("user");
+
+            Assert.Null(kgv.SignalgruppeList[1].Signalisierung);
+        }
     }
 }
