@@ -520,5 +520,18 @@ namespace Telririo.Tests.DataModel
 
             Assert.Null(kgv.SignalgruppeList[1].Signalisierung);
         }
+
+        [Fact]
+        public void Steuergeraet_CopyTo_AddsNoSecondEntryToTheFamily()
+        {
+            var fam = new com.telririo.datamodel.ger.lexikon.SteuergeraeteFamilie();
+            var stg = new com.telririo.datamodel.ger.lexikon.Steuergeraet(1, Guid.NewGuid().ToString(), fam, "A");
+
+            stg.CopyTo(new com.telririo.datamodel.ger.lexikon.Steuergeraet());
+            // a controller without family
+            new com.telririo.datamodel.ger.lexikon.Steuergeraet().CopyTo(new com.telririo.datamodel.ger.lexikon.Steuergeraet());
+
+            Assert.Same(stg, fam.Controllers.Single());
+        }
     }
 }

@@ -35,9 +35,10 @@ namespace com.telririo.datamodel.ger.lexikon
 			var d = dest as Steuergeraet;
 			d.Familie = Familie;
 			d.FamilieId = FamilieId;
-			// The copy is added to the source's family as well, so each call adds another
-			// controller entry.
-			Familie.Controllers.Add(d);
+			// The copy is added to the source's family only if the family has no controller with
+			// its id yet.
+			if (Familie != null && !Familie.Controllers.Exists(c => c.Id == d.Id))
+				Familie.Controllers.Add(d);
 		}
 
 		internal override void PrepareListsForSave()
