@@ -549,7 +549,7 @@ namespace com.telririo.datamodel.ger
         internal int TransformToDBBit(bool value)
         {
             // Stores BitPos when value is true and 0 when false.
-            return Convert.ToInt32(BitPos & Convert.ToInt32(value));
+            return value ? BitPos : 0;
         }
 
         internal int TransformToDBBits(int oldValue, int insert, int dataSize)

@@ -533,5 +533,14 @@ namespace Telririo.Tests.DataModel
 
             Assert.Same(stg, fam.Controllers.Single());
         }
+
+        [Fact]
+        public void TransformToDBBit_True_StoresTheBitMask()
+        {
+            var desc = new OfficeMetaIntDescription { BitPos = 4 };
+            var toDb = typeof(OfficeMetaIntDescription).GetMethod("TransformToDBBit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Assert.Equal(4, toDb.Invoke(desc, new object[] { true }));
+            Assert.Equal(0, toDb.Invoke(desc, new object[] { false }));
+        }
     }
 }
