@@ -531,9 +531,13 @@ namespace com.telririo.datamodel.ger
             {
                 return dbValue;
             }
-            // A Factor above 1 makes the quotient 0, and the modulo below then throws
-            // DivideByZeroException.
+            // A Factor above 1 makes the quotient 0: each raw step is longer than a clock tick,
+            // so the value is returned unrounded.
             var quotient = (int) (systemClockMs / 1000.0 / factorLocal);
+            if (quotient == 0)
+            {
+                return dbValue;
+            }
             if (dbValue % quotient < 0.5 / factorLocal)
             {
                 return dbValue - dbValue % quotient;

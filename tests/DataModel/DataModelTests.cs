@@ -542,5 +542,16 @@ namespace Telririo.Tests.DataModel
             Assert.Equal(4, toDb.Invoke(desc, new object[] { true }));
             Assert.Equal(0, toDb.Invoke(desc, new object[] { false }));
         }
+
+        [Fact]
+        public void CorrectCalculation_IntegerFieldWithFactorAboveOne_ResetsFactor()
+        {
+            OfficeMetaIntDescription.TimeValuesBasedOnZeroResolver = () => false;
+            var desc = new OfficeMetaIntDescription { Factor = 2, MaxValue = 10 };
+
+            desc.CorrectCalculation(false, OfficeMetaEditorFieldType.FetInteger_2);
+
+            Assert.Equal(1, desc.Factor);
+        }
     }
 }
