@@ -657,7 +657,7 @@ namespace com.telririo.datamodel.ger
             if (editorType == OfficeMetaEditorFieldType.FetInteger_2)
             {
                 // Für Int ist "TransformToDB(TransformFrom())" die Identität
-                if ((Factor != 1) && (Scaling != 0))
+                if ((Factor != 1) || (Scaling != 0))
                 {
                     return false;
                 }

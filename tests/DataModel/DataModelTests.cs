@@ -553,5 +553,13 @@ namespace Telririo.Tests.DataModel
 
             Assert.Equal(1, desc.Factor);
         }
+
+        [Fact]
+        public void IsCalculationCorrect_IntegerFieldWithFactorOrScaling_IsFalse()
+        {
+            Assert.False(new OfficeMetaIntDescription { Factor = 0.5 }.IsCalculationCorrect(false, OfficeMetaEditorFieldType.FetInteger_2));
+            Assert.False(new OfficeMetaIntDescription { Factor = 1, Scaling = 0.5 }.IsCalculationCorrect(false, OfficeMetaEditorFieldType.FetInteger_2));
+            Assert.True(new OfficeMetaIntDescription { Factor = 1 }.IsCalculationCorrect(false, OfficeMetaEditorFieldType.FetInteger_2));
+        }
     }
 }
