@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.telririo.configfwk.datamodel;
@@ -8,6 +9,7 @@ using Telririo.Evvotix.Export.SimConfig.OdMatrix.Output;
 using Telririo.Evvotix.Export.SimConfig.Shared.Lanes;
 using Telririo.Evvotix.Export.SimConfig.Shared.VehicleTypes;
 using Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion;
+using Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Input;
 using Xunit;
 
 namespace Telririo.Tests.Export
@@ -103,6 +105,15 @@ namespace Telririo.Tests.Export
             Assert.Empty(GreenTimes(900, (red, 0)));
             // Unpaired switching points give no window.
             Assert.Empty(GreenTimes(900, (red, 100), (green, 400), (red, 600)));
+        }
+
+        [Fact]
+        public void SimObjects_FailWhenAConverterThrows()
+        {
+            // Detectors without a calling point list: the detector converter throws.
+            var input = new SimConfigObjectsInputModel { Detectors = new List<Detektor> { new Detektor { Nr = 11 } } };
+
+            Assert.Throws<NullReferenceException>(() => new SimConfigObjectsConverter(input).TryConvert());
         }
 
         [Fact]

@@ -63,15 +63,14 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
                 new SimPublicTransportConverter(_publicTransport, _allCallingpoints, _signalgroups, simObjects.PublicTransport),
             };
             
-            // Each converter runs in isolation, so one failure does not stop the others.
+            // A failing converter stops the conversion; its exception reaches the caller.
             converters.ForEach(TryConvert);
                     
             return simObjects;
         }
         
         /// <summary>
-        /// Any exception from a converter is swallowed. Its output may be partly written or
-        /// missing, and nothing reports this.
+        /// A converter whose precondition fails is skipped; any exception from it is rethrown.
         /// </summary>
         public void TryConvert(AbstractSimObjectsConverter converter)
         {
@@ -84,6 +83,7 @@ namespace Telririo.Evvotix.Export.SimConfig.SimConfigObjects.Conversion
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
