@@ -120,6 +120,27 @@ namespace Telririo.Tests.Export
         }
 
         [Fact]
+        public void SimConfigExport_WritesCallingPointFeatures_AsCallingPoints()
+        {
+            var elements = Sop6.Intersection(7);
+            var supply = elements.OfType<KnotenGv>().Single();
+            var callingPoint = new Meldepunkt { Nr = 3, Name = "M3" };
+            supply.MeldepunktList.Add(callingPoint);
+            supply.Lageplan = new Lageplan();
+            supply.Lageplan.ObjektLageList.Add(new LageplanObjekt
+            {
+                Anfang = new PointInt { X = 50, Y = 20 },
+                ObjektRef = new GerConfigObjectReference { ID = supply.ConfigID, Type = typeof(KnotenGv), ConfigObjectType = typeof(Meldepunkt), objID = callingPoint.ConfigID }
+            });
+
+            Assert.True(new SingleSimConfigExport(_dir, "Evvotix", ReadBack(elements), new List<ApValueEvvotix>()).Start());
+
+            var properties = Json("Evvotix", "Geometry.geojson")["features"].Single()["properties"];
+            Assert.Equal(new object[] { "Callingpoint", 3, "M3" }, new object[] { (string)properties["type"], (int)properties["nr"], (string)properties["name"] });
+            Assert.Equal(JTokenType.Null, properties["detectorNr"].Type);
+        }
+
+        [Fact]
         public void MultiExport_WritesEveryGoodConfiguration_AndFailsOnABrokenOne()
         {
             var one = Sop6.Intersection(1);

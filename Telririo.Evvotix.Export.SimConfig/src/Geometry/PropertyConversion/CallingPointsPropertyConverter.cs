@@ -7,19 +7,22 @@ using datamodel = com.telririo.datamodel;
 namespace Telririo.Evvotix.Export.SimConfig.Geometry.PropertyConversion
 {
     /// <summary>
-    /// Calling points are exported with detector properties, carrying only number and name.
+    /// Calling points are exported with calling point properties: number, name and the number of
+    /// their detector.
     /// </summary>
     public class CallingPointsPropertyConverter : IPropertyConverter<datamodel.ger.Meldepunkt>
     {
         /// <summary>
-        /// Unlike the default detectors, the type field is not set here.
+        /// The detector number stays empty when the calling point's detector cannot be resolved.
         /// </summary>
         public FeatureProperties TryConvert(datamodel.ger.Meldepunkt callingPoint)
         {
-            return new DetectorProperties
+            var detectorNr = callingPoint.DetNr;
+            return new CallingpointProperties
             {
                 nr = callingPoint.Nr,
-                name = callingPoint.Name
+                name = callingPoint.Name,
+                detectorNr = detectorNr != 0 ? detectorNr : (int?)null
             };
         }
     }
