@@ -296,7 +296,11 @@ namespace com.telririo.datamodel.ger
     MergeElement(kvContainerSrc.Gv, Gv, user);
     MergeElement(kvContainerSrc.Va, Va, user);
     MergeElement(kvContainerSrc.Sisi, Sisi, user);
-    MergeElement(kvContainerSrc.Mva, Mva, user);
+    // Mva is optional: a source without one has nothing to merge.
+    if (kvContainerSrc.Mva != null)
+    {
+      MergeElement(kvContainerSrc.Mva, Mva, user);
+    }
     MergeElement(kvContainerSrc.Qa, Qa, user);
     MergeElement(kvContainerSrc.Stg, Stg, user);
     MergeElement(kvContainerSrc.VaLogik, VaLogik, user);

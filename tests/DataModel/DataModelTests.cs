@@ -561,5 +561,28 @@ namespace Telririo.Tests.DataModel
             Assert.False(new OfficeMetaIntDescription { Factor = 1, Scaling = 0.5 }.IsCalculationCorrect(false, OfficeMetaEditorFieldType.FetInteger_2));
             Assert.True(new OfficeMetaIntDescription { Factor = 1 }.IsCalculationCorrect(false, OfficeMetaEditorFieldType.FetInteger_2));
         }
+
+        [Fact]
+        public void KnotenVersionContainer_MergeFrom_WithoutMva_MergesTheOtherParts()
+        {
+            KnotenVersionContainer Bundle(int nr)
+            {
+                var c = KnotenVersionContainer.CreateEmpty();
+                c.Qa = new KnotenQa();
+                c.VaLogik = new VALogik();
+                c.Knotenplan = new Knotenplan();
+                foreach (GerConfigElement e in new GerConfigElement[] { c.Qa, c.VaLogik, c.Knotenplan })
+                {
+                    e.initialize();
+                    e.pRef = c.Kv.CreateGerConfigElementReference();
+                }
+                c.Kv.Nr = nr;
+                return c;
+            }
+            var target = Bundle(1);
+            target.MergeFrom(Bundle(2), "user");
+            Assert.Equal(2, target.Kv.Nr);
+            Assert.Null(target.Mva);
+        }
     }
 }
