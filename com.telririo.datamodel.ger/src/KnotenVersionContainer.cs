@@ -713,10 +713,9 @@ namespace com.telririo.datamodel.ger
   private static void AddElemIfNotNull(List<GerConfigElement> elems,
           IElementReader reader, GerConfigElementReference elemRef)
   {
-    // Referenced parts that are missing from the workspace are skipped quietly. Validity is left
-    // to the Valid check. The name says "if not null", but the reference itself is dereferenced
-    // here and must not be null.
-    if (reader.elementExists(elemRef.ID))
+    // Referenced parts that are missing from the workspace, or not referenced at all, are skipped
+    // quietly. Validity is left to the Valid check.
+    if (elemRef != null && reader.elementExists(elemRef.ID))
     {
       var elem = reader.get(elemRef.ID, elemRef.Type);
       if (elem is KnotenGv)

@@ -306,7 +306,7 @@ namespace Telririo.Tests.DataModel
             public GerBasicReferenceList<GerIndexEntry> getIndex(Type elementType) { throw new NotSupportedException(); }
             public GerIndexEntry getIndexEntry(string elementId, Type elementType) { throw new NotSupportedException(); }
             public GerBasicReferenceList<GerIndexEntry> getFilteredIndex(string parentGuid, Type elementType) { throw new NotSupportedException(); }
-            public GerBasicReferenceList<GerIndexEntry> getAttachmentIndex(string elementId) { throw new NotSupportedException(); }
+            public GerBasicReferenceList<GerIndexEntry> getAttachmentIndex(string elementId) { return new GerBasicReferenceList<GerIndexEntry>(); }
             public GerBasicReferenceList<GerIndexEntry> getVersionIndex(string versionedElementId) { throw new NotSupportedException(); }
             public bool objectExists(string elementId, string objectId) { throw new NotSupportedException(); }
         }
@@ -583,6 +583,17 @@ namespace Telririo.Tests.DataModel
             target.MergeFrom(Bundle(2), "user");
             Assert.Equal(2, target.Kv.Nr);
             Assert.Null(target.Mva);
+        }
+
+        [Fact]
+        public void KnotenVersionContainer_Create_VersionWithUnsetParts_LoadsTheSetOnes()
+        {
+            var empty = KnotenVersionContainer.CreateEmpty();
+            var workspace = new MemoryWorkspace();
+            empty.ToList().ForEach(e => workspace.Add(e));
+            var container = KnotenVersionContainer.Create(empty.Kv, workspace);
+            Assert.Same(empty.Gv, container.Gv);
+            Assert.Null(container.Mva);
         }
     }
 }
