@@ -595,5 +595,18 @@ namespace Telririo.Tests.DataModel
             Assert.Same(empty.Gv, container.Gv);
             Assert.Null(container.Mva);
         }
+
+        [Fact]
+        public void MetaModel_AddFileInfoToModel_AddsObjectMissingInTheElement()
+        {
+            string file = Path.Combine(_dir, "MetaModel.xml"), typeFile = Path.Combine(_dir, "Types.xml");
+            MetaModel.CreateMetaModel(file, typeFile);
+            MetaModel loaded = MetaModel.LoadModel(file, typeFile);
+            MetaInfoElement element = loaded.ModelElements.GetMetaInfo(typeof(KnotenGv));
+            var typeCodes = element.Objects.Select(o => o.TypeCode).Distinct().ToList();
+            element.Clear();
+            loaded.AddFileInfoToModel(file);
+            Assert.Equal(typeCodes, element.Objects.Select(o => o.TypeCode));
+        }
     }
 }

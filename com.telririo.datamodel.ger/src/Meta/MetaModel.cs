@@ -184,7 +184,7 @@ namespace com.telririo.datamodel.ger.Meta
                         }
                         else
                         {
-                            dmie.AddObject(dmio);
+                            dmie.AddObject(mio);
                             continue;
                         }
                     }
