@@ -608,5 +608,14 @@ namespace Telririo.Tests.DataModel
             loaded.AddFileInfoToModel(file);
             Assert.Equal(typeCodes, element.Objects.Select(o => o.TypeCode));
         }
+
+        [Fact]
+        public void MetaModel_LoadModel_TypeRepositoryUsesTheLoadedTypeNumbers()
+        {
+            string file = Path.Combine(_dir, "MetaModel.xml"), typeFile = Path.Combine(_dir, "Types.xml");
+            MetaModel created = MetaModel.CreateMetaModel(file, typeFile);
+            MetaModel loaded = MetaModel.LoadModel(file, typeFile);
+            Assert.Equal(created.DicTypes.Find(typeof(KnotenGv)), loaded.Modeltypes.DicType.Find(typeof(KnotenGv)));
+        }
     }
 }

@@ -142,6 +142,7 @@ namespace com.telririo.datamodel.ger.Meta
             // The indexes are not stored in XML and must be rebuilt after reading.
             m.UpdateDictionaries();
             m.dicTypes = TypeDictionaryPersist.Load(typeFileName);
+            m.Modeltypes.DicType = m.dicTypes;
             return m;
         }
 
