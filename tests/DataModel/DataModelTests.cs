@@ -262,16 +262,7 @@ namespace Telririo.Tests.DataModel
         {
             KnotenVersionContainer Bundle(string basis)
             {
-                var c = KnotenVersionContainer.CreateEmpty();
-                c.Mva = new KnotenMva();
-                c.Qa = new KnotenQa();
-                c.VaLogik = new VALogik();
-                c.Knotenplan = new Knotenplan();
-                foreach (GerConfigElement e in new GerConfigElement[] { c.Mva, c.Qa, c.VaLogik, c.Knotenplan })
-                {
-                    e.initialize();
-                    e.pRef = c.Kv.CreateGerConfigElementReference();
-                }
+                var c = CompleteContainer(new KnotenMva());
                 c.Mva.BasisKnotenVersion = basis;
                 return c;
             }
@@ -280,6 +271,22 @@ namespace Telririo.Tests.DataModel
             target.MergeFrom(Bundle("neu"), "user");
             Assert.Same(mva, target.Mva);
             Assert.Equal("neu", target.Mva.BasisKnotenVersion);
+        }
+
+        /// <summary>An empty container with the parts that Valid requires, and the given Mva (or none).</summary>
+        private static KnotenVersionContainer CompleteContainer(KnotenMva mva)
+        {
+            var c = KnotenVersionContainer.CreateEmpty();
+            c.Mva = mva;
+            c.Qa = new KnotenQa();
+            c.VaLogik = new VALogik();
+            c.Knotenplan = new Knotenplan();
+            foreach (GerConfigElement e in new GerConfigElement[] { c.Mva, c.Qa, c.VaLogik, c.Knotenplan }.Where(e => e != null))
+            {
+                e.initialize();
+                e.pRef = c.Kv.CreateGerConfigElementReference();
+            }
+            return c;
         }
 
         /// <summary>Holds elements in memory, so that the parent references of their objects resolve.</summary>
@@ -567,15 +574,7 @@ namespace Telririo.Tests.DataModel
         {
             KnotenVersionContainer Bundle(int nr)
             {
-                var c = KnotenVersionContainer.CreateEmpty();
-                c.Qa = new KnotenQa();
-                c.VaLogik = new VALogik();
-                c.Knotenplan = new Knotenplan();
-                foreach (GerConfigElement e in new GerConfigElement[] { c.Qa, c.VaLogik, c.Knotenplan })
-                {
-                    e.initialize();
-                    e.pRef = c.Kv.CreateGerConfigElementReference();
-                }
+                var c = CompleteContainer(null);
                 c.Kv.Nr = nr;
                 return c;
             }
