@@ -76,8 +76,9 @@ namespace Telririo.Common.Logging
                 return;
             }
 
-            // Foreground thread, so it keeps the process alive until OnClose is called.
-            var thread = new Thread(LogMessage);
+            // Background thread, so it does not keep the process alive; log4net's shutdown at
+            // process exit calls OnClose, which lets it write what is still queued.
+            var thread = new Thread(LogMessage) { IsBackground = true };
             thread.Start();
         }
 

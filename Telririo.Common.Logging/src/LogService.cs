@@ -125,8 +125,8 @@ namespace Telririo.Common.Logging
         }
 
         /// <summary>
-        /// You need to call this method after using all methods which makes Log4Net class,
-        /// otherwise the call will block. Log4Net Shutdown() method doesn't throw exceptions.
+        /// You need to call this method after using all methods which makes Log4Net class.
+        /// Log4Net Shutdown() method doesn't throw exceptions.
         /// </summary>
         public static void Shutdown()
         {

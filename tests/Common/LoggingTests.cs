@@ -67,6 +67,25 @@ namespace Telririo.Tests.Common
             Assert.Equal(Enumerable.Range(0, 1000).Select(i => $"event {i}"), lines.Select(l => l.Substring(l.IndexOf(" - ") + 3)));
         }
 
+        /// <summary>Remembers whether the thread that renders an event is a background thread.</summary>
+        private sealed class WriterThreadLayout : log4net.Layout.LayoutSkeleton
+        {
+            public bool OnBackgroundThread;
+            public override void ActivateOptions() { }
+            public override void Format(TextWriter writer, log4net.Core.LoggingEvent loggingEvent) { OnBackgroundThread = System.Threading.Thread.CurrentThread.IsBackground; }
+        }
+
+        [Fact]
+        public void AsynchronousFileAppender_WriterThread_DoesNotKeepTheProcessAlive()
+        {
+            var layout = new WriterThreadLayout();
+            var appender = new AsynchronousFileAppender { File = Path.Combine(_dir, "async.txt"), Layout = layout };
+            appender.ActivateOptions();
+            appender.DoAppend(new log4net.Core.LoggingEvent(new log4net.Core.LoggingEventData { Message = "x", Level = log4net.Core.Level.Info }));
+            appender.Close();
+            Assert.True(layout.OnBackgroundThread);
+        }
+
         [Fact]
         public void ExceptionEntries_CarryOneSymbolPrefixThatParsesBack()
         {
