@@ -11,6 +11,8 @@ using Xunit;
 
 namespace Telririo.Tests.DataModel
 {
+    /// <summary>The meta model tests print to the console, which the export tool tests read, so both run in this collection, one after the other.</summary>
+    [Collection("console")]
     public class DataModelTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "ger_" + Guid.NewGuid().ToString("N"));

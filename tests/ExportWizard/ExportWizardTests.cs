@@ -6,6 +6,7 @@ using Wizard = Telririo.Evvotix.Tools.Export.Wizard.Program;
 
 namespace Telririo.Tests.ExportWizard
 {
+    [Collection("console")]
     public class ExportWizardTests : IDisposable
     {
         private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "wizard." + Guid.NewGuid().ToString("N"))).FullName;
