@@ -307,6 +307,13 @@ namespace com.telririo.datamodel.ger
     MergeElement(kvContainerSrc.Knotenplan, Knotenplan, user);
     MergeElement(kvContainerSrc.Schaltuhr, Schaltuhr, user);
     MergeElement(kvContainerSrc.Kalender, Kalender, user);
+    // The default calendar is optional: a source without one has nothing to merge. A target
+    // without one gets a new one, to which Kv's reference is remapped below.
+    if (kvContainerSrc.VorbelegungKalender != null)
+    {
+      VorbelegungKalender = VorbelegungKalender ?? CreateEmptyObjectWithParent<Kalender>(Kv);
+      MergeElement(kvContainerSrc.VorbelegungKalender, VorbelegungKalender, user);
+    }
 
     // Anlagensicht Atts
     foreach (var srcAtt in kvContainerSrc.Attachments)
@@ -700,6 +707,7 @@ namespace com.telririo.datamodel.ger
     AddElemIfNotNull(elems, reader, kv.VALogikRef);
     AddElemIfNotNull(elems, reader, kv.SchaltuhrRef);
     AddElemIfNotNull(elems, reader, kv.KalenderRef);
+    AddElemIfNotNull(elems, reader, kv.VorbelegungKalender);
     // Attachments are found through the attachment index of the version's ConfigID rather than
     // through references on Kv.
     var attachmentRefs = reader.getAttachmentIndex(kv.ConfigID);

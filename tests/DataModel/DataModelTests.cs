@@ -598,6 +598,26 @@ namespace Telririo.Tests.DataModel
         }
 
         [Fact]
+        public void KnotenVersionContainer_DefaultCalendar_IsLoadedAndMerged()
+        {
+            var source = CompleteContainer(null);
+            var vorbelegung = new Kalender();
+            vorbelegung.initialize();
+            vorbelegung.pRef = source.Kv.CreateGerConfigElementReference();
+            source.Kv.VorbelegungKalender = vorbelegung.CreateGerConfigElementReference();
+            source.VorbelegungKalender = vorbelegung;
+            var workspace = new MemoryWorkspace();
+            source.ToList().ForEach(e => workspace.Add(e));
+            Assert.Same(vorbelegung, KnotenVersionContainer.Create(source.Kv, workspace).VorbelegungKalender);
+
+            var target = CompleteContainer(null);
+            target.MergeFrom(source, "user");
+            Assert.NotNull(target.VorbelegungKalender);
+            Assert.Equal(target.VorbelegungKalender.ConfigID, target.Kv.VorbelegungKalender.ID);
+            Assert.NotNull(target.Clone().VorbelegungKalender);
+        }
+
+        [Fact]
         public void MetaModel_AddFileInfoToModel_AddsObjectMissingInTheElement()
         {
             string file = Path.Combine(_dir, "MetaModel.xml"), typeFile = Path.Combine(_dir, "Types.xml");
